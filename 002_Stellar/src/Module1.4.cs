@@ -1,0 +1,879 @@
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mio(nxExtendedAttributeHighlightBitMask* b, nxExtendedAttributeHighlightBitMask* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)((IntPtr)((nint)other + 8));
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mip(nxExtendedAttributeHighlightBitMask* b, ulong* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)other;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mip(nxExtendedAttributeHighlightBitMask* b, nxExtendedAttributeHighlightBitMask* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)((IntPtr)((nint)other + 8));
+	}
+
+	internal unsafe static nxAttributeHighlightAndExtendedHightBitMaskPair* miu(nxAttributeHighlightAndExtendedHightBitMaskPair* b, nxAttributeHighlightAndExtendedHightBitMaskPair* other)
+	{
+		*(long*)((IntPtr)((nint)b + 8)) = *(long*)((IntPtr)((nint)other + 8));
+		*(long*)((IntPtr)((nint)b + 24)) = *(long*)((IntPtr)((nint)other + 24));
+		return b;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool miv(nxAttributeHighlightAndExtendedHightBitMaskPair* b, nxAttributeHighlightAndExtendedHightBitMaskPair* other)
+	{
+		if (((*(long*)((IntPtr)((nint)b + 8))) == *(long*)((IntPtr)((nint)other + 8))))
+		{
+			return (*(long*)((IntPtr)((nint)b + 24))) == *(long*)((IntPtr)((nint)other + 24));
+		}
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool miw(nxAttributeHighlightAndExtendedHightBitMaskPair* b, nxAttributeHighlightAndExtendedHightBitMaskPair* other)
+	{
+		if (((*(long*)((IntPtr)((nint)b + 8))) == *(long*)((IntPtr)((nint)other + 8))))
+		{
+			return (*(long*)((IntPtr)((nint)b + 24))) != *(long*)((IntPtr)((nint)other + 24));
+		}
+		return true;
+	}
+
+	internal unsafe static void miy(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
+	{
+		*(long*)((IntPtr)((nint)b + 8)) |= *(long*)bits;
+	}
+
+	internal unsafe static void miz(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
+	{
+		*(long*)((IntPtr)((nint)b + 8)) &= ~*(long*)bits;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mja(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
+	{
+		ulong num = (ulong)(*(long*)bits);
+		return ((*(long*)((IntPtr)((nint)b + 8))) & (long)num) == (long)num;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mjb(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
+	{
+		return ((*(long*)((IntPtr)((nint)b + 8))) & *(long*)bits) != 0;
+	}
+
+	internal unsafe static nxAttributeHighlightBitMask* mjc(nxAttributeHighlightAndExtendedHightBitMaskPair* b)
+	{
+		return (nxAttributeHighlightBitMask*)((IntPtr)((nint)b + 8));
+	}
+
+	internal unsafe static void mje(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
+	{
+		*(long*)((IntPtr)((nint)b + 24 - 24 + 16 + 8)) &= ~*(long*)bits;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mjf(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
+	{
+		ulong num = (ulong)(*(long*)bits);
+		return ((*(long*)((IntPtr)((nint)b + 24))) & (long)num) == (long)num;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mjg(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
+	{
+		return ((*(long*)((IntPtr)((nint)b + 24))) & *(long*)bits) != 0;
+	}
+
+	internal unsafe static nxExtendedAttributeHighlightBitMask* mjh(nxAttributeHighlightAndExtendedHightBitMaskPair* b)
+	{
+		return (nxExtendedAttributeHighlightBitMask*)((IntPtr)((nint)b + 16));
+	}
+
+	internal unsafe static void mji(nxAttributeHighlightAndExtendedHightBitMaskPair* b)
+	{
+		*(long*)((IntPtr)((nint)b + 8)) = 0;
+		*(long*)((IntPtr)((nint)b + 24)) = 0;
+	}
+
+	internal unsafe static nxServerCapabilityBitMask* mjm(nxServerCapabilityBitMask* b, ulong* other)
+	{
+		*(long*)((IntPtr)((nint)b + 8)) = *(long*)other;
+		return b;
+	}
+
+	internal unsafe static nxServerCapabilityBitMask* mjm(nxServerCapabilityBitMask* b, nxServerCapabilityBitMask* other)
+	{
+		*(long*)((IntPtr)((nint)b + 8)) = *(long*)((IntPtr)((nint)other + 8));
+		return b;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mjo(nxServerCapabilityBitMask* b, ulong* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)other;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mjo(nxServerCapabilityBitMask* b, nxServerCapabilityBitMask* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)((IntPtr)((nint)other + 8));
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mjp(nxServerCapabilityBitMask* b, ulong* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)other;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mjp(nxServerCapabilityBitMask* b, nxServerCapabilityBitMask* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)((IntPtr)((nint)other + 8));
+	}
+
+	internal unsafe static nxProductFlagBitMask* mjv(nxProductFlagBitMask* b, ulong* other)
+	{
+		*(long*)((IntPtr)((nint)b + 8)) = *(long*)other;
+		return b;
+	}
+
+	internal unsafe static nxProductFlagBitMask* mjv(nxProductFlagBitMask* b, nxProductFlagBitMask* other)
+	{
+		*(long*)((IntPtr)((nint)b + 8)) = *(long*)((IntPtr)((nint)other + 8));
+		return b;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mjx(nxProductFlagBitMask* b, ulong* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)other;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mjx(nxProductFlagBitMask* b, nxProductFlagBitMask* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)((IntPtr)((nint)other + 8));
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mjy(nxProductFlagBitMask* b, ulong* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)other;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mjy(nxProductFlagBitMask* b, nxProductFlagBitMask* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)((IntPtr)((nint)other + 8));
+	}
+
+	internal unsafe static nxAccountNodeDefinitionFieldsBitMask* mke(nxAccountNodeDefinitionFieldsBitMask* b, ulong* other)
+	{
+		*(long*)((IntPtr)((nint)b + 8)) = *(long*)other;
+		return b;
+	}
+
+	internal unsafe static nxAccountNodeDefinitionFieldsBitMask* mke(nxAccountNodeDefinitionFieldsBitMask* b, nxAccountNodeDefinitionFieldsBitMask* other)
+	{
+		*(long*)((IntPtr)((nint)b + 8)) = *(long*)((IntPtr)((nint)other + 8));
+		return b;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mkg(nxAccountNodeDefinitionFieldsBitMask* b, ulong* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)other;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mkg(nxAccountNodeDefinitionFieldsBitMask* b, nxAccountNodeDefinitionFieldsBitMask* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)((IntPtr)((nint)other + 8));
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mkh(nxAccountNodeDefinitionFieldsBitMask* b, ulong* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)other;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mkh(nxAccountNodeDefinitionFieldsBitMask* b, nxAccountNodeDefinitionFieldsBitMask* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)((IntPtr)((nint)other + 8));
+	}
+
+	internal unsafe static nxUserNodeDefinitionFieldsBitMask* mkn(nxUserNodeDefinitionFieldsBitMask* b, ulong* other)
+	{
+		*(long*)((IntPtr)((nint)b + 8)) = *(long*)other;
+		return b;
+	}
+
+	internal unsafe static nxUserNodeDefinitionFieldsBitMask* mkn(nxUserNodeDefinitionFieldsBitMask* b, nxUserNodeDefinitionFieldsBitMask* other)
+	{
+		*(long*)((IntPtr)((nint)b + 8)) = *(long*)((IntPtr)((nint)other + 8));
+		return b;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mkp(nxUserNodeDefinitionFieldsBitMask* b, ulong* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)other;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mkp(nxUserNodeDefinitionFieldsBitMask* b, nxUserNodeDefinitionFieldsBitMask* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)((IntPtr)((nint)other + 8));
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mkq(nxUserNodeDefinitionFieldsBitMask* b, ulong* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)other;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mkq(nxUserNodeDefinitionFieldsBitMask* b, nxUserNodeDefinitionFieldsBitMask* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)((IntPtr)((nint)other + 8));
+	}
+
+	internal unsafe static nxAccountNodeFlagBitMask* mkw(nxAccountNodeFlagBitMask* b, ulong* other)
+	{
+		*(long*)((IntPtr)((nint)b + 8)) = *(long*)other;
+		return b;
+	}
+
+	internal unsafe static nxAccountNodeFlagBitMask* mkw(nxAccountNodeFlagBitMask* b, nxAccountNodeFlagBitMask* other)
+	{
+		*(long*)((IntPtr)((nint)b + 8)) = *(long*)((IntPtr)((nint)other + 8));
+		return b;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mky(nxAccountNodeFlagBitMask* b, ulong* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)other;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mky(nxAccountNodeFlagBitMask* b, nxAccountNodeFlagBitMask* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)((IntPtr)((nint)other + 8));
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mkz(nxAccountNodeFlagBitMask* b, ulong* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)other;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mkz(nxAccountNodeFlagBitMask* b, nxAccountNodeFlagBitMask* other)
+	{
+		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)((IntPtr)((nint)other + 8));
+	}
+
+	internal unsafe static nxDataTranslator* mld(nxDataTranslator* b, nxDataTranslator* source)
+	{
+		return b;
+	}
+
+	internal unsafe static nxAlgorithm* mle(nxAlgorithm* b, nxAlgorithm* source)
+	{
+		return b;
+	}
+
+	internal unsafe static nxAlgorithm* acgd(nxAlgorithm* b, nxAlgorithm* source)
+	{
+		return b;
+	}
+
+	internal unsafe static nxPackage* mlf(nxPackage* b, nxPackage* other)
+	{
+		*(int*)((IntPtr)((nint)b + 4)) = *(int*)((IntPtr)((nint)other + 4));
+		*(int*)((IntPtr)((nint)b + 8)) = *(int*)((IntPtr)((nint)other + 8));
+		*(int*)((IntPtr)((nint)b + 16)) = *(int*)((IntPtr)((nint)other + 16));
+		return b;
+	}
+
+	internal unsafe static void mlh(nxObject* b, nxErrorEnum* err)
+	{
+		*(int*)((IntPtr)((nint)b + 16)) = *(int*)((IntPtr)((nint)err + 4));
+	}
+
+	internal unsafe static void mlj(nxDataObject* b)
+	{
+		abay((nxObject*)b);
+	}
+
+	internal unsafe static nxDataObject* mlk(nxDataObject* b, nxDataObject* other)
+	{
+		abaz((nxObject*)b, (nxObject*)other);
+		return b;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mll(nxTreeNodeDefinition* b)
+	{
+		return false;
+	}
+
+	internal unsafe static std.ft* mlo(std.ft* b)
+	{
+		*(int*)((IntPtr)((nint)b)) += 4;
+		return b;
+	}
+
+	internal unsafe static nxAccountNodeDefinition** mlp(std.ft* b)
+	{
+		return (nxAccountNodeDefinition**)(*(int*)((IntPtr)((nint)b)));
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mlq(std.fu* b, std.fu* _Right)
+	{
+		return *(int*)((IntPtr)((nint)b)) == *(int*)((IntPtr)((nint)_Right));
+	}
+
+	internal unsafe static std.ft* mlr(std.fv* b, std.ft* _Iter)
+	{
+		*(int*)((IntPtr)((nint)_Iter)) = *(int*)((IntPtr)((nint)b + 4));
+		return _Iter;
+	}
+
+	internal unsafe static std.ft* mls(std.ft* b, nxAccountNodeDefinition** _Ptr, std._Container_base0* _Pvector)
+	{
+		*(int*)((IntPtr)((nint)b)) = (int)_Ptr;
+		return b;
+	}
+
+	internal unsafe static std.ft* mlt(std.fv* b, std.ft* _Iter)
+	{
+		*(int*)((IntPtr)((nint)_Iter)) = *(int*)((IntPtr)((nint)b));
+		return _Iter;
+	}
+
+	internal unsafe static void mlu(std.fv* b)
+	{
+		mmk(b);
+	}
+
+	internal unsafe static std.fv* mlv(std.fv* b)
+	{
+		*(int*)((IntPtr)((nint)b)) = 0;
+		*(int*)((IntPtr)((nint)b + 4)) = 0;
+		*(int*)((IntPtr)((nint)b + 8)) = 0;
+		return b;
+	}
+
+	internal unsafe static void mlw(dv* b)
+	{
+		*(int*)((IntPtr)((nint)b)) = -1;
+	}
+
+	internal unsafe static dv* mlx(dv* b)
+	{
+		*(int*)((IntPtr)((nint)b)) = -1;
+		return b;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool mma(std.ge* b)
+	{
+		return ((uint)(*(int*)((IntPtr)((nint)b + 20)))) > 15u;
+	}
+
+	internal unsafe static std.fd* mmb(std.fd* b, sbyte* _Ptr)
+	{
+		sbyte* ptr = _Ptr;
+		if (*_Ptr != 0) {
+			do
+			{
+				ptr = (sbyte*)((IntPtr)((nint)ptr + 1));
+			}
+			while (*ptr != 0);
+		}
+		uint num = (uint)((nint)ptr - (nint)_Ptr);
+		return mmn(b, _Ptr, num);
+	}
+
+	internal unsafe static std.fd* mmb(std.fd* b, std.fd* _Right)
+	{
+		if ((nint)b != (nint)_Right)
+		{
+			uint num = (uint)(*(int*)((IntPtr)((nint)_Right + 16)));
+			sbyte* ptr = acge((std.ge*)_Right);
+			mmn(b, ptr, num);
+		}
+		return b;
+	}
+
+	internal unsafe static void mmd(std.hi* b)
+	{
+	}
+
+	internal unsafe static void mme(std.ge* b)
+	{
+	}
+
+	internal unsafe static std.fd* acgf(std.fd* b, std.fd* _Right)
+	{
+		if ((nint)b != (nint)_Right)
+		{
+			mmm(b);
+			mmp(b, _Right);
+		}
+		return b;
+	}
+
+	internal unsafe static void mmg(std.fu* b, std.fu* _Right)
+	{
+	}
+
+	internal unsafe static std.fu* mmh(std.fu* b)
+	{
+		*(int*)((IntPtr)((nint)b)) += 4;
+		return b;
+	}
+
+	internal unsafe static nxAccountNodeDefinition** mmi(std.fu* b)
+	{
+		return (nxAccountNodeDefinition**)(*(int*)((IntPtr)((nint)b)));
+	}
+
+	internal unsafe static std.fu* mmj(std.fu* b, nxAccountNodeDefinition** _Parg, std._Container_base0* _Pvector)
+	{
+		*(int*)((IntPtr)((nint)b)) = (int)_Parg;
+		return b;
+	}
+
+	internal unsafe static void mmk(std.fv* b)
+	{
+		uint num = (uint)(*(int*)((IntPtr)((nint)b)));
+		if (num != 0) {
+			mob((void*)(IntPtr)num, (uint)(((int)((uint)(*(int*)((IntPtr)((nint)b + 8)))) - (int)num) >> 2 << 2));
+			*(int*)((IntPtr)((nint)b)) = 0;
+			*(int*)((IntPtr)((nint)b + 4)) = 0;
+			*(int*)((IntPtr)((nint)b + 8)) = 0;
+		}
+	}
+
+	internal unsafe static std.hr* mml(std.fd* b)
+	{
+		return (std.hr*)((nint)b);
+	}
+
+	internal unsafe static std.hr* acgh(std.fd* b)
+	{
+		return (std.hr*)((nint)b);
+	}
+
+	internal unsafe static void mmm(std.fd* b)
+	{
+		uint num = (uint)(*(int*)((IntPtr)((nint)b + 20)));
+		if (num > 15u) {
+			sbyte* ptr = *(sbyte**)b;
+			uint _Capacity = num + 1u;
+			mob((void*)ptr, _Capacity);
+		}
+		*(int*)((IntPtr)((nint)b + 16)) = 0;
+		*(int*)((IntPtr)((nint)b + 20)) = 15;
+		*(sbyte*)b = 0;
+	}
+
+	internal unsafe static std.fd* mmn(std.fd* b, sbyte* _Ptr)
+	{
+		sbyte* ptr = _Ptr;
+		if (*_Ptr != 0) {
+			do
+			{
+				ptr = (sbyte*)((IntPtr)((nint)ptr + 1));
+			}
+			while (*ptr != 0);
+		}
+		uint _Count = (uint)((nint)ptr - (nint)_Ptr);
+		return mmn(b, _Ptr, _Count);
+	}
+
+	internal unsafe static std.fd* mmn(std.fd* b, sbyte* _Ptr, uint _Count)
+	{
+		if (_Count <= (uint)(*(int*)((IntPtr)((nint)b + 20)))) {
+			sbyte* ptr = mlz((std.ge*)b);
+			*(int*)((IntPtr)((nint)b + 16)) = (int)_Count;
+			mnf(ptr, _Ptr, _Count);
+			*(sbyte*)((IntPtr)((nint)ptr + _Count)) = 0;
+			return b;
+		}
+		std.bw.__l2.ec tag = default(std.bw.__l2.ec);
+		return mny(b, _Count, tag, _Ptr);
+	}
+
+	internal unsafe static void mmq(std.fd* b)
+	{
+		*(int*)((IntPtr)((nint)b + 16)) = 0;
+		*(int*)((IntPtr)((nint)b + 20)) = 15;
+		*(sbyte*)b = 0;
+	}
+
+	internal unsafe static void mmr(std.ge._Bxty* b)
+	{
+	}
+
+	internal unsafe static std.hr* mms(std.hr* b, std.hr* _Al)
+	{
+		return b;
+	}
+
+	internal unsafe static uint mmt(sbyte* _First)
+	{
+		sbyte* ptr = _First;
+		if (*_First != 0) {
+			do
+			{
+				ptr = (sbyte*)((IntPtr)((nint)ptr + 1));
+			}
+			while (*ptr != 0);
+		}
+		return (uint)((nint)ptr - (nint)_First);
+	}
+
+	internal unsafe static std.hr* mmv(std.hr* b, std.hr* source)
+	{
+		return b;
+	}
+
+	internal unsafe static std.hx* mmw(std.fv* b)
+	{
+		return (std.hx*)((nint)b);
+	}
+
+	internal unsafe static void mmx(std.hx* b, nxAccountNodeDefinition** _Ptr, uint _Count)
+	{
+		mob((void*)_Ptr, _Count << 2);
+	}
+
+	internal unsafe static uint* mmy(uint* _Left, uint* _Right)
+	{
+		return (uint)(*(int*)((IntPtr)((nint)_Left))) >= (uint)(*(int*)((IntPtr)((nint)_Right))) ? _Left : _Right;
+	}
+
+	internal unsafe static std.hr* mmz(std.hi* b)
+	{
+		return (std.hr*)((nint)b);
+	}
+
+	internal unsafe static std.hr* acgi(std.hi* b)
+	{
+		return (std.hr*)((nint)b);
+	}
+
+	internal unsafe static void mna(std.fd* b, std.fd* _Right)
+	{
+	}
+
+	internal unsafe static void mnb(std.hr* _Al, sbyte* _Old_ptr, uint _Capacity)
+	{
+		mob((void*)_Old_ptr, _Capacity + 1u);
+	}
+
+	internal unsafe static void mnc(std.ge._Bxty* b)
+	{
+	}
+
+	internal unsafe static void mnd(std.ge* b)
+	{
+	}
+
+	internal unsafe static void mne(sbyte* _Left, sbyte* _Right)
+	{
+		*_Left = *_Right;
+	}
+
+	internal unsafe static sbyte* mnf(sbyte* _First1, sbyte* _First2, uint _Count)
+	{
+		memmove(_First1, _First2, _Count);
+		return _First1;
+	}
+
+	internal unsafe static std.hx* mng(std.ig* b)
+	{
+		return (std.hx*)((nint)b);
+	}
+
+	internal unsafe static void mnh(std.hr* b, sbyte* _Ptr, uint _Count)
+	{
+		mob((void*)_Ptr, _Count);
+	}
+
+	internal unsafe static void mni(sbyte* _Left, sbyte* _Right)
+	{
+		*_Left = *_Right;
+	}
+
+	internal unsafe static std.il* mnj(std.il* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static std.ig* mnk(std.ig* b, std._Zero_then_variadic_args_t tag)
+	{
+		*(int*)((IntPtr)((nint)b)) = 0;
+		*(int*)((IntPtr)((nint)b + 4)) = 0;
+		*(int*)((IntPtr)((nint)b + 8)) = 0;
+		return b;
+	}
+
+	internal unsafe static sbyte* mnl(sbyte* _Ptr)
+	{
+		return _Ptr;
+	}
+
+	internal unsafe static uint* mnm(uint* _Left, uint* _Right)
+	{
+		return (uint)(*(int*)((IntPtr)((nint)_Right))) >= (uint)(*(int*)((IntPtr)((nint)_Left))) ? _Left : _Right;
+	}
+
+	internal static uint mnn(uint _Len)
+	{
+		return _Len;
+	}
+
+	internal unsafe static std.fd* mno(std.fd* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void mnp(std.hr* _Left, std.hr* _Right)
+	{
+	}
+
+	internal unsafe static std.fd* mnq(std.fd* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void mnr(std.hr* _Left, std.hr* _Right)
+	{
+	}
+
+	internal unsafe static std.hr* mns(std.hr* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static void mnx(nxAccountNodeDefinition** _First, nxAccountNodeDefinition** _Last, std.hx* _Al)
+	{
+	}
+
+	internal unsafe static std.ge* mnz(std.ge* _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void moa(sbyte** _Obj, sbyte** _Val)
+	{
+		*(int*)((IntPtr)((nint)_Obj)) = *(int*)((IntPtr)((nint)_Val));
+	}
+
+	internal unsafe static void moc(sbyte** _Obj)
+	{
+	}
+
+	internal unsafe static std.hq* mod(std.hq* b, std.hq* source)
+	{
+		return b;
+	}
+
+	internal unsafe static std.il* moe(std.il* b)
+	{
+		*(int*)((IntPtr)((nint)b)) = 0;
+		*(int*)((IntPtr)((nint)b + 4)) = 0;
+		*(int*)((IntPtr)((nint)b + 8)) = 0;
+		return b;
+	}
+
+	internal unsafe static std.hx* mof(std.hx* b)
+	{
+		return b;
+	}
+
+	internal unsafe static uint moh(std.fd* b)
+	{
+		return 2147483647u;
+	}
+
+	internal unsafe static std.hr* mmv(std.hr* b)
+	{
+		return b;
+	}
+
+	internal unsafe static uint mok(std.hr* allocator)
+	{
+		return uint.MaxValue;
+	}
+
+	internal unsafe static std.hr* mol(std.hr* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static sbyte* mom(std.hr* _Al, uint* _Capacity)
+	{
+		*(int*)((IntPtr)((nint)_Capacity)) = *(int*)((IntPtr)((nint)_Capacity)) + 1;
+		void* ptr = mox((uint)(*(int*)((IntPtr)((nint)_Capacity))));
+		*(int*)((IntPtr)((nint)_Capacity)) = *(int*)((IntPtr)((nint)_Capacity)) - 1;
+		return (sbyte*)ptr;
+	}
+
+	internal unsafe static void mon(sbyte** _Obj, sbyte** _Val)
+	{
+		*(int*)((IntPtr)((nint)_Obj)) = *(int*)((IntPtr)((nint)_Val));
+	}
+
+	internal unsafe static sbyte** moo(sbyte** _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static sbyte** mop(sbyte** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static sbyte** moq(sbyte** _Location, sbyte** _Val)
+	{
+		*(int*)((IntPtr)((nint)_Location)) = *(int*)((IntPtr)((nint)_Val));
+		return _Location;
+	}
+
+	internal static int mor()
+	{
+		return int.MaxValue;
+	}
+
+	internal unsafe static sbyte* mos(std.hr* _Al, uint* _Count)
+	{
+		return (sbyte*)mox((uint)(*(int*)((IntPtr)((nint)_Count))));
+	}
+
+	internal unsafe static sbyte** mou(sbyte** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static sbyte** mov(sbyte** _Location, sbyte** _Val)
+	{
+		*(int*)((IntPtr)((nint)_Location)) = *(int*)((IntPtr)((nint)_Val));
+		return _Location;
+	}
+
+	internal unsafe static sbyte* mow(std.hr* b, uint _Count)
+	{
+		return (sbyte*)mox(_Count);
+	}
+
+	internal unsafe static void* mox(uint _Bytes)
+	{
+		if (_Bytes == 0u) {
+			return default(void*);
+		}
+		if (_Bytes >= 4096u) {
+			return moz(_Bytes);
+		}
+		return @new(_Bytes);
+	}
+
+	internal static uint moy(uint _Count)
+	{
+		return _Count;
+	}
+
+	internal unsafe static void* moz(uint _Bytes)
+	{
+		uint num = _Bytes + 35u;
+		if (num <= _Bytes) {
+			lsa();
+		}
+		uint num2 = (uint)@new(num);
+		if (num2 != 0) {
+			uint num3 = (num2 + 35u) & 4294967264u;
+			*(int*)((IntPtr)((nint)num3 - 4)) = (int)num2;
+			return (void*)(IntPtr)num3;
+		}
+		_invalid_parameter_noinfo_noreturn();
+		return default(void*);
+	}
+
+	internal unsafe static void* @new(uint size, void* _Where, d.__clr_placement_new_t tag)
+	{
+		return _Where;
+	}
+
+	internal unsafe static nxAccountIDSorter* mpo(nxAccountIDSorter* b, nxAccountIDSorter* source)
+	{
+		return b;
+	}
+
+	internal unsafe static nxAccountIDSorter* acgj(nxAccountIDSorter* b, nxAccountIDSorter* source)
+	{
+		return b;
+	}
+
+	internal unsafe static nxUserIDSorter* mpp(nxUserIDSorter* b, nxUserIDSorter* source)
+	{
+		return b;
+	}
+
+	internal unsafe static nxUserIDSorter* acgk(nxUserIDSorter* b, nxUserIDSorter* source)
+	{
+		return b;
+	}
+
+	internal unsafe static std.mf* mpr(std.mf* b, std.mf* _Right)
+	{
+		mpt((std.mg*)b, (std.mg*)_Right);
+		return b;
+	}
+
+	internal unsafe static uint mps(dv* b)
+	{
+		return (uint)(*(int*)((IntPtr)((nint)b)));
+	}
+
+	internal unsafe static std.mg* mpt(std.mg* b, std.mg* _Right)
+	{
+		if ((nint)b != (nint)_Right)
+		{
+			mpw(b);
+			mqd(b, _Right);
+		}
+		return b;
+	}
+
+	internal unsafe static std.mh* mpu(std.mg* b)
+	{
+		return (std.mh*)((nint)b);
+	}
+
+	internal unsafe static std.mh* acgl(std.mg* b)
+	{
+		return (std.mh*)((nint)b);
+	}
+
+	internal unsafe static std.mi* mpv(std.mg* b)
+	{
+		return (std.mi*)((nint)b);
+	}
+}

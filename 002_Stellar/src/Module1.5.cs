@@ -1,0 +1,778 @@
+internal partial class Module1 {
+    internal static unsafe uint nhn(sbyte* _Haystack, uint _Hay_size, uint _Start_at, sbyte* _Needle, uint _Needle_size) {
+        if ((_Needle_size <= _Hay_size) && (_Start_at <= (_Hay_size - _Needle_size))) {
+            if (_Needle_size == 0) {
+                return _Start_at;
+            }
+            sbyte* _First = ((_Haystack + _Start_at));
+            sbyte* _Last = (_Haystack + (_Hay_size - _Needle_size + 1));
+            sbyte _Needle_first_byte = *(_Needle);
+
+            for (;;) {
+                uint _Remaining = (uint)((_Last - _First));
+                sbyte* _Found_at = _First;
+
+                if (0 < _Remaining) {
+                    if (*_First != _Needle_first_byte) {
+                        for (;;) {
+                            if (--_Remaining == 0) {
+                                _Found_at = null;
+                                break;
+                            }
+                            if (*++_Found_at == _Needle_first_byte) {
+                                break;
+                            }
+                        }
+                    }
+                } else {
+                    _Found_at = null;
+                }
+                _First = _Found_at;
+
+                if (_First == null) {
+                    return uint.MaxValue;
+                }
+                uint _Match_end_at = _Needle_size;
+                sbyte* _Match_needle_pos = _Needle;
+                long _Test_needle_diff = _First - _Needle;
+
+                for (;;) {
+                    if (*(byte*)(_Match_needle_pos + _Test_needle_diff) != *(byte*)(_Match_needle_pos)) {
+                        break;
+                    }
+                    if (_Match_end_at == 1) {
+                        return ((uint)((_First - _Haystack)));
+                    }
+                    _Match_end_at = _Match_end_at - 1;
+                    _Match_needle_pos = _Match_needle_pos + 1;
+                }
+
+                _First = _First + 1;
+            }
+        }
+
+        return uint.MaxValue;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool nhr(std.ou* b, sbyte _Ch) {
+        return *((byte*)b + (byte)_Ch) != 0;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool nhs(std.ou* b, sbyte* _First, sbyte* _Last) {
+        if (_First != _Last) {
+            do {
+                *((byte*)b + (byte)*(_First)) = 1;
+            } while (++_First != _Last);
+        }
+
+        return true;
+    }
+
+    internal static unsafe std.ot* nht(std.ot* b) {
+        ((int*)b)[0] = 0;
+        ((int*)b)[1] = 0;
+        ((int*)b)[2] = 0;
+        return b;
+    }
+
+    internal static unsafe std.op* nhu(std.op* b) {
+        return b;
+    }
+
+    internal static unsafe sbyte* nhv(sbyte* _First, uint _Count, sbyte* _Ch) {
+        sbyte _Skip = *_Ch;
+        sbyte* _Found = null;
+        if (0 < _Count) {
+            sbyte* _Ptr = _First;
+            while (*_Ptr != _Skip) {
+                if (--_Count == 0) {
+                    return null;
+                }
+                ++_Ptr;
+            }
+
+            _Found = _Ptr;
+        }
+
+        return _Found;
+    }
+
+    internal static unsafe sbyte* achg(std.fd* b, uint _Off) {
+        return acge((std.ge*)b) + _Off;
+    }
+
+    internal static unsafe int nhw(sbyte* _First1, sbyte* _First2, uint _Count) {
+        int _Result = 0;
+
+        uint _Idx = _Count;
+
+        sbyte* _Ptr;
+
+        byte _Left;
+        byte _Right;
+
+        _Ptr = _First2;
+        if (0 < _Count) {
+            long _Diff = _First1 - _First2;
+
+            for (;;) {
+                _Left = *(byte*)(_Ptr + _Diff);
+                _Right = *(byte*)(_Ptr);
+                if (_Left < _Right) {
+                    _Result = -1;
+                    break;
+                }
+
+                if (_Right < _Left) {
+                    _Result = 1;
+                    break;
+                }
+                if (--_Idx == 0) {
+                    break;
+                }
+                _Ptr = _Ptr + 1;
+            }
+        }
+
+        return _Result;
+    }
+
+    internal static unsafe uint nhx(sbyte* _Haystack, uint _Hay_size, uint _Start_at, sbyte* _Needle, uint _Needle_size) {
+        if ((0 < _Needle_size) && (_Start_at < _Hay_size)) {
+            sbyte* _First = ((_Haystack + _Start_at));
+            sbyte* _Last = (_Haystack + _Hay_size);
+
+            while (_First < _Last) {
+                uint _Remaining = _Needle_size;
+                sbyte* _Found_at = _Needle;
+                sbyte _Target_byte = *_First;
+
+                while (*_Found_at != _Target_byte) {
+                    if (--_Remaining == 0) {
+                        _Found_at = null;
+                        break;
+                    }
+                    ++_Found_at;
+                }
+
+                if (_Found_at != null) {
+                    return (uint)((_First - _Haystack));
+                }
+                _First = _First + 1;
+            }
+        }
+
+        return uint.MaxValue;
+    }
+
+    internal static unsafe std.fd* nhy(std.fd* _Ptr) {
+        return _Ptr;
+    }
+
+    internal static unsafe std.hr* nia(std.hr* _Arg) {
+        return _Arg;
+    }
+
+    internal static unsafe void* @new(uint __unnamed000, void* _Where, bi.__clr_placement_new_t __unnamed002) {
+        return _Where;
+    }
+
+    internal static unsafe void* @new(uint __unnamed000, void* _Where, ac.__clr_placement_new_t __unnamed002) {
+        return _Where;
+    }
+
+    internal static unsafe nxProductDefinition* njh(std.pl* b) {
+        return *(nxProductDefinition**)b;
+    }
+
+    internal static unsafe nxExtendedProductExchangeDefinition* njj(std.pm* b) {
+        return *(nxExtendedProductExchangeDefinition**)b;
+    }
+
+    internal static unsafe std.po* njm(std.pn* b) {
+        return (std.po*)b;
+    }
+
+    internal static unsafe nxExtendedProductExchangeDefinition* njk(std.pm* b) {
+        return *(nxExtendedProductExchangeDefinition**)b;
+    }
+
+    internal static unsafe std.pq* njo(std.pp* b) {
+        return (std.pq*)b;
+    }
+
+    internal static unsafe std.pm* njq(std.pm* b, nxExtendedProductExchangeDefinition* _Ptr) {
+        *(nxExtendedProductExchangeDefinition**)b = _Ptr;
+        return b;
+    }
+
+    internal static unsafe std.pl* njr(std.pl* b, nxProductDefinition* _Ptr) {
+        *(nxProductDefinition**)b = _Ptr;
+        return b;
+    }
+
+    internal static unsafe std.pp* njs(std.pp* b, std._Zero_then_variadic_args_t __unnamed000, nxExtendedProductExchangeDefinition** _Args) {
+        *(nxExtendedProductExchangeDefinition**)b = *(_Args);
+        return b;
+    }
+
+    internal static unsafe std.pn* njt(std.pn* b, std._Zero_then_variadic_args_t __unnamed000, nxProductDefinition** _Args) {
+        *(nxProductDefinition**)b = *(_Args);
+        return b;
+    }
+
+    internal static unsafe nxExtendedProductExchangeDefinition** nju(nxExtendedProductExchangeDefinition** _Arg) {
+        return _Arg;
+    }
+
+    internal static unsafe nxProductDefinition** njv(nxProductDefinition** _Arg) {
+        return _Arg;
+    }
+
+    internal static unsafe void* @new(uint __unnamed000, void* _Where, aa.__clr_placement_new_t __unnamed002) {
+        return _Where;
+    }
+
+    internal static unsafe std.fd* nkr(nxCompressedString* b) {
+        return (std.fd*)b;
+    }
+
+    internal static unsafe std.fd* nks(nxCompressedString* b) {
+        return (std.fd*)((byte*)b + 28);
+    }
+
+    internal static unsafe uint nkt(nxCompressedString* b) {
+        return *(uint*)((byte*)b + 24);
+    }
+
+    internal static unsafe void* nkv(nxCompressedOutStream* b) {
+        return *(void**)((byte*)b + 4);
+    }
+
+    internal static unsafe uint nkw(nxCompressedOutStream* b) {
+        return (uint)(*(byte**)((byte*)b + 8) - *(byte**)((byte*)b + 4));
+    }
+
+    internal static unsafe void nkx(nxCompressedOutStream* b, void* s, uint n) {
+        nml((qo*)b, s, n);
+    }
+
+    internal static unsafe void nky(nxCompressedOutStream* b, std.fd* id) {
+        nkq((nxCompressedString*)((byte*)b + 16), id);
+    }
+
+    internal static unsafe void nkz(nxCompressedOutStream* b, std.fd* id) {
+        nxCompressedString* _Id = (nxCompressedString*)((byte*)b + 16);
+        nkq(_Id, id);
+        nlf(b, _Id);
+    }
+
+    internal static unsafe void nla(nxCompressedOutStream* b, std.fd* exchange) {
+        nxCompressedString* _Exchange = (nxCompressedString*)((byte*)b + 68);
+        nkq(_Exchange, exchange);
+        nlf(b, _Exchange);
+    }
+
+    internal static unsafe uint nlb(nxCompressedOutStream* b) {
+        return (uint)(*(byte**)((byte*)b + 8) - *(byte**)((byte*)b + 4));
+    }
+
+    internal static unsafe void nlc(nxCompressedOutStream* b, uint pos) {
+        *(byte**)((byte*)b + 8) = *(byte**)((byte*)b + 4) + pos;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool nld(nxCompressedOutStream* b) {
+        return *((byte*)b + 120) != 0;
+    }
+
+    internal static unsafe void nle(nxCompressedOutStream* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool usingBinaryXMLMessaging) {
+        *(bool*)((byte*)b + 120) = usingBinaryXMLMessaging;
+    }
+
+    internal static unsafe void nlf(nxCompressedOutStream* b, nxCompressedString* value) {
+        nno(*(uint*)((byte*)value + 24), (qo*)b);
+        nnk((nxVariableBinarySerialiser*)b, (std.fd*)((byte*)value + 28), (qo*)b);
+    }
+
+    internal static unsafe nxCompressedOutStream* nlk(nxCompressedOutStream* b, nxCompressedOutStream* other) {
+        nmp((qo*)b, (qo*)other);
+        nll((nxCompressedString*)((byte*)b + 16), (nxCompressedString*)((byte*)other + 16));
+        nll((nxCompressedString*)((byte*)b + 68), (nxCompressedString*)((byte*)other + 68));
+        *((byte*)b + 120) = *((byte*)other + 120);
+        return b;
+    }
+
+    internal static unsafe nxCompressedString* nll(nxCompressedString* b, nxCompressedString* other) {
+        mmb((std.fd*)b, (std.fd*)other);
+        *(int*)((byte*)b + 24) = *(int*)((byte*)other + 24);
+        mmb((std.fd*)((byte*)b + 28), (std.fd*)((byte*)other + 28));
+        return b;
+    }
+
+    internal static unsafe nxCompressedOutStream* achl(nxCompressedOutStream* b, nxCompressedOutStream* other) {
+        nmp((qo*)b, (qo*)other);
+        achm((nxCompressedString*)((byte*)b + 16), (nxCompressedString*)((byte*)other + 16));
+        achm((nxCompressedString*)((byte*)b + 68), (nxCompressedString*)((byte*)other + 68));
+        *((byte*)b + 120) = *((byte*)other + 120);
+        return b;
+    }
+
+    internal static unsafe nxCompressedString* achm(nxCompressedString* b, nxCompressedString* other) {
+        acgf((std.fd*)b, (std.fd*)other);
+        *(int*)((byte*)b + 24) = *(int*)((byte*)other + 24);
+        acgf((std.fd*)((byte*)b + 28), (std.fd*)((byte*)other + 28));
+        return b;
+    }
+
+    internal static unsafe void nlm(nxCompressedInStream* b, nxCompressedInStream* other) {
+        nll((nxCompressedString*)((byte*)b + 24), (nxCompressedString*)((byte*)other + 24));
+        nll((nxCompressedString*)((byte*)b + 76), (nxCompressedString*)((byte*)other + 76));
+    }
+
+    internal static unsafe void nln(nxCompressedInStream* b) {
+        *((byte*)b + 20) = 1;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool nlo(nxCompressedInStream* b) {
+        return *((byte*)b + 20) != 0;
+    }
+
+    internal static unsafe void nlp(nxCompressedInStream* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool filtedOut) {
+        *(bool*)((byte*)b + 129) = filtedOut;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool nlq(nxCompressedInStream* b) {
+        return *((byte*)b + 129) != 0;
+    }
+
+    internal static unsafe std.fd* nlr(nxCompressedInStream* b) {
+        nxCompressedString* _Id = (nxCompressedString*)((byte*)b + 24);
+        nlz(b, _Id);
+        return (std.fd*)_Id;
+    }
+
+    internal static unsafe std.fd* nls(nxCompressedInStream* b) {
+        nxCompressedString* _Exchange = (nxCompressedString*)((byte*)b + 76);
+        nlz(b, _Exchange);
+        return (std.fd*)_Exchange;
+    }
+
+    internal static unsafe void nlt(nxCompressedInStream* b, std.fd* initial) {
+        nkq((nxCompressedString*)((byte*)b + 24), initial);
+    }
+
+    internal static unsafe void* nlu(nxCompressedInStream* b) {
+        return *(void**)((byte*)b + 8);
+    }
+
+    internal static unsafe void* nlv(nxCompressedInStream* b, uint n) {
+        return nmf((qn*)b, n);
+    }
+
+    internal static unsafe void nlw(nxCompressedInStream* b, void* s, uint n) {
+        nme((qn*)b, s, n);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool nlx(nxCompressedInStream* b) {
+        return *((byte*)b + 128) != 0;
+    }
+
+    internal static unsafe void nly(nxCompressedInStream* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool usingBinaryXMLMessaging) {
+        *(bool*)((byte*)b + 128) = usingBinaryXMLMessaging;
+    }
+
+    internal static unsafe void* nmf(qn* b, uint n) {
+        void* _Result = null;
+        byte* _Current = *(byte**)((byte*)b + 8);
+        if (n > (uint)(*(byte**)((byte*)b + 12) - _Current)) {
+            *((byte*)b + 20) = 1;
+        } else if (*((byte*)b + 20) == 0) {
+            _Result = _Current;
+            *(byte**)((byte*)b + 8) = _Current + n;
+        }
+        return _Result;
+    }
+
+    internal static unsafe void nmg(qn* b) {
+        *((byte*)b + 20) = 1;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool nmh(qn* b) {
+        return *((byte*)b + 20) != 0;
+    }
+
+    internal static unsafe void nmi(qn* b) {
+        free(*(void**)((byte*)b + 16));
+    }
+
+    internal static unsafe void* nmk(qn* b) {
+        return *(void**)((byte*)b + 8);
+    }
+
+    internal static unsafe void nmm(qo* b, uint pos) {
+        *(byte**)((byte*)b + 8) = *(byte**)((byte*)b + 4) + pos;
+    }
+
+    internal static unsafe uint nmn(qo* b) {
+        return (uint)(*(byte**)((byte*)b + 8) - *(byte**)((byte*)b + 4));
+    }
+
+    internal static unsafe void* nmo(qo* b) {
+        return *(void**)((byte*)b + 4);
+    }
+
+    internal static unsafe void nmq(qo* b) {
+        *(byte**)((byte*)b + 8) = *(byte**)((byte*)b + 4);
+    }
+
+    internal static unsafe void nmr(qo* b) {
+        free(*(void**)((byte*)b + 4));
+    }
+
+    internal static unsafe uint nmt(qo* b) {
+        return (uint)(*(byte**)((byte*)b + 8) - *(byte**)((byte*)b + 4));
+    }
+
+    internal static unsafe std.fd* nmu(std.fd* b, std.fd* _Right) {
+        uint _Right_size = *(uint*)((byte*)_Right + 16);
+        sbyte* _Right_ptr = acge((std.ge*)_Right);
+        return ngx(b, _Right_ptr, _Right_size);
+    }
+
+    internal static unsafe uint nmv(qn* b) {
+        return (uint)(*(byte**)((byte*)b + 12) - *(byte**)((byte*)b + 8));
+    }
+
+    internal static unsafe uint nmw(qn* b) {
+        return (uint)(*(byte**)((byte*)b + 12) - *(byte**)((byte*)b + 4));
+    }
+
+    internal static unsafe void nmx(qo* b, uint n) {
+        byte* _Begin = *(byte**)((byte*)b + 4);
+        uint _Capacity = (uint)(*(byte**)((byte*)b + 12) - _Begin);
+        if (n > _Capacity) {
+            uint _Doubled = _Capacity * 2;
+            n = (_Doubled <= n) ? n : _Doubled;
+            uint _Used = (uint)(*(byte**)((byte*)b + 8) - _Begin);
+            byte* _Buffer = (byte*)realloc((void*)_Begin, n);
+            *(byte**)((byte*)b + 4) = _Buffer;
+            *(byte**)((byte*)b + 8) = _Buffer + _Used;
+            *(byte**)((byte*)b + 12) = _Buffer + n;
+        }
+    }
+
+    internal static unsafe uint nmy(qo* b) {
+        return (uint)(*(byte**)((byte*)b + 12) - *(byte**)((byte*)b + 4));
+    }
+
+    internal static unsafe void nmz(qo* b, uint sz, uint cap) {
+        byte* _Begin = *(byte**)((byte*)b + 4);
+        *(byte**)((byte*)b + 8) = _Begin + sz;
+        *(byte**)((byte*)b + 12) = _Begin + cap;
+    }
+
+    internal static unsafe void nna(std.fd* b, uint _New_size, sbyte _Ch) {
+        uint _Old_size = *(uint*)((byte*)b + 16);
+        if (_New_size <= _Old_size) {
+            *(uint*)((byte*)b + 16) = _New_size;
+            *((byte*)mlz((std.ge*)b) + _New_size) = 0;
+        } else {
+            ngx(b, _New_size - _Old_size, _Ch);
+        }
+    }
+
+    internal static unsafe void nnb(std.fd* b, uint _New_size) {
+        *(uint*)((byte*)b + 16) = _New_size;
+        *((byte*)mlz((std.ge*)b) + _New_size) = 0;
+    }
+
+    internal static unsafe qo* nnc(qo* b, uint* x) {
+        nno(*x, b);
+        return b;
+    }
+
+    internal static unsafe qo* nnd(qo* b, std.fd* x) {
+        nnk((nxVariableBinarySerialiser*)b, x, b);
+        return b;
+    }
+
+    internal static unsafe qn* nne(qn* b, uint* x) {
+        if (*((byte*)b + 20) == 0) {
+            uint _Position = nnh(b);
+            nnp(x, b);
+            if (*((byte*)b + 20) != 0) {
+                nni(b, _Position);
+            }
+        }
+        return b;
+    }
+
+    internal static unsafe qn* nnf(qn* b, std.fd* x) {
+        if (*((byte*)b + 20) == 0) {
+            uint _Position = nnh(b);
+            nnl((nxVariableBinarySerialiser*)b, x, b);
+            if (*((byte*)b + 20) != 0) {
+                nni(b, _Position);
+            }
+        }
+        return b;
+    }
+
+    internal static unsafe uint nnh(qn* b) {
+        return (uint)(*(byte**)((byte*)b + 8) - *(byte**)((byte*)b + 4));
+    }
+
+    internal static unsafe void nni(qn* b, uint p) {
+        byte* _Begin = *(byte**)((byte*)b + 4);
+        if (p < (uint)(*(byte**)((byte*)b + 12) - _Begin)) {
+            *(byte**)((byte*)b + 8) = _Begin + p;
+        }
+    }
+
+    internal static unsafe sbyte* nnj(std.fd* b) {
+        return acge((std.ge*)b);
+    }
+
+    internal static unsafe void nnk(nxVariableBinarySerialiser* b, uint x, qo* os) {
+        nno(x, os);
+    }
+
+    internal static unsafe void nnk(nxVariableBinarySerialiser* b, std.fd* s, qo* os) {
+        uint _Length = *(uint*)((byte*)s + 16);
+        nno(_Length, os);
+        if (_Length > 0) {
+            sbyte* _Chars = acge((std.ge*)s);
+            nml(os, (void*)_Chars, _Length);
+        }
+    }
+
+    internal static unsafe void nnl(nxVariableBinarySerialiser* b, uint* x, qn* @is) {
+        nnp(x, @is);
+    }
+
+    internal static unsafe void nnm(std.fd* b, uint _Newcap) {
+        if (*(uint*)((byte*)b + 20) < _Newcap) {
+            uint _Old_size = *(uint*)((byte*)b + 16);
+            std.cd.__l2.pz _Fill = default(std.cd.__l2.pz);
+            nnq(b, _Newcap - _Old_size, _Fill);
+            *(uint*)((byte*)b + 16) = _Old_size;
+        }
+    }
+
+    internal static unsafe void nno(uint x, qo* os) {
+        while (x > 127) {
+            nns(os, (byte)(x | 128));
+            x = x >> 7;
+        }
+        nns(os, (byte)x);
+    }
+
+    internal static unsafe void* @new(uint __unnamed000, void* _Where, ay.__clr_placement_new_t __unnamed002) {
+        return _Where;
+    }
+
+    internal static unsafe nxIntraDayProductDefinitionUpdate* nrq(nxIntraDayProductDefinitionUpdate* b, nxIntraDayProductDefinitionUpdate* other) {
+        abaz((nxObject*)b, (nxObject*)other);
+        abgg((nxTradingPeriodEnum*)((byte*)b + 20), (nxTradingPeriodEnum*)((byte*)other + 20));
+        mmb((std.fd*)((byte*)b + 28), (std.fd*)((byte*)other + 28));
+        *(int*)((byte*)b + 56) = *(int*)((byte*)other + 56);
+        *(int*)((byte*)b + 60) = *(int*)((byte*)other + 60);
+        *(int*)((byte*)b + 68) = *(int*)((byte*)other + 68);
+        return b;
+    }
+
+    internal static unsafe void* @new(uint __unnamed000, void* _Where, bl.__clr_placement_new_t __unnamed002) {
+        return _Where;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool nvp(std.rn* b, std.rn* _Right) {
+        return (*(void**)b == *(void**)_Right);
+    }
+
+    internal static unsafe std.rn* nvq(std.rn* b) {
+        nvx((std.rt*)b);
+        return b;
+    }
+
+    internal static unsafe std.ro* nvr(std.rn* b) {
+        return (std.ro*)(*(byte**)b + 16);
+    }
+
+    internal static unsafe std.rn* nvs(std.rp* b, std.rn* _Next) {
+        *(void**)_Next = *(void**)b;
+        return _Next;
+    }
+
+    internal static unsafe std.rn* nvu(std.rn* b, std.rq* _Pnode, std.rr* _Plist) {
+        *(std.rq**)b = _Pnode;
+        return b;
+    }
+
+    internal static unsafe std.ro* nvv(std.ro* _Val) {
+        return _Val;
+    }
+
+    internal static unsafe std.ro* nvw(std.rn* b) {
+        return (std.ro*)(*(byte**)b + 16);
+    }
+    internal static unsafe std.rt* nvy(std.rt* b, std.rq* _Pnode, std.rr* _Plist) {
+        *(std.rq**)b = _Pnode;
+        return b;
+    }
+
+    internal static unsafe std.rr* nvz(std.rp* b) {
+        return (std.rr*)b;
+    }
+
+    internal static unsafe std.ro* nwb(std.ro* _Val) {
+        return _Val;
+    }
+
+    internal static unsafe std.rr* nwc(std.rr* _Val) {
+        return _Val;
+    }
+
+    internal static unsafe void* @new(uint __unnamed000, void* _Where, q.__clr_placement_new_t __unnamed002) {
+        return _Where;
+    }
+
+    internal static unsafe std._Container_base0* nwe(std._Iterator_base0* b) {
+        return null;
+    }
+
+    internal static unsafe nxDataObjectCacheObserverBitMask* oam(nxDataObjectCacheObserver* b) {
+        return (nxDataObjectCacheObserverBitMask*)((byte*)b + 8);
+    }
+
+    internal static unsafe nxDataObjectCacheEntry* achp(nxDataObjectCacheObserver* b) {
+        return *(nxDataObjectCacheEntry**)((byte*)b + 4);
+    }
+
+    internal static unsafe void oap(nxDataObjectCacheObserver* b, nxDataObjectCacheObserverBitMask* options) {
+        *(int*)((byte*)b + 12) = *(int*)((byte*)options + 4);
+    }
+
+    internal static unsafe nxDataObjectCacheEntry* oao(nxDataObjectCacheObserver* b) {
+        return *(nxDataObjectCacheEntry**)((byte*)b + 4);
+    }
+
+    internal static unsafe void oan(nxDataObjectCacheObserver* b, nxDataObjectCacheEntry* observedCacheEntry) {
+        *(nxDataObjectCacheEntry**)((byte*)b + 4) = observedCacheEntry;
+    }
+
+    internal static unsafe nxDataObjectCacheObserver* oaq(nxDataObjectCacheObserver* b, nxDataObjectCacheObserver* other) {
+        *(int*)((byte*)b + 4) = *(int*)((byte*)other + 4);
+        *(int*)((byte*)b + 12) = *(int*)((byte*)other + 12);
+        return b;
+    }
+
+    internal static unsafe void oaw(nxDataObjectCacheEntry* b) {
+        return;
+    }
+
+    internal static unsafe void oav(nxDataObjectCacheEntry* b, nxDataObjectCache* cache) {
+        return;
+    }
+
+    internal static unsafe void oax(nxDataObjectCacheEntry* b) {
+        return;
+    }
+
+    internal static unsafe void oay(nxDataObjectCacheEntry* b, nxDataObjectCache* parentCache) {
+        *(nxDataObjectCache**)((byte*)b + 4) = parentCache;
+    }
+
+    internal static unsafe void oba(nxDataObjectCacheEntry* b, nxDataObjectCacheObserver* cacheObserver, nxDataObjectCacheEntry* cacheEntry) {
+        *(nxDataObjectCacheEntry**)((byte*)cacheObserver + 4) = cacheEntry;
+    }
+
+    internal static unsafe nxDataObjectCacheEntry* obb(nxDataObjectCacheEntry* b, nxDataObjectCacheEntry* other) {
+        *(int*)((byte*)b + 4) = *(int*)((byte*)other + 4);
+        return b;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool obh(nxDataObjectCache* b) {
+        return *((byte*)b + 4) != 0;
+    }
+
+    internal static unsafe void obk(nxDataObjectCache* b, nxDataObjectCacheObserver* cacheObserver, nxDataObjectCacheObserverBitMask* observerOptions) {
+        *(int*)((byte*)cacheObserver + 12) = *(int*)((byte*)observerOptions + 4);
+    }
+
+    internal static unsafe nxDataObjectCache* obl(nxDataObjectCache* b, nxDataObjectCache* other) {
+        *((byte*)b + 4) = *((byte*)other + 4);
+        return b;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool obq(nxUpdateThrottlerControllerUpdateHint* b) {
+        return *((byte*)b + 4) != 0;
+    }
+
+    internal static unsafe uint obr(nxUpdateThrottlerControllerUpdateHint* b) {
+        return *(uint*)((byte*)b + 8);
+    }
+
+    internal static unsafe void obs(nxUpdateThrottlerControllerUpdateHint* b, uint slotNo) {
+        *(uint*)((byte*)b + 8) = slotNo;
+    }
+
+    internal static unsafe nxUpdateThrottlerControllerUpdateHint* obt(nxUpdateThrottlerControllerUpdateHint* b, nxUpdateThrottlerControllerUpdateHint* other) {
+        *((byte*)b + 4) = *((byte*)other + 4);
+        *(int*)((byte*)b + 8) = *(int*)((byte*)other + 8);
+        return b;
+    }
+
+    internal static unsafe void* obw(ti* b, uint flags) {
+        ofo(b);
+        if ((flags & 1) != 0) {
+            delete((void*)b, 76u);
+        }
+        return (void*)b;
+    }
+
+    internal static unsafe nxMarketDepthObserver* ocg(nxMarketDepthObserver* b, nxMarketDepthObserver* other) {
+        return b;
+    }
+
+    internal static unsafe nxMarketDepthCacheEntry* ocp(nxMarketDepthCacheEntry* b, nxMarketDepthCacheEntry* other) {
+        return b;
+    }
+
+    internal static unsafe void* ocq(to* b, uint flags) {
+        oez(b);
+        if ((flags & 1) != 0) {
+            delete((void*)b, 32u);
+        }
+        return (void*)b;
+    }
+
+    internal static unsafe void* ocs(tp* b, uint flags) {
+        oep(b);
+        if ((flags & 1) != 0) {
+            delete((void*)b, 36u);
+        }
+        return (void*)b;
+    }
+
+    internal static unsafe nxMarketDepthCache* ocx(nxMarketDepthCache* b, nxMarketDepthCache* other) {
+        return b;
+    }
+
+    internal static unsafe void* ocy(tq* b, uint flags) {
+        oej(b);
+        if ((flags & 1) != 0) {
+            delete((void*)b, 120u);
+        }
+        return (void*)b;
+    }
+}

@@ -1,0 +1,11 @@
+namespace Stellar
+{
+	public enum FillSourceEnum
+	{
+		NX_UNDEFINED = 0,
+		NX_NO_CHANGE = 2,
+		NX_FILL_SOURCE_MIN = 12500,
+		NX_FILL_SOURCE_EXCHANGE = 12501,
+		NX_FILL_SOURCE_INTERNALISATION_SERVER = 12502,
+	}
+}

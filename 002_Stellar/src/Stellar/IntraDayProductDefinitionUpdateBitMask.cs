@@ -1,0 +1,8 @@
+namespace Stellar
+{
+	public enum IntraDayProductDefinitionUpdateBitMask
+	{
+		INTRADAY_PRODUCT_DEFINITION_UPDATE_PRODUCT_STATE = 1,
+		INTRADAY_PRODUCT_DEFINITION_UPDATE_TRADING_PERIOD = 2
+	}
+}

@@ -1,0 +1,9 @@
+using Stellar;
+
+namespace Stellar
+{
+	public interface MarketDepthCallback
+	{
+		void OnMarketDepthUpdate(MarketDepth depth);
+	}
+}

@@ -1,0 +1,11 @@
+namespace Stellar
+{
+	public enum MatchingAlgorithmEnum
+	{
+		NX_UNDEFINED = 0,
+		NX_NO_CHANGE = 2,
+		NX_MATCHING_ALGORITHM_MIN = 12400,
+		NX_MATCHING_ALGORITHM_FIFO = 12401,
+		NX_MATCHING_ALGORITHM_PRO_RATA = 12402,
+	}
+}

@@ -1,0 +1,11 @@
+namespace Stellar
+{
+	public enum OptionExerciseTypeEnum
+	{
+		NX_UNDEFINED = 0,
+		NX_NO_CHANGE = 2,
+		NX_OPTION_EXERCISE_TYPE_MIN = 90,
+		NX_OPTION_EXERCISE_TYPE_EUROPEAN = 91,
+		NX_OPTION_EXERCISE_TYPE_AMERICAN = 92,
+	}
+}

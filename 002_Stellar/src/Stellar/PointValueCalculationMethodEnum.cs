@@ -1,0 +1,10 @@
+namespace Stellar
+{
+	public enum PointValueCalculationMethodEnum
+	{
+		NX_UNDEFINED = 0,
+		NX_NO_CHANGE = 2,
+		NX_POINT_VALUE_CALCULATION_METHOD_MIN = 12200,
+		NX_POINT_VALUE_CALCULATION_METHOD_BRAZILIAN_DI = 12201,
+	}
+}

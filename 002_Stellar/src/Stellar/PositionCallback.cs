@@ -1,0 +1,9 @@
+using Stellar;
+
+namespace Stellar
+{
+	public interface PositionCallback
+	{
+		void OnPositionUpdate(Position position);
+	}
+}

@@ -1,0 +1,9 @@
+using Stellar;
+
+namespace Stellar
+{
+	public interface PriceCallback
+	{
+		void OnPriceUpdate(Price price);
+	}
+}

@@ -1,0 +1,9 @@
+using Stellar;
+
+namespace Stellar
+{
+	public interface ProfitAndLossCallback
+	{
+		void OnProfitAndLossUpdate(ProfitAndLoss profitAndLoss);
+	}
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using Stellar;
+
+namespace Stellar
+{
+	public interface SecurityCallback
+	{
+		void OnUserNodeTreeStuctureChange(List<UserNodeInfo> userNodeInfo);
+		void OnAccountNodeTreeStuctureChange(List<AccountNodeInfo> accountNodeInfo);
+	}
+}
