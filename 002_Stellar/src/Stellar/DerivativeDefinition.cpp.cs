@@ -5,7 +5,7 @@ namespace Stellar
     /// <summary>
     /// A generic Outright Product Definition - e.g. futures or options
     /// </summary>
-    public class DerivativeDefinition : OutrightDefinition
+    public partial class DerivativeDefinition : OutrightDefinition
     {
         protected string _underlyingProductID;
         protected UInt32Wrapper _contractSize;

@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Stellar
 {
-    public class ExtendedProductExchangeDefinition
+    public partial class ExtendedProductExchangeDefinition
     {
         protected ProductBondYieldInformation _bondYield;
         protected PointValueCalculationMethodEnum _pointValueCalculationMethod;

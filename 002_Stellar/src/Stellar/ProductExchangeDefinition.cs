@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Stellar
 {
-    public class ProductExchangeDefinition
+    public partial class ProductExchangeDefinition
     {
         protected string _exchange;
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Stellar
 {
-    public class SupplementalPrice
+    public partial class SupplementalPrice
     {
         private string _group;
         private string _productID;

@@ -1,3 +1,4 @@
+using static Stellar.nxCAPI;
 /*
  * Holds one price bar for a product: open, high, low and close prices, total, buy and sell volume,
  * its period, its time and its start time. The internal constructor fills every field once from a

@@ -1,3 +1,4 @@
+using static Stellar.nxCAPI;
 /*
  * Registers a managed tick data callback with the native tick data interface. It also defines the
  * adapter that turns native update and snapshot calls into calls on that managed callback. At

@@ -11,7 +11,7 @@ using System;
 
 namespace Stellar
 {
-    public class Trade
+    public partial class Trade
     {
         private string _productID;
         /// <summary>

@@ -1,3 +1,4 @@
+using static Stellar.nxCAPI;
 /*
  * Wraps one native trade transaction: its ID, its type, its timestamp and, when present, the trade
  * it concerns. It also defines the adapter that passes native trade updates and snapshot responses
