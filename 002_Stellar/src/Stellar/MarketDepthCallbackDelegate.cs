@@ -2,7 +2,7 @@ using System;
 using Stellar;
 
 namespace Stellar {
-	internal class MarketDepthCallbackDelegate : System.IDisposable
+	internal partial class MarketDepthCallbackDelegate : System.IDisposable
 	{
 		private unsafe delegate void UpdateDelegate (nxMarketDepth * marketDepth);
 

@@ -224,7 +224,7 @@ namespace Stellar
     }
 
     /// <summary>The native accessors the managed classes call.</summary>
-    internal static unsafe class nxCAPI
+    internal static unsafe partial class nxCAPI
     {
         internal static string StdStringToString(std.basic_string value)
         {

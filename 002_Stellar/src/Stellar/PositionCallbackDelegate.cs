@@ -2,7 +2,7 @@ using System;
 using Stellar;
 
 namespace Stellar {
-	internal class PositionCallbackDelegate : System.IDisposable
+	internal partial class PositionCallbackDelegate : System.IDisposable
 	{
 		private unsafe delegate void UpdateDelegate (nxPosition * position);
 

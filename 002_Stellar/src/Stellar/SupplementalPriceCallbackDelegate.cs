@@ -2,7 +2,7 @@ using System;
 
 namespace Stellar
 {
-    internal class SupplementalPriceCallbackDelegate : IDisposable
+    internal partial class SupplementalPriceCallbackDelegate : IDisposable
     {
         #region Unmanaged-to-managed delegations
 
