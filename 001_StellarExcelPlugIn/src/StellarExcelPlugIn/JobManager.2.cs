@@ -22,7 +22,7 @@ namespace StellarExcelPlugIn {
             // cannot release native resources while the call is still in progress.
             GC.KeepAlive(this);
         }
-        public override unsafe void OnClientTradeTransactionUpdate(NativeBlock58* tradeTransactions, void* tagData) {
+        internal override unsafe void OnClientTradeTransactionUpdate(NativeBlock58* tradeTransactions, void* tagData) {
         }
         /// <summary>
         /// Static entry point for shutdown; it works through the single stored instance and does

@@ -2,7 +2,7 @@ namespace StellarExcelPlugIn;
 /// <summary>
 /// Has no state and nothing to set up; the constructor does nothing.
 /// </summary>
-public class nxDorraTo
+public partial class nxDorraTo
 {
     public nxDorraTo()
     {
@@ -14,18 +14,18 @@ public abstract partial class nxManagedStellarCallbacks : System.IDisposable
     /// Stays null unless a derived class assigns it, so GetUnmanagedCallback may return null.
     /// </summary>
     protected unsafe nxStellarCallbacksUnmanagedToManaged* _stellarCallbacksUnmanagedToManaged;
-    public abstract unsafe void OnOrderTransactionUpdate(NativeBlock46* orderTransactions, void* tagData);
+    internal abstract unsafe void OnOrderTransactionUpdate(NativeBlock46* orderTransactions, void* tagData);
     /// <summary>
     /// Response to a request made earlier, so it carries an error code; the update handlers above
     /// and below are unsolicited and have none.
     /// </summary>
-    public abstract unsafe void OnOrderTransactionResponse(nxErrorEnum* error, NativeBlock46* orderTransactions, void* tagData);
-    public abstract unsafe void OnClientTradeTransactionUpdate(NativeBlock58* tradeTransactions, void* tagData);
+    internal abstract unsafe void OnOrderTransactionResponse(nxErrorEnum* error, NativeBlock46* orderTransactions, void* tagData);
+    internal abstract unsafe void OnClientTradeTransactionUpdate(NativeBlock58* tradeTransactions, void* tagData);
     /// <summary>
     /// Snapshot answer to a profit-and-loss request; later changes arrive through OnPandLUpdate.
     /// </summary>
-    public abstract unsafe void OnPandLSnapshotResponse(nxErrorEnum* error, NativeBlock53* pAndL, void* tagData);
-    public abstract unsafe void OnPandLUpdate(NativeBlock53* pAndL, void* tagData);
+    internal abstract unsafe void OnPandLSnapshotResponse(nxErrorEnum* error, NativeBlock53* pAndL, void* tagData);
+    internal abstract unsafe void OnPandLUpdate(NativeBlock53* pAndL, void* tagData);
     public unsafe nxStellarCallbacksUnmanagedToManaged* GetUnmanagedCallback()
     {
         return _stellarCallbacksUnmanagedToManaged;

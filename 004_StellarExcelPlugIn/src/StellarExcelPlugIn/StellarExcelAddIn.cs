@@ -112,7 +112,7 @@ namespace StellarExcelPlugIn {
             else {
                 try {
                     nxJobErrorEnum ret   = _jobManager.SetJobStaticParams(jobID, accountID, productID, spreadSpec, spreadMachineInstance, topUp, antiCross, resubmitDelay, peak, threshold, bracketProfitTicks, bracketStopTicks, side, algoID, isGhostOrder);
-                    if (ret != nxJobErrorEnum.noError) {
+                    if (ret != nxJobErrorEnum.OK) {
                         _updateBuffer.AddJobStatusUpdate(nxJobStatusUpdate.JobStopped(jobID)); // Set the launch checkbox to off.
                         return "E: " + nxJobErrorString.GetAsString(ret);
                     }
@@ -134,7 +134,7 @@ namespace StellarExcelPlugIn {
             else {
                 try {
                     nxJobErrorEnum ret = _jobManager.SetJobDynamicParams(jobID, volume, price);
-                    if (ret != nxJobErrorEnum.noError) {
+                    if (ret != nxJobErrorEnum.OK) {
                         _updateBuffer.AddJobStatusUpdate(nxJobStatusUpdate.JobStopped(jobID)); // Set the launch checkbox to off.
                         return "E: " + nxJobErrorString.GetAsString(ret);
                     }
@@ -161,7 +161,7 @@ namespace StellarExcelPlugIn {
                     if (wasRunning && (_jobManager.IsJobRunning(jobID) == false)) {
                         _updateBuffer.AddJobStatusUpdate(nxJobStatusUpdate.JobStopped(jobID)); // Set the launch checkbox to off.
                     }
-                    if (ret != nxJobErrorEnum.noError) {
+                    if (ret != nxJobErrorEnum.OK) {
                         return "E: " + nxJobErrorString.GetAsString(ret);
                     }
 
@@ -187,7 +187,7 @@ namespace StellarExcelPlugIn {
                     if (wasRunning && (_jobManager.IsJobRunning(jobID) == false)) {
                         _updateBuffer.AddJobStatusUpdate(nxJobStatusUpdate.JobStopped(jobID)); // Set the launch checkbox to off.
                     }
-                    if (ret != nxJobErrorEnum.noError) {
+                    if (ret != nxJobErrorEnum.OK) {
                         return "E: " + nxJobErrorString.GetAsString(ret);
                     }
 
@@ -213,7 +213,7 @@ namespace StellarExcelPlugIn {
                     if (wasRunning && (_jobManager.IsJobRunning(jobID) == false)) {
                         _updateBuffer.AddJobStatusUpdate(nxJobStatusUpdate.JobStopped(jobID)); // Set the launch checkbox to off.
                     }
-                    if (ret != nxJobErrorEnum.noError) {
+                    if (ret != nxJobErrorEnum.OK) {
                         return "E: " + nxJobErrorString.GetAsString(ret);
                     }
 
@@ -239,7 +239,7 @@ namespace StellarExcelPlugIn {
                     if (wasRunning && (_jobManager.IsJobRunning(jobID) == false)) {
                         _updateBuffer.AddJobStatusUpdate(nxJobStatusUpdate.JobStopped(jobID)); // Set the launch checkbox to off.
                     }
-                    if (ret != nxJobErrorEnum.noError) {
+                    if (ret != nxJobErrorEnum.OK) {
                         return "E: " + nxJobErrorString.GetAsString(ret);
                     }
 
@@ -265,7 +265,7 @@ namespace StellarExcelPlugIn {
                     if (wasRunning && (_jobManager.IsJobRunning(jobID) == false)) {
                         _updateBuffer.AddJobStatusUpdate(nxJobStatusUpdate.JobStopped(jobID)); // Set the launch checkbox to off.
                     }
-                    if (ret != nxJobErrorEnum.noError) {
+                    if (ret != nxJobErrorEnum.OK) {
                         return "E: " + nxJobErrorString.GetAsString(ret);
                     }
 
@@ -291,7 +291,7 @@ namespace StellarExcelPlugIn {
                     if (wasRunning && (_jobManager.IsJobRunning(jobID) == false)) {
                         _updateBuffer.AddJobStatusUpdate(nxJobStatusUpdate.JobStopped(jobID)); // Set the launch checkbox to off.
                     }
-                    if (ret != nxJobErrorEnum.noError) {
+                    if (ret != nxJobErrorEnum.OK) {
                         return "E: " + nxJobErrorString.GetAsString(ret);
                     }
 
@@ -317,7 +317,7 @@ namespace StellarExcelPlugIn {
                     if (wasRunning && (_jobManager.IsJobRunning(jobID) == false)) {
                         _updateBuffer.AddJobStatusUpdate(nxJobStatusUpdate.JobStopped(jobID)); // Set the launch checkbox to off.
                     }
-                    if (ret != nxJobErrorEnum.noError) {
+                    if (ret != nxJobErrorEnum.OK) {
                         return "E: " + nxJobErrorString.GetAsString(ret);
                     }
 
@@ -343,7 +343,7 @@ namespace StellarExcelPlugIn {
                     if (wasRunning && (_jobManager.IsJobRunning(jobID) == false)) {
                         _updateBuffer.AddJobStatusUpdate(nxJobStatusUpdate.JobStopped(jobID)); // Set the launch checkbox to off.
                     }
-                    if (ret != nxJobErrorEnum.noError) {
+                    if (ret != nxJobErrorEnum.OK) {
                         return "E: " + nxJobErrorString.GetAsString(ret);
                     }
 
@@ -369,7 +369,7 @@ namespace StellarExcelPlugIn {
                     if (wasRunning && (_jobManager.IsJobRunning(jobID) == false)) {
                         _updateBuffer.AddJobStatusUpdate(nxJobStatusUpdate.JobStopped(jobID)); // Set the launch checkbox to off.
                     }
-                    if (ret != nxJobErrorEnum.noError) {
+                    if (ret != nxJobErrorEnum.OK) {
                         return "E: " + nxJobErrorString.GetAsString(ret);
                     }
 
@@ -395,7 +395,7 @@ namespace StellarExcelPlugIn {
                     if (wasRunning && (_jobManager.IsJobRunning(jobID) == false)) {
                         _updateBuffer.AddJobStatusUpdate(nxJobStatusUpdate.JobStopped(jobID)); // Set the launch checkbox to off.
                     }
-                    if (ret != nxJobErrorEnum.noError) {
+                    if (ret != nxJobErrorEnum.OK) {
                         return "E: " + nxJobErrorString.GetAsString(ret);
                     }
 
@@ -416,7 +416,7 @@ namespace StellarExcelPlugIn {
             else {
                 try {
                     nxJobErrorEnum ret = _jobManager.StopJob(jobID, stoppedByGUI);
-                    if (ret != nxJobErrorEnum.noError) {
+                    if (ret != nxJobErrorEnum.OK) {
                         return "E: " + nxJobErrorString.GetAsString(ret);
                     }
 
@@ -439,7 +439,7 @@ namespace StellarExcelPlugIn {
             else {
                 try {
                     nxJobErrorEnum ret = _jobManager.ResetJob(jobID);
-                    if (ret != nxJobErrorEnum.noError) {
+                    if (ret != nxJobErrorEnum.OK) {
                         return "E: " + nxJobErrorString.GetAsString(ret);
                     }
 
