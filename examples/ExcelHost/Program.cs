@@ -53,6 +53,7 @@ namespace ExcelHost
             SupplementalOrderInfoInterface.SetCallback(callbacks);
             TickDataInterface.SetCallback(callbacks);
             Targets["Server"] = typeof(StellarServerStub.TradingServer);
+            Targets["Functions"] = new StellarExcelFunctions.Functions();
 
             string line;
             while ((line = Console.ReadLine()) != null)

@@ -107,7 +107,7 @@ namespace Stellar
         }
     }
 
-    internal static unsafe class NativeDorraToWrapper
+    internal static unsafe partial class NativeDorraToWrapper
     {
         internal static nxCallbackSlot* SupplementalPriceCallback = nxCallbackSlot.New();
 
