@@ -29,6 +29,8 @@ namespace StellarServerStub
         static readonly SortedDictionary<string, string> NewsUpdates = new SortedDictionary<string, string>(StringComparer.Ordinal);
         static readonly SortedDictionary<string, string> ChartValues = new SortedDictionary<string, string>(StringComparer.Ordinal);
         static uint nextOrderID = 1, nextTransactionID = 1, nextTradeID = 1;
+        static bool holdPandL;
+        static readonly List<(IServerClient, object)> heldPandL = new List<(IServerClient, object)>();
 
         [ThreadStatic] static Queue<Action> outbox;
         [ThreadStatic] static bool draining;
@@ -176,13 +178,28 @@ namespace StellarServerStub
             return ServerError.OK;
         });
 
+        /// <summary>The administrator holds P&L snapshot answers back (a slow P&L service) until released.</summary>
+        public static void HoldProfitAndLossSnapshots(bool hold) => Run(() =>
+        {
+            holdPandL = hold;
+            if (!hold)
+                foreach (var request in heldPandL) AnswerSnapshot(request.Item1, request.Item2);
+            if (!hold) heldPandL.Clear();
+        });
+
         public static int RequestProfitAndLossSnapshot(IServerClient client, object tag) => Run(() =>
+        {
+            if (holdPandL) heldPandL.Add((client, tag));
+            else AnswerSnapshot(client, tag);
+            return ServerError.OK;
+        });
+
+        static void AnswerSnapshot(IServerClient client, object tag)
         {
             var list = Holdings.OrderBy(h => h.Key.Item1).ThenBy(h => h.Key.Item2, StringComparer.Ordinal)
                 .Select(h => MakePnL(h.Value)).ToList();
             Send(client, c => c.OnProfitAndLossSnapshotResponse(ServerError.OK, list.Select(x => x.Clone()).ToList(), tag));
-            return ServerError.OK;
-        });
+        }
 
         public static int PublishTheoPrice(TheoPriceData theo) => Run(() =>
         {

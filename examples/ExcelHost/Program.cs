@@ -54,6 +54,7 @@ namespace ExcelHost
             TickDataInterface.SetCallback(callbacks);
             Targets["Server"] = typeof(StellarServerStub.TradingServer);
             Targets["Functions"] = new StellarExcelFunctions.Functions();
+            Targets["AddIn"] = new StellarExcelPlugIn.StellarExcelAddInInterface();
 
             string line;
             while ((line = Console.ReadLine()) != null)
@@ -78,12 +79,35 @@ namespace ExcelHost
 
         private static void Shutdown()
         {
+            ((StellarExcelPlugIn.StellarExcelAddInInterface)Targets["AddIn"]).Shutdown();
+        }
+
+        /// <summary>regasm's part: the class's InprocServer32 key, then its own (un)registration function.</summary>
+        private static void Register(bool register)
+        {
+            foreach (Type type in new[] { typeof(StellarExcelFunctions.Functions), typeof(StellarExcelPlugIn.StellarExcelAddInInterface) })
+            {
+                string clsid = @"CLSID\{" + type.GUID.ToString().ToUpper() + "}";
+                if (register)
+                    Microsoft.Win32.Registry.ClassesRoot.CreateSubKey(clsid + @"\InprocServer32").Close();
+                Type attribute = register ? typeof(System.Runtime.InteropServices.ComRegisterFunctionAttribute) : typeof(System.Runtime.InteropServices.ComUnregisterFunctionAttribute);
+                type.GetMethods(BindingFlags.Public | BindingFlags.Static).First(m => m.IsDefined(attribute, false)).Invoke(null, new object[] { type });
+                if (!register)
+                    Microsoft.Win32.Registry.ClassesRoot.DeleteSubKeyTree(clsid + @"\InprocServer32", false);
+                using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(clsid))
+                    Console.WriteLine("  " + type.FullName + " " + clsid + ": " + (key == null ? "(none)" : string.Join(", ", key.GetSubKeyNames())));
+            }
         }
 
         private static void Run(string line, Callbacks callbacks)
         {
             List<string> words = Regex.Matches(line, "\"([^\"]*)\"|(\\S+)").Cast<Match>()
                 .Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Groups[2].Value).ToList();
+            if (words[0] == "Register" || words[0] == "Unregister")
+            {
+                Register(words[0] == "Register");
+                return;
+            }
             if (words[0] == "PriceCallback")
             {
                 if (words[1] == "plain") PriceInterface.SetCallback((PriceCallback)callbacks);

@@ -223,7 +223,8 @@ namespace StellarExcelPlugIn
         /// </summary>
         private nxJobErrorEnum _SendOrder(nxJob job, bool topUp = false)
         {
-            nxJobErrorEnum error = _CheckRequestLimits(job);
+            long open = job.OrderID != 0 && !topUp ? Math.Max(0, job.Volume - job.OrderFilled) : job.Volume;
+            nxJobErrorEnum error = _CheckFigures(job, 1, open, job.IsBuy ? open : -open);
             if (error != nxJobErrorEnum.OK)
                 return error;
             Stellar.ErrorEnum result;

@@ -41,7 +41,10 @@ namespace StellarExcelPlugIn
             }
         }
 
-        /// <summary>The first limit the job's figures are beyond, after a change of the given size.</summary>
+        /// <summary>
+        /// The first limit the job's figures are beyond, after a change of the given size: a
+        /// request is one more transaction that may fill all the open volume it asks for.
+        /// </summary>
         private nxJobErrorEnum _CheckFigures(nxJob job, long transactions, long volume, long position)
         {
             long total = job.Transactions + transactions, executed = job.ExecutedVolume + volume;
@@ -77,10 +80,5 @@ namespace StellarExcelPlugIn
             return _CheckFigures(job, 0, 0, 0);
         }
 
-        /// <summary>A request is one more transaction that may fill its whole volume.</summary>
-        private nxJobErrorEnum _CheckRequestLimits(nxJob job)
-        {
-            return _CheckFigures(job, 1, job.Volume, job.IsBuy ? job.Volume : -job.Volume);
-        }
     }
 }

@@ -126,9 +126,16 @@ namespace StellarExcelPlugIn
 
     public partial class nxDorraTo
     {
+        /// <summary>One line on standard error; a log line never fails its caller (finalizers log at exit too).</summary>
         private static void Log(string level, string message)
         {
-            Console.Error.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " " + level + " " + message);
+            try
+            {
+                Console.Error.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + " " + level + " " + message);
+            }
+            catch (Exception)
+            {
+            }
         }
 
         public static void LogDebug(string message) { Log("DEBUG", message); }
