@@ -128,6 +128,7 @@ namespace StellarTests
         [Fact]
         public void JobStatusToAClosedWorkbookIsKeptForRetry()
         {
+            AddIn.Shutdown();
             StellarExcelAddIn addIn = new StellarExcelAddIn();
             addIn.SetWorkbookFile("Jobs.xlsm");
             Hashtable updates = new Hashtable { { 3, nxJobStatusUpdate.JobStopped(3) } };
