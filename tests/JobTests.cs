@@ -10,9 +10,12 @@ using Xunit;
 
 namespace StellarTests
 {
-    public class JobTests
+    public class JobTests : System.IDisposable
     {
         private static readonly StellarExcelAddInInterface AddIn = new StellarExcelAddInInterface();
+
+        /// <summary>Each test ends as the workbook closes: the add-in shuts down (no add-in is left for exit).</summary>
+        public void Dispose() { AddIn.Shutdown(); }
 
         /// <summary>A tradable account and a priced product (bid 99 x 10, ask 101 x 10) of the test's own.</summary>
         internal static void Market(int account, string product)

@@ -6,9 +6,12 @@ using static StellarTests.JobTests;
 
 namespace StellarTests
 {
-    public class LimitTests
+    public class LimitTests : System.IDisposable
     {
         private static readonly StellarExcelAddInInterface AddIn = new StellarExcelAddInInterface();
+
+        /// <summary>Each test ends as the workbook closes: the add-in shuts down (no add-in is left for exit).</summary>
+        public void Dispose() { AddIn.Shutdown(); }
 
         [Fact]
         public void TransactionLimitsRefuseTheRequestThatWouldBreachThem()
