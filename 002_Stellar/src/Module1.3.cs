@@ -7,10 +7,8 @@ using System.Security.Permissions;
 
 internal partial class Module1
 {
-    [DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", ExactSpelling = false, PreserveSig = true, SetLastError = true)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe nxValueStatusEnum* abat(nxValueStatusEnum* p0, nxValueStatusEnum* p1);
+    internal static unsafe nxValueStatusEnum* abat(nxValueStatusEnum* p0, nxValueStatusEnum* p1) { *(int*)((byte*)p0 + 4) = *(int*)((byte*)p1 + 4); return p0; }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool mdy(nxOrderTransactionBroadcastBitMask* b, nxOrderTransactionBroadcastBitMask* other)

@@ -6,18 +6,13 @@ using System.Security;
 internal partial class Module1
 {
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	internal unsafe static extern void delete(void* p0, uint p1);
+	internal unsafe static void delete(void* p0, uint p1) { free(p0); }
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void* memmove(void* p0, void* p1, uint p2);
+	internal unsafe static void* memmove(void* p0, void* p1, uint p2) { Buffer.MemoryCopy(p1, p0, p2, p2); return p0; }
 
-	[DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	internal unsafe static extern void abov(nxPositionCache* p0);
+	internal unsafe static void abov(nxPositionCache* p0) { PositionCacheDestroy(p0); }
 
 	internal unsafe static std.yt** pot(std.yt** _Arg)
 	{
