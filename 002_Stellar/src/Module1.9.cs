@@ -488,7 +488,7 @@ internal partial class Module1
     {
         int entry;
         std.bbr* node;
-        node = vej((std.bbo*)map, key);
+        node = (std.bbr*)vej((std.bbo*)map, key);
         if ((byte)(((nint)node != *(int*)map) ? 1 : 0) != 0)
         {
             entry = *(int*)((nint)node + 40);
