@@ -12,7 +12,7 @@ internal partial class Module1
 	internal unsafe static void* memmove(void* p0, void* p1, uint p2) { Buffer.MemoryCopy(p1, p0, p2, p2); return p0; }
 
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static void abov(nxPositionCache* p0) { PositionCacheDestroy(p0); }
+	internal unsafe static void abov(nxPositionCache* p0) { qph((aer*)p0); }
 
 	internal unsafe static std.yt** pot(std.yt** _Arg)
 	{

@@ -9,12 +9,14 @@
  *   a slot keeps its pending keys in a string-keyed tree at 12, as the price throttler's slot shows
  *   (rzq, rww, rwx).
  * - nxPositionCache and its cache base aer are both 120 bytes (qmo, qmm), so the position cache adds
- *   no member and its destructor is the base's; nxMarketDepthCache (144 bytes) likewise ends in its
+ *   no member and its destructor (abov) is the base's; nxMarketDepthCache (144 bytes) likewise ends in its
  *   120-byte base tq. The files show no member these cache bases or nxProfitAndLossHelper own (their
  *   entries go through the entry destructors above), so their destructors only reset the header
  *   word, as a C++ destructor resets its table pointer, and the helper clears its options.
  * Module1 reaches no virtual function, so a flush empties the slot and hands nothing on.
  */
+using System.Runtime.InteropServices;
+
 internal unsafe partial class Module1
 {
 	private static readonly object ThrottlerFlushLock = new object();
@@ -85,7 +87,7 @@ internal unsafe partial class Module1
 	/// Flushes slot index: its pending keys are dropped, under the throttler flush lock when the
 	/// caller does not already hold it. Every reason flushes the same way.
 	/// </summary>
-	internal static void oly(ti* self, uint index, bool needLock, ti.nxUpdateFlushReason flushReason)
+	internal static void oly(ti* self, uint index, [MarshalAs(UnmanagedType.U1)] bool needLock, ti.nxUpdateFlushReason flushReason)
 	{
 		int slot = *(int*)(*(int*)((byte*)self + 60) + (int)index * 4);
 		if (slot == 0)
@@ -113,11 +115,6 @@ internal unsafe partial class Module1
 	internal static void qph(aer* self)
 	{
 		*(int*)self = 0;
-	}
-
-	internal static void PositionCacheDestroy(nxPositionCache* self)
-	{
-		qph((aer*)self);
 	}
 
 	internal static void abgx(nxMarketDepthCache* self)

@@ -243,7 +243,7 @@ internal unsafe partial class Module1
 		{
 			nmx(b, nmt(b) + n);
 			memmove(*(void**)((byte*)b + 8), s, n);
-			*(int*)((byte*)b + 8) = *(int*)((byte*)b + 8) + (int)n;
+			*(byte**)((byte*)b + 8) = *(byte**)((byte*)b + 8) + n;
 		}
 	}
 

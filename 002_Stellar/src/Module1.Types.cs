@@ -1,8 +1,9 @@
 /*
  * The native types that Module1 names and no other file declares: opaque blocks in the style of
  * NativeBlockNN, sized from what Module1 shows of them (the byte counts it allocates and releases
- * them with, the furthest offset it reads or writes, rounded up to a 4-byte slot). A type whose
- * size the code does not show is one byte, like an empty C++ class (allocators, comparers, tags).
+ * them with, else the furthest offset it reads or writes, rounded up to a 4-byte slot). A type whose
+ * size the code does not show is one byte, like an empty C++ class (allocators, comparers, tags),
+ * except the enums and bit masks, which hold a header word and a value word like nxEnum.
  * Each type is distinct, because many overloads differ only by pointer type.
  */
 using System.Runtime.CompilerServices;
@@ -50,7 +51,7 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct alj
 {
 	private byte data;
-	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct nxIndexedMapAction { private byte data; }
+	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct nxIndexedMapAction { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct nxIndexedMapIndex { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct nxIndexedMapUniqueIndex { private byte data; }
 }
@@ -115,7 +116,7 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct nxAttributeTreeDrilldownBitMask { private int data; }
 [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct nxAttributeTrendBitMask { private int data; }
 [StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, UnsafeValueType] internal struct nxBitMask64 { private int data; }
-[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct nxCallback { private byte data; }
+[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct nxCallback { private int data; }
 [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct nxClientIDQualifierEnum { private int data; }
 [StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct nxClientPriceCallback { private byte data; }
 [StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct nxClientProductCallback { private byte data; }
@@ -131,7 +132,7 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct nxDataObjectCacheObserverBitMask { private int data; }
 [StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct nxDataTranslator { private byte data; }
 [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct nxDatabaseModeBitMask { private int data; }
-[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct nxDateTimeSpan { private byte data; }
+[StructLayout(LayoutKind.Sequential, Size = 32), NativeCppClass, UnsafeValueType] internal struct nxDateTimeSpan { private int data; }
 [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct nxDoubleValueWrapper { private int data; }
 internal enum nxEnumValue : uint { }
 [StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct nxExchangeOrderData { private byte data; }
@@ -251,7 +252,7 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct _Fake_allocator { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct _Fake_proxy_ptr_impl { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct _Iterator_base0 { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct _Iterator_base12 { private byte data; }
+	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct _Iterator_base12 { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct _One_then_variadic_args_t { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct _Zero_then_variadic_args_t { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct abl { private int data; }
@@ -267,17 +268,17 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct aet { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct aeu { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct aev { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct aew { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct aew { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct aex { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct aey { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct aey { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct aez { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, UnsafeValueType] internal struct afa { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 44), NativeCppClass, UnsafeValueType] internal struct afa { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct afb { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct afd { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct afe { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct aff { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct aff { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct afh { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct afi { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct afi { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct afk { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct afl { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct afm { private int data; }
@@ -289,9 +290,9 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct afv { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct afw { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct afx { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct afy { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct afy { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct afz { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct aga { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct aga { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct agb { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct agc { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct agd { private byte data; }
@@ -306,13 +307,13 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct agq { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct akc { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct ake { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct akf { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct akf { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct aki { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct akn { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct aky { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct akz { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct akz { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct ala { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, UnsafeValueType] internal struct ald { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct ald { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct ale { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct ali { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct alk { private int data; }
@@ -330,11 +331,11 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct ama { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct amb { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct amc { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct amd { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct amd { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct ame { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct amf { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct amf { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct amg { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct amh { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct amh { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct ami { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct amj { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct amk { private byte data; }
@@ -345,9 +346,9 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct amp { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct amq { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct amr { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, UnsafeValueType] internal struct ams { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 44), NativeCppClass, UnsafeValueType] internal struct ams { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct amt { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, UnsafeValueType] internal struct amu { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 44), NativeCppClass, UnsafeValueType] internal struct amu { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct amv { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct amw { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct ana { private byte data; }
@@ -387,20 +388,20 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct azn { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct azo { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct azy { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct azz { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct azz { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct baa { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct bab { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bab { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct bac { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct bad { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 44), NativeCppClass, UnsafeValueType] internal struct bae { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct baf { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct bah { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct bai { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct baj { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct baj { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bal { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bam { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct ban { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct bao { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bao { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct baq { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct bar { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct bas { private int data; }
@@ -412,9 +413,9 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bbb { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bbc { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bbd { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct bbe { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bbe { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct bbf { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct bbg { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bbg { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bbh { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bbi { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct bbj { private int data; }
@@ -476,7 +477,7 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bkt { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct blf { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct blh { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct bli { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bli { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct blj { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct blk { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 44), NativeCppClass, UnsafeValueType] internal struct bll { private int data; }
@@ -494,9 +495,9 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bml { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bmm { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bmn { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct bmo { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bmo { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct bmp { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct bmq { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bmq { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bmr { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct bms { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct bmt { private byte data; }
@@ -554,15 +555,15 @@ namespace std
 			[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct pz { private byte data; }
 		}
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct exception_ptr { private byte data; }
+	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct exception_ptr { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct fc { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, UnsafeValueType] internal struct fd { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct ft { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct fu { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct fv { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct gb
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct gb
 	{
-		private byte data;
+		private int data;
 		[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct sentry { private int data; }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, UnsafeValueType] internal struct ge
@@ -594,38 +595,38 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct po { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct pp { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct pq { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct rn { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct rn { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct ro { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct rp { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct rq { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct rr { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct rt { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct sc { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct sh { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct sh { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct sj { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct sk { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct sk { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct su { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct sw { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct sx { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct ts { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct tt { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct tt { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct tu { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct tv { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct tv { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct tw { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct tx { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, UnsafeValueType] internal struct ty { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 44), NativeCppClass, UnsafeValueType] internal struct ty { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct tz { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct ub { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct uc { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct ud { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct ue { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct uf { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct ue { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct uf { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct ug { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct uh { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct uj { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct uk { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct ul { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct um { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct um { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct uo { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct up { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct uq { private byte data; }
@@ -635,17 +636,17 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct ux { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct uy { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct uz { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct va { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, UnsafeValueType] internal struct vb { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct va { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct vb { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct vd { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, UnsafeValueType] internal struct ve { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 44), NativeCppClass, UnsafeValueType] internal struct ve { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct vf { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct vg { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct vi { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct vj { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct vk { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct vk { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct vl { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct vm { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct vm { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct vo { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct vp { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct vq { private int data; }
@@ -661,17 +662,17 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct wa { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct wb { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct wc { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, UnsafeValueType] internal struct wd { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct wd { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct we { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 44), NativeCppClass, UnsafeValueType] internal struct wf { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct wg { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct wk { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass, UnsafeValueType] internal struct wl { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct wl { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct wm { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct wn { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct wo { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct wt { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, UnsafeValueType] internal struct wx { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 44), NativeCppClass, UnsafeValueType] internal struct wx { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct wy { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct xd { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct xp { private byte data; }
