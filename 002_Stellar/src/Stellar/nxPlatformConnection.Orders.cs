@@ -102,10 +102,11 @@ namespace Stellar
                 _clients.Remove((IntPtr)callbacks);
         }
 
+        /// <summary>The registered records; none once the process is exiting, as their delegates may be finalized.</summary>
         private static List<IntPtr> RegisteredClients()
         {
             lock (_lock)
-                return new List<IntPtr>(_clients);
+                return Environment.HasShutdownStarted ? new List<IntPtr>() : new List<IntPtr>(_clients);
         }
 
         internal static ErrorEnum ToErrorEnum(int serverError)
