@@ -216,18 +216,26 @@ namespace Stellar
             return list;
         }
 
-        public void OnOrderTransactionResponse(int error, OrderTransactionData transaction, object tag)
+        private delegate void nxResponse(nxStellarCallbacks* client, nxNativeScope scope, nxErrorEnum* error, void* tagData);
+
+        /// <summary>Hands a response to the client that made the request, with its error and tag data.</summary>
+        private static void Respond(int error, object tag, nxResponse respond)
         {
             nxRequest request = tag as nxRequest;
             if (request == null || !RegisteredClients().Contains(request.client))
                 return;
-            nxStellarCallbacks* client = (nxStellarCallbacks*)request.client;
             using (nxNativeScope scope = new nxNativeScope())
             {
                 nxErrorEnum* nativeError = scope.Alloc<nxErrorEnum>();
                 nativeError->value = (int)ToErrorEnum(error);
-                Marshal.GetDelegateForFunctionPointer<nxStellarCallbacks.OrderTransactionResponse>(client->onOrderTransactionResponse)(nativeError, ToNative(scope, transaction), (void*)request.tagData);
+                respond((nxStellarCallbacks*)request.client, scope, nativeError, (void*)request.tagData);
             }
+        }
+
+        public void OnOrderTransactionResponse(int error, OrderTransactionData transaction, object tag)
+        {
+            Respond(error, tag, (client, scope, nativeError, tagData) =>
+                Marshal.GetDelegateForFunctionPointer<nxStellarCallbacks.OrderTransactionResponse>(client->onOrderTransactionResponse)(nativeError, ToNative(scope, transaction), tagData));
         }
 
         public void OnOrderTransactionUpdate(OrderTransactionData transaction)
@@ -242,16 +250,8 @@ namespace Stellar
 
         public void OnProfitAndLossSnapshotResponse(int error, List<PnLData> pnl, object tag)
         {
-            nxRequest request = tag as nxRequest;
-            if (request == null || !RegisteredClients().Contains(request.client))
-                return;
-            nxStellarCallbacks* client = (nxStellarCallbacks*)request.client;
-            using (nxNativeScope scope = new nxNativeScope())
-            {
-                nxErrorEnum* nativeError = scope.Alloc<nxErrorEnum>();
-                nativeError->value = (int)ToErrorEnum(error);
-                Marshal.GetDelegateForFunctionPointer<nxStellarCallbacks.PandLSnapshotResponse>(client->onPandLSnapshotResponse)(nativeError, ToNative(scope, pnl), (void*)request.tagData);
-            }
+            Respond(error, tag, (client, scope, nativeError, tagData) =>
+                Marshal.GetDelegateForFunctionPointer<nxStellarCallbacks.PandLSnapshotResponse>(client->onPandLSnapshotResponse)(nativeError, ToNative(scope, pnl), tagData));
         }
 
         public void OnProfitAndLoss(PnLData pnl)
