@@ -144,14 +144,17 @@ namespace StellarTests
             Recorder recorder = new Recorder();
             Stellar.PositionInterface.SetCallback(recorder);
             Market(712, "L712");
-            Define(712, 712, "L712", topUp: true, delay: 0.3);
+            Define(712, 712, "L712", topUp: true, delay: 1);
             AddIn.SetJobDynamicParams(712, 5, 100);
             TradingServer.FeedPrice("L712", "X", 99m, 10, 100m, 5);
             TradingServer.FeedPrice("L712", "X", 99m, 10, 102m, 5);
             Assert.True(AddIn.IsJobRunning(712));
-            System.Threading.Thread.Sleep(600);
-            TradingServer.FeedPrice("L712", "X", 99m, 10, 100m, 5);
-            Assert.Equal(10, recorder.Positions[recorder.Positions.Count - 1].GetOpenPos());
+            Assert.Equal(5, recorder.Positions[recorder.Positions.Count - 1].GetOpenPos());
+            Assert.True(WaitFor(() =>
+            {
+                TradingServer.FeedPrice("L712", "X", 99m, 10, 100m, 5);
+                return recorder.Positions[recorder.Positions.Count - 1].GetOpenPos() == 10;
+            }));
             AddIn.StopJob(712, false);
         }
 
