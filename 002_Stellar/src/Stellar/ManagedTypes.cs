@@ -29,8 +29,6 @@ namespace Stellar
 
     public class DerivativeExchangeDefinition : ProductExchangeDefinition
     {
-        protected DerivativeExchangeDefinition() : base() { }
-        internal unsafe DerivativeExchangeDefinition(nxProductExchangeDefinition* other) : base(other) { }
         public DerivativeExchangeDefinition(DerivativeExchangeDefinition other) : base(other) { }
     }
 
@@ -47,10 +45,6 @@ namespace Stellar
             _key = nxCAPI.StdStringToString(other->key);
             _value = nxCAPI.StdStringToString(other->value);
         }
-
-        public UInt32Wrapper GetOrderID() { return _orderID; }
-        public string GetKey() { return _key; }
-        public string GetValue() { return _value; }
 
         public string GetDisplayString()
         {
