@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Diagnostics;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using Microsoft.Win32;
 using StellarExcelPlugIn;
@@ -114,6 +115,21 @@ namespace StellarTests
             TradingServer.FeedPrice("J606", "X", 99m, 10, 100m, 9);
             Assert.False(AddIn.IsJobRunning(606));
         }
+
+        [Fact]
+        public void AnotherWorkbookObjectGoingAwayLeavesTheSharedAddInsJobsRunning()
+        {
+            Market(608, "J608");
+            Define(608, 608, "J608");
+            AddIn.SetJobDynamicParams(608, 1, 98);
+            UseAndDropAnotherWorkbookObject();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.True(AddIn.IsJobRunning(608));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void UseAndDropAnotherWorkbookObject() { Assert.True(new StellarExcelAddInInterface().IsJobRunning(608)); }
 
         [Fact]
         public void ShutdownStopsEveryJobAndTheSystem()

@@ -507,15 +507,14 @@ namespace StellarExcelPlugIn {
 
                     if (stoppedJobs.Count > 0) {
                         if (!AcquireMainSheetExcelReferences()) return false;
-                        return _SetJobsControlOff(stoppedJobs);
+                        if (!_SetJobsControlOff(stoppedJobs)) return false;
                     }
-                    else
                         if (runningJobs.Count > 0) {
                             if (!AcquireMainSheetExcelReferences()) return false;
                             return _SetJobsControlOn(runningJobs);
                         }
                         else {
-                            // no jobs to process, however return true instead of false because
+                            // no running jobs left to process, however return true instead of false because
                             // we want to continue to process all updates in the update buffer.
                             return true;
                         }

@@ -9,34 +9,42 @@ namespace StellarExcelPlugIn
     public class StellarExcelAddInInterface
     {
         private static StellarExcelAddIn _stellarExcelAddIn = null;
+        // The add-in is shared by every wrapper; the last wrapper to be finalized shuts it down.
+        private static int _instanceCount = 0;
+        private static readonly object _addInLock = new object();
 
         public StellarExcelAddInInterface()
         {
             LocalDebugLog.Log("StellarExcelAddInInterface ()");
+            lock (_addInLock) _instanceCount++;
         }
 
         ~StellarExcelAddInInterface()
         {
             LocalDebugLog.Log("~StellarExcelAddInInterface ()");
             nxDorraTo.LogInfo("~StellarExcelAddInInterface ()");
-            DestroyStellarExcelAddin();
+            lock (_addInLock) if (--_instanceCount == 0) DestroyStellarExcelAddin();
         }
 
         private StellarExcelAddIn _GetStellarExcelAddIn()
         {
-            if (_stellarExcelAddIn == null)
+            lock (_addInLock)
             {
-                _stellarExcelAddIn = new StellarExcelAddIn();
+                if (_stellarExcelAddIn == null)
+                {
+                    _stellarExcelAddIn = new StellarExcelAddIn();
+                }
+                return _stellarExcelAddIn;
             }
-            return _stellarExcelAddIn;
         }
 
         private void DestroyStellarExcelAddin()
         {
-            if (_stellarExcelAddIn != null)
+            StellarExcelAddIn stellarExcelAddIn;
+            lock (_addInLock) { stellarExcelAddIn = _stellarExcelAddIn; _stellarExcelAddIn = null; }
+            if (stellarExcelAddIn != null)
             {
-                _stellarExcelAddIn.ShutDown();
-                _stellarExcelAddIn = null;
+                stellarExcelAddIn.ShutDown();
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
             }
@@ -208,12 +216,13 @@ namespace StellarExcelPlugIn
         [ComRegisterFunction]
         public static void RegisterFunction(Type type)
         {
-            Registry.ClassesRoot.CreateSubKey(GetSubKeyName(type, "Programmable"));
+            Registry.ClassesRoot.CreateSubKey(GetSubKeyName(type, "Programmable")).Close();
 
             RegistryKey key = Registry.ClassesRoot.OpenSubKey(GetSubKeyName(type, "InprocServer32"), true);
 
             //Set the code base substate to CLR runtime Path (OS independent COM)
             key.SetValue("", "" + Environment.SystemDirectory + @"\mscoree.dll", RegistryValueKind.String);
+            key.Close();
         }
 
         [ComUnregisterFunction]
