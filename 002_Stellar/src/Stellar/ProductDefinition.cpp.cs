@@ -116,9 +116,9 @@ namespace Stellar
         /// @since 2.38.0
         /// @param deletionDate The returned value for the deletion date
         /// </summary>
-        public void GetDeletionDate(DateTimeWrapper deletionDate)
+        public void GetDeletionDate(ref DateTimeWrapper deletionDate)
         {
-            _deletionDate = deletionDate;
+            deletionDate = _deletionDate;
         }
 
         /// <summary>
