@@ -92,13 +92,14 @@ namespace StellarExcelFunctions
 		[ComRegisterFunction]
 		public static void RegisterFunction(Type type)
 		{
-			Registry.ClassesRoot.CreateSubKey(GetSubKeyName(type, "Programmable"));
+			Registry.ClassesRoot.CreateSubKey(GetSubKeyName(type, "Programmable")).Close();
 			// Opens the InprocServer32 key that regasm has already created, writable. OpenSubKey
 			// returns null if that key is absent.
 			RegistryKey key = Registry.ClassesRoot.OpenSubKey(GetSubKeyName(type, "InprocServer32"), true);
 			// Writes the key's default value as the full path to mscoree.dll, so the in-process
 			// server resolves to the system directory rather than a bare file name.
 			key.SetValue("", System.Environment.SystemDirectory + @"\mscoree.dll",   RegistryValueKind.String);
+			key.Close();
 		}
 
 		/// <summary>
