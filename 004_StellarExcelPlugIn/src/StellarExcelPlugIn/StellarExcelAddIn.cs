@@ -509,15 +509,15 @@ namespace StellarExcelPlugIn {
                         if (!AcquireMainSheetExcelReferences()) return false;
                         if (!_SetJobsControlOff(stoppedJobs)) return false;
                     }
-                        if (runningJobs.Count > 0) {
-                            if (!AcquireMainSheetExcelReferences()) return false;
-                            return _SetJobsControlOn(runningJobs);
-                        }
-                        else {
-                            // no running jobs left to process, however return true instead of false because
-                            // we want to continue to process all updates in the update buffer.
-                            return true;
-                        }
+                    if (runningJobs.Count > 0) {
+                        if (!AcquireMainSheetExcelReferences()) return false;
+                        return _SetJobsControlOn(runningJobs);
+                    }
+                    else {
+                        // no running jobs left to process, however return true instead of false because
+                        // we want to continue to process all updates in the update buffer.
+                        return true;
+                    }
 
                 }
                 catch (Exception e) {
