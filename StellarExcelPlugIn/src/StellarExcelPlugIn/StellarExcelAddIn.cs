@@ -664,7 +664,7 @@ namespace StellarExcelPlugIn {
                 return false;
             }
 
-            _mainCells = (Microsoft.Office.Interop.Excel.Range)_mainWorkSheet.Cells;
+            _mainCells = _mainWorkSheet.Cells;
             if (_mainCells == null) {
                 nxDorraTo.LogError("Can't get cells reference");
                 ReleaseAllExcelReferences();
