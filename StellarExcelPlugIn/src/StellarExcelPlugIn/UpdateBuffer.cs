@@ -117,7 +117,6 @@ namespace StellarExcelPlugIn
                     {
                         if (!_jobUpdates.ContainsKey(entry.Key))
                         {
-                            nxJobStatusUpdate u = (nxJobStatusUpdate)entry.Value;
                             _jobUpdates.Add(entry.Key, entry.Value);
                         }
                     }
