@@ -55,7 +55,7 @@ namespace StellarExcelPlugIn {
         {
             // The state code is read from native memory reached through the transaction pointer,
             // so the pointer must stay valid for the whole call.
-            switch (Module1.jir(((nxEnum*)(Module1.jfl(Module1.jim(orderTransaction))))))
+            switch (Module1.jir(Module1.jfl(Module1.jim(orderTransaction))))
             {
                 case 1103:
                     {
