@@ -55,21 +55,21 @@ namespace StellarExcelPlugIn {
         {
             // The state code is read from native memory reached through the transaction pointer,
             // so the pointer must stay valid for the whole call.
-            switch (Module1.jir(Module1.jfl(Module1.jim(orderTransaction))))
+            switch ((Stellar.OrderStatusEnum)Module1.jir(Module1.jfl(Module1.jim(orderTransaction))))
             {
-                case 1103:
+                case Stellar.OrderStatusEnum.NX_ORDER_STATUS_CONFIRMED:
                     {
                         GC.KeepAlive(this);
                         // False marks this confirmation as coming from an order update, unlike the
                         // submit path.
                         return this._ConfirmWorkingOrder(orderTransaction, false);
                     }
-                case 1105:
+                case Stellar.OrderStatusEnum.NX_ORDER_STATUS_DELETED:
                     {
                         GC.KeepAlive(this);
                         return this._ProcessOrderTransactionUpdate_Pull(orderTransaction);
                     }
-                case 1106:
+                case Stellar.OrderStatusEnum.NX_ORDER_STATUS_FILLED:
                     {
                         GC.KeepAlive(this);
                         return this._ProcessOrderTransactionUpdate_Fill(orderTransaction);
