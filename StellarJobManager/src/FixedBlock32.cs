@@ -10,7 +10,7 @@ internal struct FixedBlock32
         // A null target is skipped without error; the source pointer is passed on unchecked.
         if (target != null)
         {
-            Module1.kty(target, source);
+            Module1.Assign(target, source);
         }
     }
 }

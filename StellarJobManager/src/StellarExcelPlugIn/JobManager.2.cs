@@ -55,7 +55,7 @@ namespace StellarExcelPlugIn {
         {
             // The state code is read from native memory reached through the transaction pointer,
             // so the pointer must stay valid for the whole call.
-            switch ((Stellar.OrderStatusEnum)Module1.jir(Module1.jfl(Module1.jim(orderTransaction))))
+            switch ((Stellar.OrderStatusEnum)Module1.GetValue(Module1.GetOrderStatus(Module1.GetOrder(orderTransaction))))
             {
                 case Stellar.OrderStatusEnum.NX_ORDER_STATUS_CONFIRMED:
                     {
@@ -204,7 +204,7 @@ internal struct NativeBlock8
     [SpecialName]
     public unsafe static void Release(NativeBlock8* block)
     {
-        Module1.jcz(block);
+        Module1.Free(block);
     }
 }
 namespace vc.cppcli.attributes.i

@@ -362,7 +362,7 @@ namespace StellarExcelPlugIn
         private nxJob _JobOfOrder(nxOrderTransaction* orderTransaction)
         {
             int jobID;
-            return OrderJobs.TryGetValue(Module1.jim(orderTransaction)->orderID.value, out jobID) ? _FindJob(jobID) : null;
+            return OrderJobs.TryGetValue(Module1.GetOrder(orderTransaction)->orderID.value, out jobID) ? _FindJob(jobID) : null;
         }
 
         private nxJobStatusUpdate _ConfirmWorkingOrder(nxOrderTransaction* orderTransaction, bool fromSubmit)
@@ -370,7 +370,7 @@ namespace StellarExcelPlugIn
             nxJob job = _JobOfOrder(orderTransaction);
             if (job == null)
                 return null;
-            nxOrder* order = Module1.jim(orderTransaction);
+            nxOrder* order = Module1.GetOrder(orderTransaction);
             job.OrderVolume = order->volume.value;
             job.OrderFilled = order->filledVolume.value;
             job.Pending = false;
@@ -398,7 +398,7 @@ namespace StellarExcelPlugIn
             nxJob job = _JobOfOrder(orderTransaction);
             if (job == null)
                 return null;
-            nxOrder* order = Module1.jim(orderTransaction);
+            nxOrder* order = Module1.GetOrder(orderTransaction);
             job.ExecutedVolume += orderTransaction->fillVolume.value;
             job.OrderVolume = order->volume.value;
             job.OrderFilled = order->filledVolume.value;
@@ -483,7 +483,7 @@ namespace StellarExcelPlugIn
                 nxOrderTransaction* transaction = list->items[0];
                 if (job.PendingSubmit)
                 {
-                    job.OrderID = Module1.jim(transaction)->orderID.value;
+                    job.OrderID = Module1.GetOrder(transaction)->orderID.value;
                     OrderJobs[job.OrderID] = job.JobID;
                     _Report(_ProcessOrderTransactionUpdate_Submit(transaction));
                 }

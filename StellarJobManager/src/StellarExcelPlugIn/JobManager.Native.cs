@@ -58,11 +58,11 @@ internal struct NativeBlock58 { private long data; }
 
 internal partial class Module1
 {
-    internal static unsafe void kty(FixedBlock32* target, FixedBlock32* source) { *target = *source; }
-    internal static unsafe void jcz(NativeBlock8* block) { Marshal.FreeHGlobal((IntPtr)block); }
-    internal static unsafe nxOrder* jim(nxOrderTransaction* orderTransaction) { return orderTransaction->order; }
-    internal static unsafe nxEnum* jfl(nxOrder* order) { return &order->orderStatus; }
-    internal static unsafe int jir(nxEnum* value) { return value->value; }
+    internal static unsafe void Assign(FixedBlock32* target, FixedBlock32* source) { *target = *source; }
+    internal static unsafe void Free(NativeBlock8* block) { Marshal.FreeHGlobal((IntPtr)block); }
+    internal static unsafe nxOrder* GetOrder(nxOrderTransaction* orderTransaction) { return orderTransaction->order; }
+    internal static unsafe nxEnum* GetOrderStatus(nxOrder* order) { return &order->orderStatus; }
+    internal static unsafe int GetValue(nxEnum* value) { return value->value; }
 }
 
 namespace StellarExcelPlugIn
