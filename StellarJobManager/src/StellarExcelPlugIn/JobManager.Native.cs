@@ -108,13 +108,13 @@ namespace StellarExcelPlugIn
     public abstract partial class nxManagedStellarCallbacks
     {
         /// <summary>The destructor: releases the native callback record.</summary>
-        private void jma()
+        private void Destructor()
         {
-            jmb();
+            Finalizer();
         }
 
         /// <summary>The finalizer: unregisters and frees the native callback record, once.</summary>
-        private unsafe void jmb()
+        private unsafe void Finalizer()
         {
             if (_stellarCallbacksUnmanagedToManaged != null)
             {

@@ -37,14 +37,14 @@ public abstract partial class nxManagedStellarCallbacks : System.IDisposable
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
     {
-        // An explicit Dispose call passes true and runs jma; any other caller passing false runs
-        // jmb instead.
+        // An explicit Dispose call passes true and runs Destructor; any other caller passing
+        // false runs Finalizer instead.
         if (disposing)
         {
-            jma();
+            Destructor();
             return;
         }
-        jmb();
+        Finalizer();
     }
     public void Dispose()
     {
