@@ -50,10 +50,10 @@ public abstract partial class nxManagedStellarCallbacks : System.IDisposable
     {
         Dispose(true);
         // After a full dispose the finalizer must not run cleanup a second time.
-        System.GC.SuppressFinalize((System.Object)this);
+        System.GC.SuppressFinalize(this);
         // Keeps this object reachable until Dispose has finished, so it is not finalized while
         // Dispose(true) is still running.
-        System.GC.KeepAlive((System.Object)this);
+        System.GC.KeepAlive(this);
     }
 }
 public sealed class nxJobErrorString
