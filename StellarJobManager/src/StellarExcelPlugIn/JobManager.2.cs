@@ -13,11 +13,9 @@ namespace StellarExcelPlugIn {
         /// forwarded.
         /// </summary>
         public void OnReSubmitError(int jobID, nxJobErrorEnum error) {
-            // The callback is read once into a local so the same reference is used for the report
-            // even if the field is reassigned meanwhile; a null callback here throws.
-            var t = _jobManagerCallback;
-            var r = nxJobStatusUpdate.JobStopped(jobID);
-            t.OnJobStatusUpdate(r);
+            // The callback field is read once, before the report is built; a null callback here
+            // throws.
+            _jobManagerCallback.OnJobStatusUpdate(nxJobStatusUpdate.JobStopped(jobID));
             // Keeps this instance reachable until the report has been delivered, so the finalizer
             // cannot release native resources while the call is still in progress.
             GC.KeepAlive(this);
