@@ -1,8 +1,8 @@
 /*
  * The native side of the job manager: the blocks its fields point to, each rooting the managed
  * state it holds (as a gcroot does) and freed with nxRoot.Delete; the record that carries Stellar's
- * order and P&L callbacks to the managed overrides; the accessors 001 calls on Module1; and the
- * log lines of nxDorraTo.
+ * order and P&L callbacks to the managed overrides; the accessors the manager calls on Module1;
+ * and the log lines of nxDorraTo.
  */
 using System;
 using System.Collections.Generic;
