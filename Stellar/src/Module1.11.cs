@@ -19,7 +19,7 @@ internal partial class Module1 {
     /// Wraps a raw element pointer as an iterator; the vector argument is never read, so the result
     /// carries only the position.
     /// </summary>
-    internal static unsafe std.blt* xqx(std.blt* b, nxSupplementalPrice** @_Parg, std._Container_base0* @_Pvector) {
+    internal static unsafe std.blt* ConstructIterator(std.blt* b, nxSupplementalPrice** @_Parg, std._Container_base0* @_Pvector) {
         *(nint*)b = (nint) @_Parg;
         return b;
     }
@@ -41,25 +41,25 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Yields the end iterator from the last pointer at offset 4; xrb below yields begin from
+    /// Yields the end iterator from the last pointer at offset 4; Begin below yields begin from
     /// offset 0, so the pair spans exactly the used slots.
     /// </summary>
-    internal static unsafe std.bmr* xqz(std.blu* b, std.bmr* n) {
+    internal static unsafe std.bmr* End(std.blu* b, std.bmr* n) {
         *(nint*) n = *(nint*) ((long) b + (long) 4);
         return n;
     }
 
-    internal static unsafe std.bmr* xra(std.bmr* b, nxSupplementalPriceCacheEntry** @A_0, std._Container_base0* @A_1) {
+    internal static unsafe std.bmr* ConstructIterator(std.bmr* b, nxSupplementalPriceCacheEntry** @A_0, std._Container_base0* @A_1) {
         *(nint*) b = (nint) @A_0;
         return b;
     }
 
-    internal static unsafe std.bmr* xrb(std.blu* b, std.bmr* n) {
+    internal static unsafe std.bmr* Begin(std.blu* b, std.bmr* n) {
         *(nint*) n = *(nint*) b;
         return n;
     }
 
-    internal static unsafe std.bms* xrd(std.bms* b, std.bmg* @_Pnode, std.bmh* @_Plist) {
+    internal static unsafe std.bms* ConstructIterator(std.bms* b, std.bmg* @_Pnode, std.bmh* @_Plist) {
         *(nint*) b = (nint) @_Pnode;
         return b;
     }
@@ -76,7 +76,7 @@ internal partial class Module1 {
     /// The stored value of the node that the iterator points at lies 16 bytes past the node's
     /// start.
     /// </summary>
-    internal static unsafe std.blh* xrg(std.bli* b) {
+    internal static unsafe std.blh* Dereference(std.bli* b) {
         return (std.blh*) (*(nint*) b + 16);
     }
 
@@ -132,20 +132,20 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// xrq yields the end iterator from offset 4 and xrs yields begin from offset 0, matching the
+    /// End yields the end iterator from offset 4 and Begin yields begin from offset 0, matching the
     /// vector layout used everywhere here.
     /// </summary>
-    internal static unsafe std.bmm* xrq(std.bmx* b, std.bmm* n) {
+    internal static unsafe std.bmm* End(std.bmx* b, std.bmm* n) {
         *(nint*) n = *(nint*) ((long) b + (long) 4);
         return n;
     }
 
-    internal static unsafe std.bmm* xrr(std.bmm* b, blr.nxIndexedMapIndex** @A_0, std._Container_base0* @A_1) {
+    internal static unsafe std.bmm* ConstructIterator(std.bmm* b, blr.nxIndexedMapIndex** @A_0, std._Container_base0* @A_1) {
         *(nint*) b = (nint) @A_0;
         return b;
     }
 
-    internal static unsafe std.bmm* xrs(std.bmx* b, std.bmm* n) {
+    internal static unsafe std.bmm* Begin(std.bmx* b, std.bmm* n) {
         *(nint*) n = *(nint*) b;
         return n;
     }
@@ -197,7 +197,7 @@ internal partial class Module1 {
         *(nint*) ((long) b + (long) 4) = 0;
     }
 
-    internal static unsafe std.bmo* xrx(std.bmy* b, std.bmo* n) {
+    internal static unsafe std.bmo* End(std.bmy* b, std.bmo* n) {
         *(nint*) n = *(nint*) b;
         return n;
     }
@@ -246,12 +246,12 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe std.bmo* xsi(std.bmo* b, std.bnb* @A_0, std.bnc* @A_1) {
+    internal static unsafe std.bmo* ConstructIterator(std.bmo* b, std.bnb* @A_0, std.bnc* @A_1) {
         *(nint*) b = (nint) @A_0;
         return b;
     }
 
-    internal static unsafe std.bmq* xsj(std.bmq* b, std.bnb* @A_0, std.bnc* @A_1) {
+    internal static unsafe std.bmq* ConstructIterator(std.bmq* b, std.bnb* @A_0, std.bnc* @A_1) {
         *(nint*) b = (nint) @A_0;
         return b;
     }
@@ -267,7 +267,7 @@ internal partial class Module1 {
     internal static unsafe void xsm(std.bml* b, std.bml* @_Right) {
     }
 
-    internal static unsafe std.bml* xsn(std.bml* b, nxSupplementalPriceCacheEntry** @_Parg,
+    internal static unsafe std.bml* ConstructIterator(std.bml* b, nxSupplementalPriceCacheEntry** @_Parg,
         std._Container_base0* @_Pvector) {
         *(nint*) b = (nint) @_Parg;
         return b;
@@ -280,16 +280,16 @@ internal partial class Module1 {
     /// Moves the iterator forward by one 4-byte pointer slot and returns it, in the manner of a
     /// prefix increment.
     /// </summary>
-    internal static unsafe std.bmn* xsp(std.bmn* b) {
+    internal static unsafe std.bmn* Increment(std.bmn* b) {
         *(nint*) b = *(nint*) b + 4;
         return b;
     }
 
-    internal static unsafe blr.nxIndexedMapIndex** xsq(std.bmn* b) {
+    internal static unsafe blr.nxIndexedMapIndex** Dereference(std.bmn* b) {
         return (blr.nxIndexedMapIndex**) *(nint*) b;
     }
 
-    internal static unsafe std.bmn* xsr(std.bmn* b, blr.nxIndexedMapIndex** @_Parg, std._Container_base0* @_Pvector) {
+    internal static unsafe std.bmn* ConstructIterator(std.bmn* b, blr.nxIndexedMapIndex** @_Parg, std._Container_base0* @_Pvector) {
         *(nint*) b = (nint) @_Parg;
         return b;
     }
@@ -297,20 +297,20 @@ internal partial class Module1 {
     /// <summary>
     /// xsv does the work in place and the same iterator is returned for chaining.
     /// </summary>
-    internal static unsafe std.bmo* xss(std.bmo* b) {
+    internal static unsafe std.bmo* Increment(std.bmo* b) {
         xsv((std.bnf*) b);
         return b;
     }
 
-    internal static unsafe std.bmp* xst(std.bmo* b) {
+    internal static unsafe std.bmp* Dereference(std.bmo* b) {
         return (std.bmp*) (*(nint*) b + 16);
     }
 
-    internal static unsafe std.bmp* xsu(std.bmq* b) {
+    internal static unsafe std.bmp* Dereference(std.bmq* b) {
         return (std.bmp*) (*(nint*) b + 16);
     }
 
-    internal static unsafe std.bnf* xsw(std.bnf* b, std.bnb* @_Pnode, std.bnc* @_Plist) {
+    internal static unsafe std.bnf* ConstructIterator(std.bnf* b, std.bnb* @_Pnode, std.bnc* @_Plist) {
         *(nint*) b = (nint) @_Pnode;
         return b;
     }
@@ -336,7 +336,7 @@ internal partial class Module1 {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xtb(std.bkr* b, std.bkr* @_Right) {
+    internal static unsafe bool IteratorsEqual(std.bkr* b, std.bkr* @_Right) {
         // Two iterators are equal only when they hold the same node pointer.
         return (*(nint*) b == *(nint*) @_Right) ? true : false;
     }
@@ -415,22 +415,22 @@ internal partial class Module1 {
         *(nint*) b = xwz((std.bmz*) b);
     }
 
-    internal static unsafe std.bni* xtx(std.bni* b, std.bll* @A_0, std.blm* @A_1) {
+    internal static unsafe std.bni* ConstructIterator(std.bni* b, std.bll* @A_0, std.blm* @A_1) {
         *(nint*) b = (nint) @A_0;
         return b;
     }
 
-    internal static unsafe std.bnn* xty(std.bnn* b) {
+    internal static unsafe std.bnn* Increment(std.bnn* b) {
         *(nint*) b = *(nint*) b + 4;
         return b;
     }
 
-    internal static unsafe blr.nxIndexedMapUniqueIndex** xtz(std.bnn* b) {
+    internal static unsafe blr.nxIndexedMapUniqueIndex** Dereference(std.bnn* b) {
         return (blr.nxIndexedMapUniqueIndex**) *(nint*) b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xua(std.bno* b, std.bno* @_Right) {
+    internal static unsafe bool IteratorsEqual(std.bno* b, std.bno* @_Right) {
         return (*(nint*) b == *(nint*) @_Right) ? true : false;
     }
 
@@ -442,7 +442,7 @@ internal partial class Module1 {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xuc(std.bkt* b, std.bkt* @_Right) {
+    internal static unsafe bool IteratorsEqual(std.bkt* b, std.bkt* @_Right) {
         return (*(nint*) b == *(nint*) @_Right) ? true : false;
     }
 
@@ -459,22 +459,22 @@ internal partial class Module1 {
     /// part.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xug(std.bmw* b) {
+    internal static unsafe bool IsEmpty(std.bmw* b) {
         return (*(nint*) b == *(nint*) ((long) b + (long) 4)) ? true : false;
     }
 
-    internal static unsafe std.bnn* xuh(std.bmw* b, std.bnn* n) {
+    internal static unsafe std.bnn* End(std.bmw* b, std.bnn* n) {
         *(nint*) n = *(nint*) ((long) b + (long) 4);
         return n;
     }
 
-    internal static unsafe std.bnn* xui(std.bnn* b, blr.nxIndexedMapUniqueIndex** @A_0,
+    internal static unsafe std.bnn* ConstructIterator(std.bnn* b, blr.nxIndexedMapUniqueIndex** @A_0,
         std._Container_base0* @A_1) {
         *(nint*) b = (nint) @A_0;
         return b;
     }
 
-    internal static unsafe std.bnn* xuj(std.bmw* b, std.bnn* n) {
+    internal static unsafe std.bnn* Begin(std.bmw* b, std.bnn* n) {
         *(nint*) n = *(nint*) b;
         return n;
     }
@@ -488,7 +488,7 @@ internal partial class Module1 {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xum(std.bmx* b) {
+    internal static unsafe bool IsEmpty(std.bmx* b) {
         return (*(nint*) b == *(nint*) ((long) b + (long) 4)) ? true : false;
     }
 
@@ -503,16 +503,16 @@ internal partial class Module1 {
     internal static unsafe void xur(std.bno* b, std.bno* @_Right) {
     }
 
-    internal static unsafe std.bno* xus(std.bno* b) {
+    internal static unsafe std.bno* Increment(std.bno* b) {
         *(nint*) b = *(nint*) b + 4;
         return b;
     }
 
-    internal static unsafe blr.nxIndexedMapUniqueIndex** xut(std.bno* b) {
+    internal static unsafe blr.nxIndexedMapUniqueIndex** Dereference(std.bno* b) {
         return (blr.nxIndexedMapUniqueIndex**) *(nint*) b;
     }
 
-    internal static unsafe std.bno* xuu(std.bno* b, blr.nxIndexedMapUniqueIndex** @_Parg,
+    internal static unsafe std.bno* ConstructIterator(std.bno* b, blr.nxIndexedMapUniqueIndex** @_Parg,
         std._Container_base0* @_Pvector) {
         *(nint*) b = (nint) @_Parg;
         return b;
@@ -565,7 +565,7 @@ internal partial class Module1 {
     /// Puts the vector in the empty, unallocated state: first, last and end are all null, which
     /// xqy-style release treats as nothing to free.
     /// </summary>
-    internal static unsafe std.bnh* xvj(std.bnh* b, std._Zero_then_variadic_args_t @__unnamed_) {
+    internal static unsafe std.bnh* ConstructEmpty(std.bnh* b, std._Zero_then_variadic_args_t @__unnamed_) {
         *(nint*) b = 0;
         *(nint*) ((long) b + (long) 4) = 0;
         *(nint*) ((long) b + 8L) = 0;
@@ -622,7 +622,7 @@ internal partial class Module1 {
         return xzi(b, new_size, n);
     }
 
-    internal static unsafe std.bnp* xvt(std.bnp* b, std._Zero_then_variadic_args_t @__unnamed_) {
+    internal static unsafe std.bnp* ConstructEmpty(std.bnp* b, std._Zero_then_variadic_args_t @__unnamed_) {
         *(nint*) b = 0;
         *(nint*) ((long) b + (long) 4) = 0;
         *(nint*) ((long) b + 8L) = 0;
@@ -781,7 +781,7 @@ internal partial class Module1 {
     /// <summary>
     /// Zeroes all three vector fields to give an empty vector with no buffer.
     /// </summary>
-    internal static unsafe std.boi* xxj(std.boi* b) {
+    internal static unsafe std.boi* ConstructEmpty(std.boi* b) {
         *(nint*) b = 0;
         *(nint*) ((long) b + (long) 4) = 0;
         *(nint*) ((long) b + 8L) = 0;
@@ -792,7 +792,7 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe std.bog* xxl(std.bog* b) {
+    internal static unsafe std.bog* ConstructEmpty(std.bog* b) {
         *(nint*) b = 0;
         *(nint*) ((long) b + (long) 4) = 0;
         *(nint*) ((long) b + 8L) = 0;

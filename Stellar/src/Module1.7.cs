@@ -268,7 +268,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool qbe(std.na* b)
+	internal unsafe static bool IsEmpty(std.na* b)
 	{
 		return *(int*)b == *(int*)((byte*)b + 4);
 	}
@@ -288,7 +288,7 @@ internal partial class Module1
 		qbi(b);
 	}
 
-	internal unsafe static std.na* qbh(std.na* b)
+	internal unsafe static std.na* ConstructEmpty(std.na* b)
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
@@ -360,7 +360,7 @@ internal partial class Module1
 		return qcc(b, num2, n);
 	}
 
-	internal unsafe static std.adh* qbq(std.adh* b, std._Zero_then_variadic_args_t A_0)
+	internal unsafe static std.adh* ConstructEmpty(std.adh* b, std._Zero_then_variadic_args_t A_0)
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
@@ -372,18 +372,18 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static std.nc* qbs(std.nc* b)
+	internal unsafe static std.nc* Increment(std.nc* b)
 	{
 		*(int*)b += 4;
 		return b;
 	}
 
-	internal unsafe static nxOrder** qbt(std.nc* b)
+	internal unsafe static nxOrder** Dereference(std.nc* b)
 	{
 		return (nxOrder**)(*(int*)b);
 	}
 
-	internal unsafe static std.nf* qbu(std.nf* b)
+	internal unsafe static std.nf* ConstructEmpty(std.nf* b)
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
@@ -675,36 +675,36 @@ internal partial class Module1
 		qov((std.aez*)b);
 	}
 
-	internal unsafe static std.aet* qod(std.aet* b)
+	internal unsafe static std.aet* Increment(std.aet* b)
 	{
 		*(int*)b += 4;
 		return b;
 	}
 
-	internal unsafe static nxPosition** qoe(std.aet* b)
+	internal unsafe static nxPosition** Dereference(std.aet* b)
 	{
 		return (nxPosition**)(*(int*)b);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool qof(std.aeu* b, std.aeu* _Right)
+	internal unsafe static bool IteratorsEqual(std.aeu* b, std.aeu* _Right)
 	{
 		return *(int*)b == *(int*)_Right;
 	}
 
-	internal unsafe static std.aet* qog(std.aev* b, std.aet* n)
+	internal unsafe static std.aet* End(std.aev* b, std.aet* n)
 	{
 		*(int*)n = *(int*)((byte*)b + 4);
 		return n;
 	}
 
-	internal unsafe static std.aet* qoh(std.aet* b, nxPosition** A_0, std._Container_base0* A_1)
+	internal unsafe static std.aet* ConstructIterator(std.aet* b, nxPosition** A_0, std._Container_base0* A_1)
 	{
 		*(int*)b = (int)A_0;
 		return b;
 	}
 
-	internal unsafe static std.aet* qoi(std.aev* b, std.aet* n)
+	internal unsafe static std.aet* Begin(std.aev* b, std.aet* n)
 	{
 		*(int*)n = *(int*)b;
 		return n;
@@ -715,7 +715,7 @@ internal partial class Module1
 		qqz(b);
 	}
 
-	internal unsafe static std.aev* qok(std.aev* b)
+	internal unsafe static std.aev* ConstructEmpty(std.aev* b)
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
@@ -723,19 +723,19 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.aew* qol(std.aew* b)
+	internal unsafe static std.aew* Increment(std.aew* b)
 	{
 		qtg((std.aeg*)b);
 		return b;
 	}
 
-	internal unsafe static std.aex* qom(std.aew* b)
+	internal unsafe static std.aex* Dereference(std.aew* b)
 	{
 		return (std.aex*)(*(int*)b + (nint)16);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool qon(std.aey* b, std.aey* _Right)
+	internal unsafe static bool IteratorsEqual(std.aey* b, std.aey* _Right)
 	{
 		return *(int*)b == *(int*)_Right;
 	}
@@ -775,7 +775,7 @@ internal partial class Module1
 		*(int*)((byte*)b + 4) = 0;
 	}
 
-	internal unsafe static std.aew* qot(std.aez* b, std.aew* n)
+	internal unsafe static std.aew* End(std.aez* b, std.aew* n)
 	{
 		*(int*)n = *(int*)b;
 		return n;
@@ -812,7 +812,7 @@ internal partial class Module1
 		return true;
 	}
 
-	internal unsafe static std.aew* qpy(std.aew* b, std.afa* A_0, std.afb* A_1)
+	internal unsafe static std.aew* ConstructIterator(std.aew* b, std.afa* A_0, std.afb* A_1)
 	{
 		*(int*)b = (int)A_0;
 		return b;
@@ -828,31 +828,31 @@ internal partial class Module1
 		qsb((std.afm*)b);
 	}
 
-	internal unsafe static std.aey* qqe(std.aey* b, std.afa* A_0, std.afb* A_1)
+	internal unsafe static std.aey* ConstructIterator(std.aey* b, std.afa* A_0, std.afb* A_1)
 	{
 		*(int*)b = (int)A_0;
 		return b;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool qqf(std.aff* b, std.aff* _Right)
+	internal unsafe static bool IteratorsEqual(std.aff* b, std.aff* _Right)
 	{
 		return *(int*)b == *(int*)_Right;
 	}
 
-	internal unsafe static std.aff* qqg(std.aff* b)
+	internal unsafe static std.aff* Increment(std.aff* b)
 	{
 		qsu((std.aei*)b);
 		return b;
 	}
 
-	internal unsafe static nxPositionObserver** qqh(std.aff* b)
+	internal unsafe static nxPositionObserver** Dereference(std.aff* b)
 	{
 		return (nxPositionObserver**)(*(int*)b + (nint)16);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool qql(std.afh* b)
+	internal unsafe static bool IsEmpty(std.afh* b)
 	{
 		return *(int*)b == *(int*)((byte*)b + 4);
 	}
@@ -867,7 +867,7 @@ internal partial class Module1
 		qsx(b);
 	}
 
-	internal unsafe static std.afh* qqo(std.afh* b)
+	internal unsafe static std.afh* ConstructEmpty(std.afh* b)
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
@@ -880,18 +880,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool qqr(std.afi* b, std.afi* _Right)
+	internal unsafe static bool IteratorsEqual(std.afi* b, std.afi* _Right)
 	{
 		return *(int*)b == *(int*)_Right;
 	}
 
-	internal unsafe static std.afi* qqs(std.afi* b)
+	internal unsafe static std.afi* Increment(std.afi* b)
 	{
 		qtb((std.agc*)b);
 		return b;
 	}
 
-	internal unsafe static afc** qqt(std.afi* b)
+	internal unsafe static afc** Dereference(std.afi* b)
 	{
 		return (afc**)(*(int*)b + (nint)16);
 	}
@@ -905,18 +905,18 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static std.aeu* qqw(std.aeu* b)
+	internal unsafe static std.aeu* Increment(std.aeu* b)
 	{
 		*(int*)b += 4;
 		return b;
 	}
 
-	internal unsafe static nxPosition** qqx(std.aeu* b)
+	internal unsafe static nxPosition** Dereference(std.aeu* b)
 	{
 		return (nxPosition**)(*(int*)b);
 	}
 
-	internal unsafe static std.aeu* qqy(std.aeu* b, nxPosition** _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.aeu* ConstructIterator(std.aeu* b, nxPosition** _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)b = (int)_Parg;
 		return b;
@@ -935,7 +935,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool qra(std.aev* b)
+	internal unsafe static bool IsEmpty(std.aev* b)
 	{
 		return *(int*)b == *(int*)((byte*)b + 4);
 	}
@@ -945,13 +945,13 @@ internal partial class Module1
 		return (std.aex*)(*(int*)b + (nint)16);
 	}
 
-	internal unsafe static std.aey* qrc(std.aey* b)
+	internal unsafe static std.aey* Increment(std.aey* b)
 	{
 		qtg((std.aeg*)b);
 		return b;
 	}
 
-	internal unsafe static std.aeg* qrd(std.aeg* b, std.afa* _Pnode, std.afb* _Plist)
+	internal unsafe static std.aeg* ConstructIterator(std.aeg* b, std.afa* _Pnode, std.afb* _Plist)
 	{
 		*(int*)b = (int)_Pnode;
 		return b;
@@ -993,7 +993,7 @@ internal partial class Module1
 		return *(int*)((byte*)b + 4) == 0;
 	}
 
-	internal unsafe static std.afi* qrl(std.afl* b, std.afi* n)
+	internal unsafe static std.afi* End(std.afl* b, std.afi* n)
 	{
 		*(int*)n = *(int*)b;
 		return n;
@@ -1024,7 +1024,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.aff* qrz(std.afm* b, std.aff* n)
+	internal unsafe static std.aff* End(std.afm* b, std.aff* n)
 	{
 		*(int*)n = *(int*)b;
 		return n;
@@ -1035,7 +1035,7 @@ internal partial class Module1
 		qya((std.afu*)b, (std.agk*)b);
 	}
 
-	internal unsafe static std.afi* qsf(std.afi* b, std.afq* A_0, std.afr* A_1)
+	internal unsafe static std.afi* ConstructIterator(std.afi* b, std.afq* A_0, std.afr* A_1)
 	{
 		*(int*)b = (int)A_0;
 		return b;
@@ -1046,69 +1046,69 @@ internal partial class Module1
 		qua((std.agj*)b);
 	}
 
-	internal unsafe static std.aff* qsi(std.aff* b, std.aft* A_0, std.afu* A_1)
+	internal unsafe static std.aff* ConstructIterator(std.aff* b, std.aft* A_0, std.afu* A_1)
 	{
 		*(int*)b = (int)A_0;
 		return b;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool qsj(std.afv* b, std.afv* _Right)
+	internal unsafe static bool IteratorsEqual(std.afv* b, std.afv* _Right)
 	{
 		return *(int*)b == *(int*)_Right;
 	}
 
-	internal unsafe static std.afv* qsk(std.afv* b)
+	internal unsafe static std.afv* Increment(std.afv* b)
 	{
 		*(int*)b += 4;
 		return b;
 	}
 
-	internal unsafe static nxPositionCacheEntry** qsl(std.afv* b)
+	internal unsafe static nxPositionCacheEntry** Dereference(std.afv* b)
 	{
 		return (nxPositionCacheEntry**)(*(int*)b);
 	}
 
-	internal unsafe static std.afw* qsn(std.afw* b)
+	internal unsafe static std.afw* Increment(std.afw* b)
 	{
 		*(int*)b += 4;
 		return b;
 	}
 
-	internal unsafe static afg.nxIndexedMapIndex** qso(std.afw* b)
+	internal unsafe static afg.nxIndexedMapIndex** Dereference(std.afw* b)
 	{
 		return (afg.nxIndexedMapIndex**)(*(int*)b);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool qsp(std.afx* b, std.afx* _Right)
+	internal unsafe static bool IteratorsEqual(std.afx* b, std.afx* _Right)
 	{
 		return *(int*)b == *(int*)_Right;
 	}
 
-	internal unsafe static std.afz* qsq(std.afy* b)
+	internal unsafe static std.afz* Dereference(std.afy* b)
 	{
 		return (std.afz*)(*(int*)b + (nint)16);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool qsr(std.aga* b, std.aga* _Right)
+	internal unsafe static bool IteratorsEqual(std.aga* b, std.aga* _Right)
 	{
 		return *(int*)b == *(int*)_Right;
 	}
 
-	internal unsafe static std.aga* qss(std.aga* b)
+	internal unsafe static std.aga* Increment(std.aga* b)
 	{
 		quw((std.agq*)b);
 		return b;
 	}
 
-	internal unsafe static std.afz* qst(std.aga* b)
+	internal unsafe static std.afz* Dereference(std.aga* b)
 	{
 		return (std.afz*)(*(int*)b + (nint)16);
 	}
 
-	internal unsafe static std.aei* qsv(std.aei* b, std.aft* _Pnode, std.afu* _Plist)
+	internal unsafe static std.aei* ConstructIterator(std.aei* b, std.aft* _Pnode, std.afu* _Plist)
 	{
 		*(int*)b = (int)_Pnode;
 		return b;
@@ -1126,25 +1126,25 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.agb* qsy(std.afh* b, std.agb* n)
+	internal unsafe static std.agb* End(std.afh* b, std.agb* n)
 	{
 		*(int*)n = *(int*)((byte*)b + 4);
 		return n;
 	}
 
-	internal unsafe static std.agb* qsz(std.agb* b, nxPositionCacheEntry** A_0, std._Container_base0* A_1)
+	internal unsafe static std.agb* ConstructIterator(std.agb* b, nxPositionCacheEntry** A_0, std._Container_base0* A_1)
 	{
 		*(int*)b = (int)A_0;
 		return b;
 	}
 
-	internal unsafe static std.agb* qta(std.afh* b, std.agb* n)
+	internal unsafe static std.agb* Begin(std.afh* b, std.agb* n)
 	{
 		*(int*)n = *(int*)b;
 		return n;
 	}
 
-	internal unsafe static std.agc* qtc(std.agc* b, std.afq* _Pnode, std.afr* _Plist)
+	internal unsafe static std.agc* ConstructIterator(std.agc* b, std.afq* _Pnode, std.afr* _Plist)
 	{
 		*(int*)b = (int)_Pnode;
 		return b;
@@ -1160,7 +1160,7 @@ internal partial class Module1
 		mob((void*)_Ptr, _Count << 2);
 	}
 
-	internal unsafe static std.aex* qtf(std.aey* b)
+	internal unsafe static std.aex* Dereference(std.aey* b)
 	{
 		return (std.aex*)(*(int*)b + (nint)16);
 	}
@@ -1203,7 +1203,7 @@ internal partial class Module1
 		qvi(b);
 	}
 
-	internal unsafe static std.agh* qto(std.agh* b)
+	internal unsafe static std.agh* ConstructEmpty(std.agh* b)
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
@@ -1211,13 +1211,13 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.afw* qtp(std.agi* b, std.afw* n)
+	internal unsafe static std.afw* End(std.agi* b, std.afw* n)
 	{
 		*(int*)n = *(int*)((byte*)b + 4);
 		return n;
 	}
 
-	internal unsafe static std.afw* qtq(std.afw* b, afg.nxIndexedMapIndex** A_0, std._Container_base0* A_1)
+	internal unsafe static std.afw* ConstructIterator(std.afw* b, afg.nxIndexedMapIndex** A_0, std._Container_base0* A_1)
 	{
 		*(int*)b = (int)A_0;
 		return b;

@@ -1,7 +1,7 @@
 internal partial class Module1
 {
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool rvz(std.akn* b)
+	internal static unsafe bool IsEmpty(std.akn* b)
 	{
 		return (byte)((*(int*)b == *(int*)((nint)b + 4)) ? 1u : 0u) != 0;
 	}
@@ -17,10 +17,10 @@ internal partial class Module1
 
 	/// <summary>
 	/// Sets the iterator's single word to A_0. A_1 is never read, so the iterator keeps no link to
-	/// its container. rwh, rxc, rxj, ryn, ryo, ryp, ryq, rzh, rzk and saz fill their iterators the
+	/// its container. The other ConstructIterator overloads fill their iterators the
 	/// same way.
 	/// </summary>
-	internal static unsafe std.all* rwe(std.all* b, std.alv* A_0, std.alw* A_1)
+	internal static unsafe std.all* ConstructIterator(std.all* b, std.alv* A_0, std.alw* A_1)
 	{
 		*(std.alv**)b = A_0;
 		return b;
@@ -34,7 +34,7 @@ internal partial class Module1
 		ryb((std.amp*)b);
 	}
 
-	internal static unsafe std.ali* rwh(std.ali* b, std.aly* A_0, std.alz* A_1)
+	internal static unsafe std.ali* ConstructIterator(std.ali* b, std.aly* A_0, std.alz* A_1)
 	{
 		*(std.aly**)b = A_0;
 		return b;
@@ -45,7 +45,7 @@ internal partial class Module1
 	/// that both came from the same list.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool rwi(std.ama* b, std.ama* _Right)
+	internal static unsafe bool IteratorsEqual(std.ama* b, std.ama* _Right)
 	{
 		return (byte)((*(int*)b == *(int*)_Right) ? 1u : 0u) != 0;
 	}
@@ -54,7 +54,7 @@ internal partial class Module1
 	/// Steps forward one element by adding 4 bytes, the width of one stored pointer. A position of
 	/// 0x1000 becomes 0x1004. The new position is not checked against the list's end.
 	/// </summary>
-	internal static unsafe std.ama* rwj(std.ama* b)
+	internal static unsafe std.ama* Increment(std.ama* b)
 	{
 		*(int*)b = *(int*)b + 4;
 		return b;
@@ -64,43 +64,43 @@ internal partial class Module1
 	/// Hands back the stored slot address, through which the caller reads or replaces the pointer
 	/// held there.
 	/// </summary>
-	internal static unsafe nxPriceCacheEntry** rwk(std.ama* b)
+	internal static unsafe nxPriceCacheEntry** Dereference(std.ama* b)
 	{
 		return *(nxPriceCacheEntry***)b;
 	}
 
 	/// <summary>
-	/// Same one-slot step as rwj, for positions in a list of index pointers.
+	/// Same one-slot step as Increment(std.ama*), for positions in a list of index pointers.
 	/// </summary>
-	internal static unsafe std.amb* rwm(std.amb* b)
+	internal static unsafe std.amb* Increment(std.amb* b)
 	{
 		*(int*)b = *(int*)b + 4;
 		return b;
 	}
 
-	internal static unsafe alj.nxIndexedMapIndex** rwn(std.amb* b)
+	internal static unsafe alj.nxIndexedMapIndex** Dereference(std.amb* b)
 	{
 		return *(alj.nxIndexedMapIndex***)b;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool rwo(std.amc* b, std.amc* _Right)
+	internal static unsafe bool IteratorsEqual(std.amc* b, std.amc* _Right)
 	{
 		return (byte)((*(int*)b == *(int*)_Right) ? 1u : 0u) != 0;
 	}
 
 	/// <summary>
 	/// Reads the stored word as a node address and returns the address 16 bytes into that node,
-	/// typed as ame. A node at 0x3000 yields 0x3010. rws, rze and rzf do the same for their
+	/// typed as ame. A node at 0x3000 yields 0x3010. Dereference(std.amf*), rze and rzf do the same for their
 	/// iterator types.
 	/// </summary>
-	internal static unsafe std.ame* rwp(std.amd* b)
+	internal static unsafe std.ame* Dereference(std.amd* b)
 	{
 		return (std.ame*)(*(byte**)b + 16);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool rwq(std.amf* b, std.amf* _Right)
+	internal static unsafe bool IteratorsEqual(std.amf* b, std.amf* _Right)
 	{
 		return (byte)((*(int*)b == *(int*)_Right) ? 1u : 0u) != 0;
 	}
@@ -109,22 +109,22 @@ internal partial class Module1
 	/// Advances in place through rzg and returns the same iterator, so the step can be used inside
 	/// a larger expression.
 	/// </summary>
-	internal static unsafe std.amf* rwr(std.amf* b)
+	internal static unsafe std.amf* Increment(std.amf* b)
 	{
 		rzg((std.ana*)b);
 		return b;
 	}
 
-	internal static unsafe std.ame* rws(std.amf* b)
+	internal static unsafe std.ame* Dereference(std.amf* b)
 	{
 		return (std.ame*)(*(byte**)b + 16);
 	}
 
 	/// <summary>
-	/// Advances in place through sbg and returns the same iterator. rzj does the same for amh
+	/// Advances in place through sbg and returns the same iterator. Increment(std.amh*) does the same for those
 	/// iterators.
 	/// </summary>
-	internal static unsafe std.akf* rwt(std.akf* b)
+	internal static unsafe std.akf* Increment(std.akf* b)
 	{
 		sbg((std.aki*)b);
 		return b;
@@ -133,13 +133,13 @@ internal partial class Module1
 	/// <summary>
 	/// Returns the address 16 bytes past the current node, typed as amg.
 	/// </summary>
-	internal static unsafe std.amg* rwu(std.akf* b)
+	internal static unsafe std.amg* Dereference(std.akf* b)
 	{
 		return (std.amg*)(*(byte**)b + 16);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool rwv(std.amh* b, std.amh* _Right)
+	internal static unsafe bool IteratorsEqual(std.amh* b, std.amh* _Right)
 	{
 		return (byte)((*(int*)b == *(int*)_Right) ? 1u : 0u) != 0;
 	}
@@ -191,7 +191,7 @@ internal partial class Module1
 	/// Copies the tree's head pointer into n, so the result marks the head rather than any stored
 	/// node.
 	/// </summary>
-	internal static unsafe std.akf* rwy(std.ami* b, std.akf* n)
+	internal static unsafe std.akf* End(std.ami* b, std.akf* n)
 	{
 		*(int*)n = *(int*)b;
 		return n;
@@ -202,7 +202,7 @@ internal partial class Module1
 		sdp((std.amt*)b, (std.anb*)b);
 	}
 
-	internal static unsafe std.ake* rxc(std.ake* b, std.aly* _Pnode, std.alz* _Plist)
+	internal static unsafe std.ake* ConstructIterator(std.ake* b, std.aly* _Pnode, std.alz* _Plist)
 	{
 		*(std.aly**)b = _Pnode;
 		return b;
@@ -227,10 +227,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Builds the past-the-last iterator from the last word at offset 4. rxh, just below, builds
+	/// Builds the past-the-last iterator from the last word at offset 4. Begin, just below, builds
 	/// the first-element iterator from word 0.
 	/// </summary>
-	internal static unsafe std.amj* rxf(std.alk* b, std.amj* n)
+	internal static unsafe std.amj* End(std.alk* b, std.amj* n)
 	{
 		*(int*)n = *(int*)((nint)b + 4);
 		return n;
@@ -239,19 +239,19 @@ internal partial class Module1
 	/// <summary>
 	/// A_1 is not read. Only the slot pointer is kept.
 	/// </summary>
-	internal static unsafe std.amj* rxg(std.amj* b, nxPriceCacheEntry** A_0, std._Container_base0* A_1)
+	internal static unsafe std.amj* ConstructIterator(std.amj* b, nxPriceCacheEntry** A_0, std._Container_base0* A_1)
 	{
 		*(nxPriceCacheEntry***)b = A_0;
 		return b;
 	}
 
-	internal static unsafe std.amj* rxh(std.alk* b, std.amj* n)
+	internal static unsafe std.amj* Begin(std.alk* b, std.amj* n)
 	{
 		*(int*)n = *(int*)b;
 		return n;
 	}
 
-	internal static unsafe std.amk* rxj(std.amk* b, std.alv* _Pnode, std.alw* _Plist)
+	internal static unsafe std.amk* ConstructIterator(std.amk* b, std.alv* _Pnode, std.alw* _Plist)
 	{
 		*(std.alv**)b = _Pnode;
 		return b;
@@ -260,7 +260,7 @@ internal partial class Module1
 	/// <summary>
 	/// Returns the address 16 bytes into the node the iterator holds, typed as aky.
 	/// </summary>
-	internal static unsafe std.aky* rxk(std.akz* b)
+	internal static unsafe std.aky* Dereference(std.akz* b)
 	{
 		return (std.aky*)(*(byte**)b + 16);
 	}
@@ -304,22 +304,22 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Past-the-last iterator for the index-pointer list, taken from offset 4. rxu takes the first
+	/// Past-the-last iterator for the index-pointer list, taken from offset 4. Begin takes the first
 	/// position from word 0.
 	/// </summary>
-	internal static unsafe std.amb* rxs(std.amo* b, std.amb* n)
+	internal static unsafe std.amb* End(std.amo* b, std.amb* n)
 	{
 		*(int*)n = *(int*)((nint)b + 4);
 		return n;
 	}
 
-	internal static unsafe std.amb* rxt(std.amb* b, alj.nxIndexedMapIndex** A_0, std._Container_base0* A_1)
+	internal static unsafe std.amb* ConstructIterator(std.amb* b, alj.nxIndexedMapIndex** A_0, std._Container_base0* A_1)
 	{
 		*(alj.nxIndexedMapIndex***)b = A_0;
 		return b;
 	}
 
-	internal static unsafe std.amb* rxu(std.amo* b, std.amb* n)
+	internal static unsafe std.amb* Begin(std.amo* b, std.amb* n)
 	{
 		*(int*)n = *(int*)b;
 		return n;
@@ -379,7 +379,7 @@ internal partial class Module1
 		*(int*)((nint)b + 4) = 0;
 	}
 
-	internal static unsafe std.amd* rxz(std.amp* b, std.amd* n)
+	internal static unsafe std.amd* End(std.amp* b, std.amd* n)
 	{
 		*(int*)n = *(int*)b;
 		return n;
@@ -464,25 +464,25 @@ internal partial class Module1
 		return (uint)(*(int*)((nint)b + 60 + 4) - *(int*)((nint)b + 60) >> 2);
 	}
 
-	internal static unsafe std.akf* ryn(std.akf* b, std.ams* A_0, std.amt* A_1)
+	internal static unsafe std.akf* ConstructIterator(std.akf* b, std.ams* A_0, std.amt* A_1)
 	{
 		*(std.ams**)b = A_0;
 		return b;
 	}
 
-	internal static unsafe std.amd* ryo(std.amd* b, std.amu* A_0, std.amv* A_1)
+	internal static unsafe std.amd* ConstructIterator(std.amd* b, std.amu* A_0, std.amv* A_1)
 	{
 		*(std.amu**)b = A_0;
 		return b;
 	}
 
-	internal static unsafe std.amh* ryp(std.amh* b, std.ams* A_0, std.amt* A_1)
+	internal static unsafe std.amh* ConstructIterator(std.amh* b, std.ams* A_0, std.amt* A_1)
 	{
 		*(std.ams**)b = A_0;
 		return b;
 	}
 
-	internal static unsafe std.amf* ryq(std.amf* b, std.amu* A_0, std.amv* A_1)
+	internal static unsafe std.amf* ConstructIterator(std.amf* b, std.amu* A_0, std.amv* A_1)
 	{
 		*(std.amu**)b = A_0;
 		return b;
@@ -502,10 +502,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Zeroes first, last and end. This is the state in which sbd skips its release and sbt reports
+	/// Zeroes first, last and end. This is the state in which sbd skips its release and IsEmpty reports
 	/// empty.
 	/// </summary>
-	internal static unsafe std.amw* ryt(std.amw* b)
+	internal static unsafe std.amw* ConstructEmpty(std.amw* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
@@ -542,7 +542,7 @@ internal partial class Module1
 	/// <summary>
 	/// Stores _Parg as the position. _Pvector is ignored.
 	/// </summary>
-	internal static unsafe std.ama* ryy(std.ama* b, nxPriceCacheEntry** _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std.ama* ConstructIterator(std.ama* b, nxPriceCacheEntry** _Parg, std._Container_base0* _Pvector)
 	{
 		*(nxPriceCacheEntry***)b = _Parg;
 		return b;
@@ -555,13 +555,13 @@ internal partial class Module1
 	/// <summary>
 	/// Moves an amc position forward by one 4-byte slot, with no end check.
 	/// </summary>
-	internal static unsafe std.amc* rza(std.amc* b)
+	internal static unsafe std.amc* Increment(std.amc* b)
 	{
 		*(int*)b = *(int*)b + 4;
 		return b;
 	}
 
-	internal static unsafe alj.nxIndexedMapIndex** rzb(std.amc* b)
+	internal static unsafe alj.nxIndexedMapIndex** Dereference(std.amc* b)
 	{
 		return *(alj.nxIndexedMapIndex***)b;
 	}
@@ -569,13 +569,13 @@ internal partial class Module1
 	/// <summary>
 	/// Keeps only _Parg. The container argument is not stored.
 	/// </summary>
-	internal static unsafe std.amc* rzc(std.amc* b, alj.nxIndexedMapIndex** _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std.amc* ConstructIterator(std.amc* b, alj.nxIndexedMapIndex** _Parg, std._Container_base0* _Pvector)
 	{
 		*(alj.nxIndexedMapIndex***)b = _Parg;
 		return b;
 	}
 
-	internal static unsafe std.amd* rzd(std.amd* b)
+	internal static unsafe std.amd* Increment(std.amd* b)
 	{
 		rzg((std.ana*)b);
 		return b;
@@ -591,7 +591,7 @@ internal partial class Module1
 		return (std.ame*)(*(byte**)b + 16);
 	}
 
-	internal static unsafe std.ana* rzh(std.ana* b, std.amu* _Pnode, std.amv* _Plist)
+	internal static unsafe std.ana* ConstructIterator(std.ana* b, std.amu* _Pnode, std.amv* _Plist)
 	{
 		*(std.amu**)b = _Pnode;
 		return b;
@@ -602,13 +602,13 @@ internal partial class Module1
 		return (std.amg*)(*(byte**)b + 16);
 	}
 
-	internal static unsafe std.amh* rzj(std.amh* b)
+	internal static unsafe std.amh* Increment(std.amh* b)
 	{
 		sbg((std.aki*)b);
 		return b;
 	}
 
-	internal static unsafe std.aki* rzk(std.aki* b, std.ams* _Pnode, std.amt* _Plist)
+	internal static unsafe std.aki* ConstructIterator(std.aki* b, std.ams* _Pnode, std.amt* _Plist)
 	{
 		*(std.ams**)b = _Pnode;
 		return b;
@@ -675,7 +675,7 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool rzw(std.akc* b, std.akc* _Right)
+	internal static unsafe bool IteratorsEqual(std.akc* b, std.akc* _Right)
 	{
 		return (byte)((*(int*)b == *(int*)_Right) ? 1u : 0u) != 0;
 	}
@@ -706,7 +706,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Release for the index-pointer list. Zeroing all three words lets sbt report it empty
+	/// Release for the index-pointer list. Zeroing all three words lets IsEmpty report it empty
 	/// afterwards.
 	/// </summary>
 	internal static unsafe void sad(std.amo* b)
@@ -812,7 +812,7 @@ internal partial class Module1
 	/// <summary>
 	/// Zeroes all three words, leaving no buffer and an empty list.
 	/// </summary>
-	internal static unsafe std.akn* say(std.akn* b)
+	internal static unsafe std.akn* ConstructEmpty(std.akn* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
@@ -820,28 +820,28 @@ internal partial class Module1
 		return b;
 	}
 
-	internal static unsafe std.ane* saz(std.ane* b, std.ald* A_0, std.ale* A_1)
+	internal static unsafe std.ane* ConstructIterator(std.ane* b, std.ald* A_0, std.ale* A_1)
 	{
 		*(std.ald**)b = A_0;
 		return b;
 	}
 
 	/// <summary>
-	/// Advances a unique-index position by 4 bytes. sbb then reads the slot address.
+	/// Advances a unique-index position by 4 bytes. Dereference then reads the slot address.
 	/// </summary>
-	internal static unsafe std.ank* sba(std.ank* b)
+	internal static unsafe std.ank* Increment(std.ank* b)
 	{
 		*(int*)b = *(int*)b + 4;
 		return b;
 	}
 
-	internal static unsafe alj.nxIndexedMapUniqueIndex** sbb(std.ank* b)
+	internal static unsafe alj.nxIndexedMapUniqueIndex** Dereference(std.ank* b)
 	{
 		return *(alj.nxIndexedMapUniqueIndex***)b;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool sbc(std.anl* b, std.anl* _Right)
+	internal static unsafe bool IteratorsEqual(std.anl* b, std.anl* _Right)
 	{
 		return (byte)((*(int*)b == *(int*)_Right) ? 1u : 0u) != 0;
 	}
@@ -870,7 +870,7 @@ internal partial class Module1
 		return (std.uq*)((nint)b + 4);
 	}
 
-	internal static unsafe std.amg* sbf(std.amh* b)
+	internal static unsafe std.amg* Dereference(std.amh* b)
 	{
 		return (std.amg*)(*(byte**)b + 16);
 	}
@@ -895,7 +895,7 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool sbj(std.ake* b, std.ake* _Right)
+	internal static unsafe bool IteratorsEqual(std.ake* b, std.ake* _Right)
 	{
 		return (byte)((*(int*)b == *(int*)_Right) ? 1u : 0u) != 0;
 	}
@@ -914,24 +914,24 @@ internal partial class Module1
 	/// Empty exactly when first equals last. A list whose words were zeroed also reads as empty.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool sbn(std.amn* b)
+	internal static unsafe bool IsEmpty(std.amn* b)
 	{
 		return (byte)((*(int*)b == *(int*)((nint)b + 4)) ? 1u : 0u) != 0;
 	}
 
-	internal static unsafe std.ank* sbo(std.amn* b, std.ank* n)
+	internal static unsafe std.ank* End(std.amn* b, std.ank* n)
 	{
 		*(int*)n = *(int*)((nint)b + 4);
 		return n;
 	}
 
-	internal static unsafe std.ank* sbp(std.ank* b, alj.nxIndexedMapUniqueIndex** A_0, std._Container_base0* A_1)
+	internal static unsafe std.ank* ConstructIterator(std.ank* b, alj.nxIndexedMapUniqueIndex** A_0, std._Container_base0* A_1)
 	{
 		*(alj.nxIndexedMapUniqueIndex***)b = A_0;
 		return b;
 	}
 
-	internal static unsafe std.ank* sbq(std.amn* b, std.ank* n)
+	internal static unsafe std.ank* Begin(std.amn* b, std.ank* n)
 	{
 		*(int*)n = *(int*)b;
 		return n;
@@ -948,7 +948,7 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool sbt(std.amo* b)
+	internal static unsafe bool IsEmpty(std.amo* b)
 	{
 		return (byte)((*(int*)b == *(int*)((nint)b + 4)) ? 1u : 0u) != 0;
 	}
@@ -990,18 +990,18 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe std.anl* scb(std.anl* b)
+	internal static unsafe std.anl* Increment(std.anl* b)
 	{
 		*(int*)b = *(int*)b + 4;
 		return b;
 	}
 
-	internal static unsafe alj.nxIndexedMapUniqueIndex** scc(std.anl* b)
+	internal static unsafe alj.nxIndexedMapUniqueIndex** Dereference(std.anl* b)
 	{
 		return *(alj.nxIndexedMapUniqueIndex***)b;
 	}
 
-	internal static unsafe std.anl* scd(std.anl* b, alj.nxIndexedMapUniqueIndex** _Parg, std._Container_base0* _Pvector)
+	internal static unsafe std.anl* ConstructIterator(std.anl* b, alj.nxIndexedMapUniqueIndex** _Parg, std._Container_base0* _Pvector)
 	{
 		*(alj.nxIndexedMapUniqueIndex***)b = _Parg;
 		return b;
@@ -1110,7 +1110,7 @@ internal partial class Module1
 	/// <summary>
 	/// The tag argument is unused. All three words start at zero.
 	/// </summary>
-	internal static unsafe std.ann* sde(std.ann* b, std._Zero_then_variadic_args_t A_0)
+	internal static unsafe std.ann* ConstructEmpty(std.ann* b, std._Zero_then_variadic_args_t A_0)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1300,7 +1300,7 @@ internal partial class Module1
 	/// <summary>
 	/// Zeroes first, last and end, the state that sbd and sbz treat as holding no buffer.
 	/// </summary>
-	internal static unsafe std.aoe* sej(std.aoe* b, std._Zero_then_variadic_args_t A_0)
+	internal static unsafe std.aoe* ConstructEmpty(std.aoe* b, std._Zero_then_variadic_args_t A_0)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1350,7 +1350,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same three-word zeroing, for the aof list.
 	/// </summary>
-	internal static unsafe std.aof* sev(std.aof* b, std._Zero_then_variadic_args_t A_0)
+	internal static unsafe std.aof* ConstructEmpty(std.aof* b, std._Zero_then_variadic_args_t A_0)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1396,15 +1396,15 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Advances a container-pointer position by one 4-byte slot. sff then reads the slot address.
+	/// Advances a container-pointer position by one 4-byte slot. Dereference then reads the slot address.
 	/// </summary>
-	internal static unsafe std.aow* sfe(std.aow* b)
+	internal static unsafe std.aow* Increment(std.aow* b)
 	{
 		*(int*)b = *(int*)b + 4;
 		return b;
 	}
 
-	internal static unsafe nxPriceUpdateThrottlerPriceContainer** sff(std.aow* b)
+	internal static unsafe nxPriceUpdateThrottlerPriceContainer** Dereference(std.aow* b)
 	{
 		return *(nxPriceUpdateThrottlerPriceContainer***)b;
 	}

@@ -233,17 +233,17 @@ internal partial class Module1
         }
         return priceType;
     }
-    internal static unsafe std.azz* uue(std.azz* iterator)
+    internal static unsafe std.azz* Increment(std.azz* iterator)
     {
         uzd((std.azm*)iterator);
         return iterator;
     }
-    internal static unsafe std.baa* uuf(std.azz* iterator)
+    internal static unsafe std.baa* Dereference(std.azz* iterator)
     {
         return (std.baa*)(*(int*)iterator + 16);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool_ uug(std.bab* this_, std.bab* _Right)
+    internal static unsafe bool_ IteratorsEqual(std.bab* this_, std.bab* _Right)
     {
         return ((byte)((*(int*)this_ == *(int*)_Right) ? 1 : 0) != 0);
     }
@@ -280,7 +280,7 @@ internal partial class Module1
         *(int*)((nint)head + 8) = (int)head;
         *(int*)((nint)map + 4) = 0;
     }
-    internal static unsafe std.azz* uum(std.bac* map, std.azz* result)
+    internal static unsafe std.azz* End(std.bac* map, std.azz* result)
     {
         *(int*)result = *(int*)map;
         return result;
@@ -320,7 +320,7 @@ internal partial class Module1
     {
         return true;
     }
-    internal static unsafe std.azz* uvs(std.azz* iterator, std.bae* node, std.baf* list)
+    internal static unsafe std.azz* ConstructIterator(std.azz* iterator, std.bae* node, std.baf* list)
     {
         *(int*)iterator = (int)node;
         return iterator;
@@ -333,61 +333,61 @@ internal partial class Module1
     {
         uxw((std.bas*)map);
     }
-    internal static unsafe std.bab* uvy(std.bab* iterator, std.bae* node, std.baf* list)
+    internal static unsafe std.bab* ConstructIterator(std.bab* iterator, std.bae* node, std.baf* list)
     {
         *(int*)iterator = (int)node;
         return iterator;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool_ uvz(std.baj* this_, std.baj* _Right)
+    internal static unsafe bool_ IteratorsEqual(std.baj* this_, std.baj* _Right)
     {
         return ((byte)((*(int*)this_ == *(int*)_Right) ? 1 : 0) != 0);
     }
-    internal static unsafe std.baj* uwa(std.baj* iterator)
+    internal static unsafe std.baj* Increment(std.baj* iterator)
     {
         uyp((std.azo*)iterator);
         return iterator;
     }
-    internal static unsafe nxProfitAndLossObserver** uwb(std.baj* this_)
+    internal static unsafe nxProfitAndLossObserver** Dereference(std.baj* this_)
     {
         return (nxProfitAndLossObserver**)(*(int*)this_ + 16);
     }
-    internal static unsafe std.bal* uwf(std.bal* iterator)
+    internal static unsafe std.bal* Increment(std.bal* iterator)
     {
         *(int*)iterator = *(int*)iterator + 4;
         return iterator;
     }
-    internal static unsafe nxProfitAndLossResult** uwg(std.bal* iterator)
+    internal static unsafe nxProfitAndLossResult** Dereference(std.bal* iterator)
     {
         return (nxProfitAndLossResult**)(*(int*)iterator);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool_ uwh(std.bam* this_, std.bam* _Right)
+    internal static unsafe bool_ IteratorsEqual(std.bam* this_, std.bam* _Right)
     {
         return ((byte)((*(int*)this_ == *(int*)_Right) ? 1 : 0) != 0);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool_ uwi(std.bad* vector)
+    internal static unsafe bool_ IsEmpty(std.bad* vector)
     {
         return ((byte)((*(int*)vector == *(int*)((nint)vector + 4)) ? 1 : 0) != 0);
     }
-    internal static unsafe std.bal* uwj(std.bad* vector, std.bal* result)
+    internal static unsafe std.bal* End(std.bad* vector, std.bal* result)
     {
         *(int*)result = *(int*)((nint)vector + 4);
         return result;
     }
-    internal static unsafe std.bal* uwk(std.bal* iterator, nxProfitAndLossResult** pointer, std._Container_base0* container)
+    internal static unsafe std.bal* ConstructIterator(std.bal* iterator, nxProfitAndLossResult** pointer, std._Container_base0* container)
     {
         *(int*)iterator = (int)pointer;
         return iterator;
     }
-    internal static unsafe std.bal* uwl(std.bad* vector, std.bal* result)
+    internal static unsafe std.bal* Begin(std.bad* vector, std.bal* result)
     {
         *(int*)result = *(int*)vector;
         return result;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool_ uwm(std.ban* this_)
+    internal static unsafe bool_ IsEmpty(std.ban* this_)
     {
         return ((byte)((*(int*)this_ == *(int*)((nint)this_ + 4)) ? 1 : 0) != 0);
     }
@@ -399,7 +399,7 @@ internal partial class Module1
     {
         uyw(this_);
     }
-    internal static unsafe std.ban* uwp(std.ban* vector)
+    internal static unsafe std.ban* ConstructEmpty(std.ban* vector)
     {
         *(int*)vector = 0;
         *(int*)((nint)vector + 4) = 0;
@@ -410,16 +410,16 @@ internal partial class Module1
     {
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool_ uws(std.bao* this_, std.bao* _Right)
+    internal static unsafe bool_ IteratorsEqual(std.bao* this_, std.bao* _Right)
     {
         return ((byte)((*(int*)this_ == *(int*)_Right) ? 1 : 0) != 0);
     }
-    internal static unsafe std.bao* uwt(std.bao* iterator)
+    internal static unsafe std.bao* Increment(std.bao* iterator)
     {
         uza((std.bbi*)iterator);
         return iterator;
     }
-    internal static unsafe bag** uwu(std.bao* iterator)
+    internal static unsafe bag** Dereference(std.bao* iterator)
     {
         return (bag**)(*(int*)iterator + 16);
     }
@@ -431,12 +431,12 @@ internal partial class Module1
     {
         return (std.baa*)(*(int*)iterator + 16);
     }
-    internal static unsafe std.bab* uwx(std.bab* iterator)
+    internal static unsafe std.bab* Increment(std.bab* iterator)
     {
         uzd((std.azm*)iterator);
         return iterator;
     }
-    internal static unsafe std.azm* uwy(std.azm* iterator, std.bae* _Pnode, std.baf* _Plist)
+    internal static unsafe std.azm* ConstructIterator(std.azm* iterator, std.bae* _Pnode, std.baf* _Plist)
     {
         *(int*)iterator = (int)_Pnode;
         return iterator;
@@ -475,7 +475,7 @@ internal partial class Module1
     {
         return ((byte)((*(int*)((nint)list + 4) == 0) ? 1 : 0) != 0);
     }
-    internal static unsafe std.bao* uxg(std.bar* list, std.bao* result)
+    internal static unsafe std.bao* End(std.bar* list, std.bao* result)
     {
         *(int*)result = *(int*)list;
         return result;
@@ -506,7 +506,7 @@ internal partial class Module1
         vbw((std.bas*)map);
         return map;
     }
-    internal static unsafe std.baj* uxu(std.bas* map, std.baj* result)
+    internal static unsafe std.baj* End(std.bas* map, std.baj* result)
     {
         *(int*)result = *(int*)map;
         return result;
@@ -515,7 +515,7 @@ internal partial class Module1
     {
         vdy((std.bba*)map, (std.bbp*)map);
     }
-    internal static unsafe std.bao* uya(std.bao* iterator, std.baw* _Pnode, std.bax* _Plist)
+    internal static unsafe std.bao* ConstructIterator(std.bao* iterator, std.baw* _Pnode, std.bax* _Plist)
     {
         *(int*)iterator = (int)_Pnode;
         return iterator;
@@ -524,58 +524,58 @@ internal partial class Module1
     {
         uzx((std.bbo*)map);
     }
-    internal static unsafe std.baj* uyd(std.baj* iterator, std.baz* _Pnode, std.bba* _Plist)
+    internal static unsafe std.baj* ConstructIterator(std.baj* iterator, std.baz* _Pnode, std.bba* _Plist)
     {
         *(int*)iterator = (int)_Pnode;
         return iterator;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool_ uye(std.bbb* this_, std.bbb* _Right)
+    internal static unsafe bool_ IteratorsEqual(std.bbb* this_, std.bbb* _Right)
     {
         return ((byte)((*(int*)this_ == *(int*)_Right) ? 1 : 0) != 0);
     }
-    internal static unsafe std.bbb* uyf(std.bbb* iterator)
+    internal static unsafe std.bbb* Increment(std.bbb* iterator)
     {
         *(int*)iterator = *(int*)iterator + 4;
         return iterator;
     }
-    internal static unsafe nxProfitAndLossCacheEntry** uyg(std.bbb* iterator)
+    internal static unsafe nxProfitAndLossCacheEntry** Dereference(std.bbb* iterator)
     {
         return (nxProfitAndLossCacheEntry**)(*(int*)iterator);
     }
-    internal static unsafe std.bbc* uyi(std.bbc* iterator)
+    internal static unsafe std.bbc* Increment(std.bbc* iterator)
     {
         *(int*)iterator = *(int*)iterator + 4;
         return iterator;
     }
-    internal static unsafe bak.nxIndexedMapIndex** uyj(std.bbc* iterator)
+    internal static unsafe bak.nxIndexedMapIndex** Dereference(std.bbc* iterator)
     {
         return (bak.nxIndexedMapIndex**)(*(int*)iterator);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool_ uyk(std.bbd* this_, std.bbd* _Right)
+    internal static unsafe bool_ IteratorsEqual(std.bbd* this_, std.bbd* _Right)
     {
         return ((byte)((*(int*)this_ == *(int*)_Right) ? 1 : 0) != 0);
     }
-    internal static unsafe std.bbf* uyl(std.bbe* iterator)
+    internal static unsafe std.bbf* Dereference(std.bbe* iterator)
     {
         return (std.bbf*)(*(int*)iterator + 16);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool_ uym(std.bbg* this_, std.bbg* _Right)
+    internal static unsafe bool_ IteratorsEqual(std.bbg* this_, std.bbg* _Right)
     {
         return ((byte)((*(int*)this_ == *(int*)_Right) ? 1 : 0) != 0);
     }
-    internal static unsafe std.bbg* uyn(std.bbg* iterator)
+    internal static unsafe std.bbg* Increment(std.bbg* iterator)
     {
         vav((std.bbv*)iterator);
         return iterator;
     }
-    internal static unsafe std.bbf* uyo(std.bbg* iterator)
+    internal static unsafe std.bbf* Dereference(std.bbg* iterator)
     {
         return (std.bbf*)(*(int*)iterator + 16);
     }
-    internal static unsafe std.azo* uyq(std.azo* iterator, std.baz* _Pnode, std.bba* _Plist)
+    internal static unsafe std.azo* ConstructIterator(std.azo* iterator, std.baz* _Pnode, std.bba* _Plist)
     {
         *(int*)iterator = (int)_Pnode;
         return iterator;
@@ -583,16 +583,16 @@ internal partial class Module1
     internal static unsafe void uys(std.bam* this_, std.bam* _Right)
     {
     }
-    internal static unsafe std.bam* uyt(std.bam* iterator)
+    internal static unsafe std.bam* Increment(std.bam* iterator)
     {
         *(int*)iterator = *(int*)iterator + 4;
         return iterator;
     }
-    internal static unsafe nxProfitAndLossResult** uyu(std.bam* iterator)
+    internal static unsafe nxProfitAndLossResult** Dereference(std.bam* iterator)
     {
         return (nxProfitAndLossResult**)(*(int*)iterator);
     }
-    internal static unsafe std.bam* uyv(std.bam* iterator, nxProfitAndLossResult** _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.bam* ConstructIterator(std.bam* iterator, nxProfitAndLossResult** _Parg, std._Container_base0* _Pvector)
     {
         *(int*)iterator = (int)_Parg;
         return iterator;
@@ -609,27 +609,27 @@ internal partial class Module1
             *(int*)((nint)this_ + 8) = 0;
         }
     }
-    internal static unsafe std.bbh* uyx(std.ban* this_, std.bbh* result)
+    internal static unsafe std.bbh* End(std.ban* this_, std.bbh* result)
     {
         *(int*)result = *(int*)((nint)this_ + 4);
         return result;
     }
-    internal static unsafe std.bbh* uyy(std.bbh* iterator, nxProfitAndLossCacheEntry** pointer, std._Container_base0* container)
+    internal static unsafe std.bbh* ConstructIterator(std.bbh* iterator, nxProfitAndLossCacheEntry** pointer, std._Container_base0* container)
     {
         *(int*)iterator = (int)pointer;
         return iterator;
     }
-    internal static unsafe std.bbh* uyz(std.ban* this_, std.bbh* result)
+    internal static unsafe std.bbh* Begin(std.ban* this_, std.bbh* result)
     {
         *(int*)result = *(int*)this_;
         return result;
     }
-    internal static unsafe std.bbi* uzb(std.bbi* iterator, std.baw* _Pnode, std.bax* _Plist)
+    internal static unsafe std.bbi* ConstructIterator(std.bbi* iterator, std.baw* _Pnode, std.bax* _Plist)
     {
         *(int*)iterator = (int)_Pnode;
         return iterator;
     }
-    internal static unsafe std.baa* uzc(std.bab* iterator)
+    internal static unsafe std.baa* Dereference(std.bab* iterator)
     {
         return (std.baa*)(*(int*)iterator + 16);
     }
@@ -668,24 +668,24 @@ internal partial class Module1
     {
         vbg(vector);
     }
-    internal static unsafe std.bbm* uzl(std.bbm* vector)
+    internal static unsafe std.bbm* ConstructEmpty(std.bbm* vector)
     {
         *(int*)vector = 0;
         *(int*)((nint)vector + 4) = 0;
         *(int*)((nint)vector + 8) = 0;
         return vector;
     }
-    internal static unsafe std.bbc* uzm(std.bbn* vector, std.bbc* result)
+    internal static unsafe std.bbc* End(std.bbn* vector, std.bbc* result)
     {
         *(int*)result = *(int*)((nint)vector + 4);
         return result;
     }
-    internal static unsafe std.bbc* uzn(std.bbc* iterator, bak.nxIndexedMapIndex** pointer, std._Container_base0* container)
+    internal static unsafe std.bbc* ConstructIterator(std.bbc* iterator, bak.nxIndexedMapIndex** pointer, std._Container_base0* container)
     {
         *(int*)iterator = (int)pointer;
         return iterator;
     }
-    internal static unsafe std.bbc* uzo(std.bbn* vector, std.bbc* result)
+    internal static unsafe std.bbc* Begin(std.bbn* vector, std.bbc* result)
     {
         *(int*)result = *(int*)vector;
         return result;
@@ -703,7 +703,7 @@ internal partial class Module1
     {
         vbi(vector);
     }
-    internal static unsafe std.bbn* uzr(std.bbn* vector)
+    internal static unsafe std.bbn* ConstructEmpty(std.bbn* vector)
     {
         *(int*)vector = 0;
         *(int*)((nint)vector + 4) = 0;
@@ -743,7 +743,7 @@ internal partial class Module1
         *(int*)((nint)head + 8) = (int)head;
         *(int*)((nint)map + 4) = 0;
     }
-    internal static unsafe std.bbe* uzv(std.bbo* map, std.bbe* result)
+    internal static unsafe std.bbe* End(std.bbo* map, std.bbe* result)
     {
         *(int*)result = *(int*)map;
         return result;
@@ -788,12 +788,12 @@ internal partial class Module1
         vbw(map);
         return map;
     }
-    internal static unsafe std.bbe* vag(std.bbe* iterator, std.bbr* _Pnode, std.bbs* _Plist)
+    internal static unsafe std.bbe* ConstructIterator(std.bbe* iterator, std.bbr* _Pnode, std.bbs* _Plist)
     {
         *(int*)iterator = (int)_Pnode;
         return iterator;
     }
-    internal static unsafe std.bbg* vah(std.bbg* iterator, std.bbr* _Pnode, std.bbs* _Plist)
+    internal static unsafe std.bbg* ConstructIterator(std.bbg* iterator, std.bbr* _Pnode, std.bbs* _Plist)
     {
         *(int*)iterator = (int)_Pnode;
         return iterator;
@@ -809,7 +809,7 @@ internal partial class Module1
     internal static unsafe void vak(std.bbb* _Left, std.bbb* _Right)
     {
     }
-    internal static unsafe std.bbb* vam(std.bbb* iterator, nxProfitAndLossCacheEntry** _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.bbb* ConstructIterator(std.bbb* iterator, nxProfitAndLossCacheEntry** _Parg, std._Container_base0* _Pvector)
     {
         *(int*)iterator = (int)_Parg;
         return iterator;
@@ -817,21 +817,21 @@ internal partial class Module1
     internal static unsafe void van(std.bbd* _Left, std.bbd* _Right)
     {
     }
-    internal static unsafe std.bbd* vao(std.bbd* iterator)
+    internal static unsafe std.bbd* Increment(std.bbd* iterator)
     {
         *(int*)iterator = *(int*)iterator + 4;
         return iterator;
     }
-    internal static unsafe bak.nxIndexedMapIndex** vap(std.bbd* iterator)
+    internal static unsafe bak.nxIndexedMapIndex** Dereference(std.bbd* iterator)
     {
         return (bak.nxIndexedMapIndex**)(*(int*)iterator);
     }
-    internal static unsafe std.bbd* vaq(std.bbd* iterator, bak.nxIndexedMapIndex** _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.bbd* ConstructIterator(std.bbd* iterator, bak.nxIndexedMapIndex** _Parg, std._Container_base0* _Pvector)
     {
         *(int*)iterator = (int)_Parg;
         return iterator;
     }
-    internal static unsafe std.bbe* vas(std.bbe* iterator)
+    internal static unsafe std.bbe* Increment(std.bbe* iterator)
     {
         vav((std.bbv*)iterator);
         return iterator;
@@ -844,7 +844,7 @@ internal partial class Module1
     {
         return (std.bbf*)(*(int*)iterator + 16);
     }
-    internal static unsafe std.bbv* vaw(std.bbv* iterator, std.bbr* _Pnode, std.bbs* _Plist)
+    internal static unsafe std.bbv* ConstructIterator(std.bbv* iterator, std.bbr* _Pnode, std.bbs* _Plist)
     {
         *(int*)iterator = (int)_Pnode;
         return iterator;
@@ -863,7 +863,7 @@ internal partial class Module1
         mob((void*)_Ptr, _Count << 2);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool_ vba(std.azm* this_, std.azm* _Right)
+    internal static unsafe bool_ IteratorsEqual(std.azm* this_, std.azm* _Right)
     {
         return ((byte)((*(int*)this_ == *(int*)_Right) ? 1 : 0) != 0);
     }
