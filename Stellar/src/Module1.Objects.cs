@@ -123,7 +123,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Clears the options usy and usx set (365, 366) and resets the header word; the callback at 384
+	/// Clears the options SetEnableUserPositions and SetUseRateLimitedPriceUpdates set (365, 366) and resets the header word; the callback at 384
 	/// is destroyed by the caller (uts).
 	/// </summary>
 	internal static void abxq(nxProfitAndLossHelper* self)

@@ -108,11 +108,11 @@ internal partial class Module1
     {
         return _Left;
     }
-    internal static unsafe void usx(nxProfitAndLossHelper* helper, [MarshalAs(UnmanagedType.U1)] bool_ useRateLimitedPriceUpdates)
+    internal static unsafe void SetUseRateLimitedPriceUpdates(nxProfitAndLossHelper* helper, [MarshalAs(UnmanagedType.U1)] bool_ useRateLimitedPriceUpdates)
     {
         *(bool*)((nint)helper + 366) = useRateLimitedPriceUpdates;
     }
-    internal static unsafe void usy(nxProfitAndLossHelper* helper, [MarshalAs(UnmanagedType.U1)] bool_ enableUserPositions)
+    internal static unsafe void SetEnableUserPositions(nxProfitAndLossHelper* helper, [MarshalAs(UnmanagedType.U1)] bool_ enableUserPositions)
     {
         *(bool*)((nint)helper + 365) = enableUserPositions;
     }
@@ -180,19 +180,19 @@ internal partial class Module1
         abxq(helper);
         abyb((nxCallback*)((nint)helper + 384));
     }
-    internal static unsafe std.fd* utt(nxLightBroadcastMessageHeader* header)
+    internal static unsafe std.fd* GetSendSubject(nxLightBroadcastMessageHeader* header)
     {
         return (std.fd*)header;
     }
-    internal static unsafe void utu(nxLightBroadcastMessageHeader* header, std.fd* sendSubject)
+    internal static unsafe void SetSendSubject(nxLightBroadcastMessageHeader* header, std.fd* sendSubject)
     {
         mmb((std.fd*)header, sendSubject);
     }
-    internal static unsafe nxMessageChannelEnum* utv(nxLightBroadcastMessageHeader* header)
+    internal static unsafe nxMessageChannelEnum* GetMessageChannel(nxLightBroadcastMessageHeader* header)
     {
         return (nxMessageChannelEnum*)((nint)header + 24);
     }
-    internal static unsafe void utw(nxLightBroadcastMessageHeader* header, nxMessageChannelEnum* messageChannel)
+    internal static unsafe void SetMessageChannel(nxLightBroadcastMessageHeader* header, nxMessageChannelEnum* messageChannel)
     {
         abbo((nxMessageChannelEnum*)((nint)header + 24), messageChannel);
     }
