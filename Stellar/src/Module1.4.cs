@@ -320,7 +320,7 @@ internal partial class Module1
 
 	internal unsafe static nxDataObject* mlk(nxDataObject* b, nxDataObject* other)
 	{
-		abaz((nxObject*)b, (nxObject*)other);
+		Assign((nxObject*)b, (nxObject*)other);
 		return b;
 	}
 

@@ -579,8 +579,8 @@ internal partial class Module1 {
     }
 
     internal static unsafe nxIntraDayProductDefinitionUpdate* nrq(nxIntraDayProductDefinitionUpdate* b, nxIntraDayProductDefinitionUpdate* other) {
-        abaz((nxObject*)b, (nxObject*)other);
-        abgg((nxTradingPeriodEnum*)((byte*)b + 20), (nxTradingPeriodEnum*)((byte*)other + 20));
+        Assign((nxObject*)b, (nxObject*)other);
+        Assign((nxTradingPeriodEnum*)((byte*)b + 20), (nxTradingPeriodEnum*)((byte*)other + 20));
         mmb((std.fd*)((byte*)b + 28), (std.fd*)((byte*)other + 28));
         *(int*)((byte*)b + 56) = *(int*)((byte*)other + 56);
         *(int*)((byte*)b + 60) = *(int*)((byte*)other + 60);

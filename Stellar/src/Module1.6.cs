@@ -95,7 +95,7 @@ internal partial class Module1
 			nxMutex* mutex;
 			try
 			{
-				mutex = memory != null ? abbu(memory, true) : null;
+				mutex = memory != null ? MutexConstruct(memory, true) : null;
 				constructed = true;
 			}
 			finally
@@ -153,7 +153,7 @@ internal partial class Module1
 
 	internal unsafe static void* DeleteMutex(nxMutex* self, uint flags)
 	{
-		abbv(self);
+		MutexDestroy(self);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)self, 4u);
@@ -445,7 +445,7 @@ internal partial class Module1
 	{
 		if (32u <= _Pos)
 		{
-			omg();
+			InvalidBitsetPosition();
 		}
 		uint* word = (uint*)((byte*)self + (_Pos >> 5) * 4u);
 		uint mask = 1u << (int)_Pos;

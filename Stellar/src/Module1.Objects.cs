@@ -123,8 +123,8 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Clears the options SetEnableUserPositions and SetUseRateLimitedPriceUpdates set (365, 366) and resets the header word; the callback at 384
-	/// is destroyed by the caller (uts).
+	/// Clears the options that SetEnableUserPositions and SetUseRateLimitedPriceUpdates set (365,
+	/// 366) and resets the header word; the callback at 384 is destroyed by the caller (uts).
 	/// </summary>
 	internal static void abxq(nxProfitAndLossHelper* self)
 	{

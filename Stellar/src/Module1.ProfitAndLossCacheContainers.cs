@@ -508,14 +508,14 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Calls nwj when the count in word 4 has already reached MaxSize (97612893), so the check must
+	/// Calls TreeTooLong when the count in word 4 has already reached MaxSize (97612893), so the check must
 	/// run before an insert adds another node.
 	/// </summary>
 	internal static void CheckSize(std.bac* tree)
 	{
 		if ((int)MaxSize(tree) == *(int*)((byte*)tree + 4))
 		{
-			nwj();
+			TreeTooLong();
 		}
 	}
 
@@ -576,7 +576,7 @@ internal unsafe partial class Module1
 	{
 		if ((int)MaxSize(tree) == *(int*)((byte*)tree + 4))
 		{
-			nwj();
+			TreeTooLong();
 		}
 	}
 
@@ -1264,7 +1264,7 @@ internal unsafe partial class Module1
 	{
 		if ((int)vkk(tree) == *(int*)((byte*)tree + 4))
 		{
-			nwj();
+			TreeTooLong();
 		}
 	}
 

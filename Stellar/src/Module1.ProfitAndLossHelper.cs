@@ -11,8 +11,8 @@ internal partial class Module1
     {
         *(int*)_Left = *(int*)_Right;
         nxDecimal* ptr = (nxDecimal*)((nint)_Left + 8);
-        abfg(ptr, (nxDecimal*)((nint)_Right + 8));
-        abfg((nxDecimal*)((nint)_Left + 32), (nxDecimal*)((nint)_Right + 32));
+        Assign(ptr, (nxDecimal*)((nint)_Right + 8));
+        Assign((nxDecimal*)((nint)_Left + 32), (nxDecimal*)((nint)_Right + 32));
         return _Left;
     }
     internal static unsafe void uop(nxClientPriceCallback* callback, nxErrorEnum* error, std.akn* prices, void* tagData)
@@ -194,7 +194,7 @@ internal partial class Module1
     }
     internal static unsafe void SetMessageChannel(nxLightBroadcastMessageHeader* header, nxMessageChannelEnum* messageChannel)
     {
-        abbo((nxMessageChannelEnum*)((nint)header + 24), messageChannel);
+        Assign((nxMessageChannelEnum*)((nint)header + 24), messageChannel);
     }
     internal static unsafe void uub(std.azy* map)
     {

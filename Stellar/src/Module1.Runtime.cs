@@ -85,7 +85,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// A tree already holding MaxSize nodes was asked for one more (length_error).
 	/// </summary>
-	internal static void nwj()
+	internal static void TreeTooLong()
 	{
 		throw new InvalidOperationException("map/set too long");
 	}
@@ -109,7 +109,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// A bitset position at or past the bitset's size (out_of_range).
 	/// </summary>
-	internal static void omg()
+	internal static void InvalidBitsetPosition()
 	{
 		throw new ArgumentOutOfRangeException("_Pos", "invalid bitset position");
 	}
@@ -162,14 +162,14 @@ internal unsafe partial class Module1
 	/// An nxMutex is one word: a GCHandle of the managed lock. Monitor locks are re-entrant, which is
 	/// what a recursive mutex asks for; a non-recursive one gets a one-count semaphore.
 	/// </summary>
-	internal static nxMutex* abbu(nxMutex* self, [MarshalAs(UnmanagedType.U1)] bool recursive)
+	internal static nxMutex* MutexConstruct(nxMutex* self, [MarshalAs(UnmanagedType.U1)] bool recursive)
 	{
 		object lockObject = recursive ? new object() : (object)new SemaphoreSlim(1, 1);
 		*(int*)self = (int)GCHandle.ToIntPtr(GCHandle.Alloc(lockObject));
 		return self;
 	}
 
-	internal static void abbv(nxMutex* self)
+	internal static void MutexDestroy(nxMutex* self)
 	{
 		int handle = *(int*)self;
 		if (handle != 0)

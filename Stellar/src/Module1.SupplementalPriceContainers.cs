@@ -812,12 +812,12 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Compares the size at offset 4 with the fixed cap from xye, and calls nwj when the tree
+    /// Compares the size at offset 4 with the fixed cap from xye, and calls TreeTooLong when the tree
     /// already holds that many nodes, before any insert.
     /// </summary>
     internal static unsafe void xxp(std.blk* b) {
         if (xye(b) == *(nint*) ((long) b + (long) 4))
-            nwj();
+            TreeTooLong();
     }
 
     /// <summary>
@@ -837,7 +837,7 @@ internal partial class Module1 {
 
     internal static unsafe void xxs(std.bmy* b) {
         if (xyh(b) == *(nint*) ((long) b + (long) 4))
-            nwj();
+            TreeTooLong();
     }
 
     /// <summary>

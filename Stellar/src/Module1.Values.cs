@@ -52,19 +52,19 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal static nxMessageChannelEnum* abbo(nxMessageChannelEnum* self, nxMessageChannelEnum* other)
+	internal static nxMessageChannelEnum* Assign(nxMessageChannelEnum* self, nxMessageChannelEnum* other)
 	{
 		*(int*)((byte*)self + 4) = *(int*)((byte*)other + 4);
 		return self;
 	}
 
-	internal static nxTradingPeriodEnum* abgg(nxTradingPeriodEnum* self, nxTradingPeriodEnum* other)
+	internal static nxTradingPeriodEnum* Assign(nxTradingPeriodEnum* self, nxTradingPeriodEnum* other)
 	{
 		*(int*)((byte*)self + 4) = *(int*)((byte*)other + 4);
 		return self;
 	}
 
-	internal static nxDecimal* abfg(nxDecimal* self, nxDecimal* other)
+	internal static nxDecimal* Assign(nxDecimal* self, nxDecimal* other)
 	{
 		*self = *other;
 		return self;
@@ -114,7 +114,7 @@ internal unsafe partial class Module1
 	/// Copies the words at 4 and 8 and the error value at 16, the fields mlf copies for nxPackage;
 	/// the error's header at 12 stays.
 	/// </summary>
-	internal static nxObject* abaz(nxObject* self, nxObject* other)
+	internal static nxObject* Assign(nxObject* self, nxObject* other)
 	{
 		*(int*)((byte*)self + 4) = *(int*)((byte*)other + 4);
 		*(int*)((byte*)self + 8) = *(int*)((byte*)other + 8);
