@@ -249,7 +249,7 @@ internal partial class Module1
 
 	internal unsafe static void TxVectorPushBack(std.tx* self, nxMarketDepth** _Val)
 	{
-		otr(self, _Val);
+		PushBack(self, _Val);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -260,7 +260,7 @@ internal partial class Module1
 
 	internal unsafe static void UlVectorPushBack(std.ul* self, nxMarketDepthCacheEntry** _Val)
 	{
-		ots(self, _Val);
+		PushBack(self, _Val);
 	}
 
 	internal unsafe static void DestroyUlVector(std.ul* self)
@@ -396,7 +396,7 @@ internal partial class Module1
 
 	internal unsafe static void UsVectorPushBack(std.us* self, ti.nxThrottledDataSlot** _Val)
 	{
-		ouc(self, _Val);
+		PushBack(self, _Val);
 	}
 
 	internal unsafe static void DestroyUsVector(std.us* self)
@@ -746,7 +746,7 @@ internal partial class Module1
 
 	internal unsafe static void ReleaseVw(std.vw* self)
 	{
-		ooy(self);
+		Tidy(self);
 	}
 
 	internal unsafe static std.vi* VxVectorEnd(std.vx* self, std.vi* result)
@@ -778,12 +778,12 @@ internal partial class Module1
 
 	internal unsafe static void VxVectorPushBack(std.vx* self, ui.nxIndexedMapIndex** _Val)
 	{
-		our(self, _Val);
+		PushBack(self, _Val);
 	}
 
 	internal unsafe static void DestroyVxVector(std.vx* self)
 	{
-		opb(self);
+		Tidy(self);
 	}
 
 	internal unsafe static std.vk* FindInVyTree(std.vy* self, std.vk* result, std.fd* _Keyval)

@@ -341,7 +341,7 @@ internal partial class Module1
 			return result;
 		}
 		int num2 = (int)num;
-		return qbz(b, num2, n);
+		return EmplaceReallocate(b, num2, n);
 	}
 
 	internal unsafe static nxOrder** qbp(std.na* b, nxOrder** n)
@@ -859,7 +859,7 @@ internal partial class Module1
 
 	internal unsafe static void qqm(std.afh* b, nxPositionCacheEntry** _Val)
 	{
-		qxr(b, _Val);
+		PushBack(b, _Val);
 	}
 
 	internal unsafe static void qqn(std.afh* b)
@@ -1200,7 +1200,7 @@ internal partial class Module1
 
 	internal unsafe static void qtn(std.agh* b)
 	{
-		qvi(b);
+		Tidy(b);
 	}
 
 	internal unsafe static std.agh* ConstructEmpty(std.agh* b)

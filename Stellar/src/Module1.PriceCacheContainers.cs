@@ -1071,7 +1071,7 @@ internal partial class Module1
 	/// Appends n to the price-pointer list. If last (offset 4) differs from end of capacity (offset
 	/// 8), sms places n at last, last moves one slot, and the old last is returned. For example,
 	/// with first 0x1000, last 0x1008 and end 0x1010, the element lands at 0x1008 and last becomes
-	/// 0x100C. A full list is passed to sif with the current last as an int.
+	/// 0x100C. A full list is passed to EmplaceReallocate with the current last as an int.
 	/// </summary>
 	internal static unsafe nxPrice** sdc(std.akn* b, nxPrice** n)
 	{
@@ -1085,11 +1085,11 @@ internal partial class Module1
 			*ptr2 = result + 1;
 			return result;
 		}
-		return sif(b, (int)num, n);
+		return EmplaceReallocate(b, (int)num, n);
 	}
 
 	/// <summary>
-	/// Same append for cache-entry pointers: smy handles the case with room left, and sii handles a
+	/// Same append for cache-entry pointers: smy handles the case with room left, and EmplaceReallocate handles a
 	/// full list.
 	/// </summary>
 	internal static unsafe nxPriceCacheEntry** sdd(std.alk* b, nxPriceCacheEntry** n)
@@ -1104,7 +1104,7 @@ internal partial class Module1
 			*ptr2 = result + 1;
 			return result;
 		}
-		return sii(b, (int)num, n);
+		return EmplaceReallocate(b, (int)num, n);
 	}
 
 	/// <summary>
@@ -1149,7 +1149,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Append for slot pointers: sni writes into free room at last, and sip takes over when last
+	/// Append for slot pointers: sni writes into free room at last, and EmplaceReallocate takes over when last
 	/// has reached end.
 	/// </summary>
 	internal static unsafe ako.nxThrottledDataSlot** sdn(std.alq* b, ako.nxThrottledDataSlot** n)
@@ -1164,7 +1164,7 @@ internal partial class Module1
 			*ptr2 = result + 1;
 			return result;
 		}
-		return sip(b, (int)num, n);
+		return EmplaceReallocate(b, (int)num, n);
 	}
 
 	/// <summary>
@@ -1279,7 +1279,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Append for container pointers: snt writes at last when there is room, otherwise sje receives
+	/// Append for container pointers: snt writes at last when there is room, otherwise EmplaceReallocate receives
 	/// the list, the last address and n.
 	/// </summary>
 	internal static unsafe nxPriceUpdateThrottlerPriceContainer** sei(std.amw* b, nxPriceUpdateThrottlerPriceContainer** n)
@@ -1294,7 +1294,7 @@ internal partial class Module1
 			*ptr2 = result + 1;
 			return result;
 		}
-		return sje(b, (int)num, n);
+		return EmplaceReallocate(b, (int)num, n);
 	}
 
 	/// <summary>

@@ -276,7 +276,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// If last differs from capacity end there is room, and the entry is built in place at last
 	/// with vlb. For example, first 2000, last 2008 and end 2016 build the entry at 2008, move last
-	/// to 2012 and return 2008. A full vector goes to vhq with the current last as the insert
+	/// to 2012 and return 2008. A full vector goes to EmplaceReallocate with the current last as the insert
 	/// position.
 	/// </summary>
 	internal static nxProfitAndLossCacheEntry** EmplaceCacheEntry(std.ban* vector, nxProfitAndLossCacheEntry** entry)
@@ -290,7 +290,7 @@ internal unsafe partial class Module1
 			*last = position + 4;
 			return (nxProfitAndLossCacheEntry**)position;
 		}
-		return vhq(vector, (nxProfitAndLossCacheEntry**)lastValue, entry);
+		return EmplaceReallocate(vector, (nxProfitAndLossCacheEntry**)lastValue, entry);
 	}
 
 	internal static std.bce* ConstructEmpty(std.bce* pair, std._Zero_then_variadic_args_t tag)

@@ -393,7 +393,7 @@ internal partial class Module1
     }
     internal static unsafe void uwn(std.ban* this_, nxProfitAndLossCacheEntry** _Val)
     {
-        vdq(this_, _Val);
+        PushBack(this_, _Val);
     }
     internal static unsafe void uwo(std.ban* this_)
     {

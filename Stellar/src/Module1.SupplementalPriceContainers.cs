@@ -555,10 +555,10 @@ internal partial class Module1 {
             return result;
         }
 
-        // With no spare capacity, the current last pointer value goes to xyv, which handles the
+        // With no spare capacity, the current last pointer value goes to EmplaceReallocate, which handles the
         // full-buffer path and returns the new element's position.
         var new_size = (int) num;
-        return xyv(b, new_size, n);
+        return EmplaceReallocate(b, new_size, n);
     }
 
     /// <summary>
@@ -605,7 +605,7 @@ internal partial class Module1 {
 
     /// <summary>
     /// Same append logic as xvi for cache-entry pointers, building in place with ycw and falling
-    /// back to xzi when full.
+    /// back to EmplaceReallocate when full.
     /// </summary>
     internal static unsafe nxSupplementalPriceCacheEntry** xvs(std.blu* b, nxSupplementalPriceCacheEntry** n) {
         var ptr = (nxSupplementalPriceCacheEntry***) ((long) b + (long) 4);
@@ -619,7 +619,7 @@ internal partial class Module1 {
         }
 
         var new_size = (int) num;
-        return xzi(b, new_size, n);
+        return EmplaceReallocate(b, new_size, n);
     }
 
     internal static unsafe std.bnp* ConstructEmpty(std.bnp* b, std._Zero_then_variadic_args_t @__unnamed_) {

@@ -124,22 +124,22 @@ internal unsafe partial class Module1
 		}
 		*(int*)((byte*)vector + 4) = myFirst + (int)count * 24;
 	}
-	internal static nxMarketDepth** otr(std.tx* vector, nxMarketDepth** _Val) { return (nxMarketDepth**)PointerVectorPushBack(vector, _Val); }
-	internal static nxMarketDepthCacheEntry** ots(std.ul* vector, nxMarketDepthCacheEntry** _Val) { return (nxMarketDepthCacheEntry**)PointerVectorPushBack(vector, _Val); }
-	internal static ti.nxThrottledDataSlot** ouc(std.us* vector, ti.nxThrottledDataSlot** _Val) { return (ti.nxThrottledDataSlot**)PointerVectorPushBack(vector, _Val); }
-	internal static ui.nxIndexedMapIndex** our(std.vx* vector, ui.nxIndexedMapIndex** _Val) { return (ui.nxIndexedMapIndex**)PointerVectorPushBack(vector, _Val); }
-	internal static nxPositionCacheEntry** qxr(std.afh* vector, nxPositionCacheEntry** _Val) { return (nxPositionCacheEntry**)PointerVectorPushBack(vector, _Val); }
-	internal static nxProfitAndLossCacheEntry** vdq(std.ban* vector, nxProfitAndLossCacheEntry** _Val) { return (nxProfitAndLossCacheEntry**)PointerVectorPushBack(vector, _Val); }
+	internal static nxMarketDepth** PushBack(std.tx* vector, nxMarketDepth** _Val) { return (nxMarketDepth**)PointerVectorPushBack(vector, _Val); }
+	internal static nxMarketDepthCacheEntry** PushBack(std.ul* vector, nxMarketDepthCacheEntry** _Val) { return (nxMarketDepthCacheEntry**)PointerVectorPushBack(vector, _Val); }
+	internal static ti.nxThrottledDataSlot** PushBack(std.us* vector, ti.nxThrottledDataSlot** _Val) { return (ti.nxThrottledDataSlot**)PointerVectorPushBack(vector, _Val); }
+	internal static ui.nxIndexedMapIndex** PushBack(std.vx* vector, ui.nxIndexedMapIndex** _Val) { return (ui.nxIndexedMapIndex**)PointerVectorPushBack(vector, _Val); }
+	internal static nxPositionCacheEntry** PushBack(std.afh* vector, nxPositionCacheEntry** _Val) { return (nxPositionCacheEntry**)PointerVectorPushBack(vector, _Val); }
+	internal static nxProfitAndLossCacheEntry** PushBack(std.ban* vector, nxProfitAndLossCacheEntry** _Val) { return (nxProfitAndLossCacheEntry**)PointerVectorPushBack(vector, _Val); }
 
-	internal static nxOrder** qbz(std.na* vector, int _Whereptr, nxOrder** _Val) { return (nxOrder**)PointerVectorEmplaceReallocate(vector, _Whereptr, _Val); }
+	internal static nxOrder** EmplaceReallocate(std.na* vector, int _Whereptr, nxOrder** _Val) { return (nxOrder**)PointerVectorEmplaceReallocate(vector, _Whereptr, _Val); }
 	internal static nxOrder** qcc(std.na* vector, int _Whereptr, nxOrder** _Val) { return (nxOrder**)PointerVectorEmplaceReallocate(vector, _Whereptr, _Val); }
-	internal static nxPrice** sif(std.akn* vector, int _Whereptr, nxPrice** _Val) { return (nxPrice**)PointerVectorEmplaceReallocate(vector, _Whereptr, _Val); }
-	internal static nxPriceCacheEntry** sii(std.alk* vector, int _Whereptr, nxPriceCacheEntry** _Val) { return (nxPriceCacheEntry**)PointerVectorEmplaceReallocate(vector, _Whereptr, _Val); }
-	internal static ako.nxThrottledDataSlot** sip(std.alq* vector, int _Whereptr, ako.nxThrottledDataSlot** _Val) { return (ako.nxThrottledDataSlot**)PointerVectorEmplaceReallocate(vector, _Whereptr, _Val); }
-	internal static nxPriceUpdateThrottlerPriceContainer** sje(std.amw* vector, int _Whereptr, nxPriceUpdateThrottlerPriceContainer** _Val) { return (nxPriceUpdateThrottlerPriceContainer**)PointerVectorEmplaceReallocate(vector, _Whereptr, _Val); }
-	internal static nxSupplementalPrice** xyv(std.bff* vector, int _Whereptr, nxSupplementalPrice** _Val) { return (nxSupplementalPrice**)PointerVectorEmplaceReallocate(vector, _Whereptr, _Val); }
-	internal static nxSupplementalPriceCacheEntry** xzi(std.blu* vector, int _Whereptr, nxSupplementalPriceCacheEntry** _Val) { return (nxSupplementalPriceCacheEntry**)PointerVectorEmplaceReallocate(vector, _Whereptr, _Val); }
-	internal static nxProfitAndLossCacheEntry** vhq(std.ban* vector, nxProfitAndLossCacheEntry** _Whereptr, nxProfitAndLossCacheEntry** _Val) { return (nxProfitAndLossCacheEntry**)PointerVectorEmplaceReallocate(vector, (int)_Whereptr, _Val); }
+	internal static nxPrice** EmplaceReallocate(std.akn* vector, int _Whereptr, nxPrice** _Val) { return (nxPrice**)PointerVectorEmplaceReallocate(vector, _Whereptr, _Val); }
+	internal static nxPriceCacheEntry** EmplaceReallocate(std.alk* vector, int _Whereptr, nxPriceCacheEntry** _Val) { return (nxPriceCacheEntry**)PointerVectorEmplaceReallocate(vector, _Whereptr, _Val); }
+	internal static ako.nxThrottledDataSlot** EmplaceReallocate(std.alq* vector, int _Whereptr, ako.nxThrottledDataSlot** _Val) { return (ako.nxThrottledDataSlot**)PointerVectorEmplaceReallocate(vector, _Whereptr, _Val); }
+	internal static nxPriceUpdateThrottlerPriceContainer** EmplaceReallocate(std.amw* vector, int _Whereptr, nxPriceUpdateThrottlerPriceContainer** _Val) { return (nxPriceUpdateThrottlerPriceContainer**)PointerVectorEmplaceReallocate(vector, _Whereptr, _Val); }
+	internal static nxSupplementalPrice** EmplaceReallocate(std.bff* vector, int _Whereptr, nxSupplementalPrice** _Val) { return (nxSupplementalPrice**)PointerVectorEmplaceReallocate(vector, _Whereptr, _Val); }
+	internal static nxSupplementalPriceCacheEntry** EmplaceReallocate(std.blu* vector, int _Whereptr, nxSupplementalPriceCacheEntry** _Val) { return (nxSupplementalPriceCacheEntry**)PointerVectorEmplaceReallocate(vector, _Whereptr, _Val); }
+	internal static nxProfitAndLossCacheEntry** EmplaceReallocate(std.ban* vector, nxProfitAndLossCacheEntry** _Whereptr, nxProfitAndLossCacheEntry** _Val) { return (nxProfitAndLossCacheEntry**)PointerVectorEmplaceReallocate(vector, (int)_Whereptr, _Val); }
 
 	internal static void sms(nxPrice** _Location, nxPrice** _Val) { *(int*)_Location = *(int*)_Val; }
 	internal static void smy(nxPriceCacheEntry** _Location, nxPriceCacheEntry** _Val) { *(int*)_Location = *(int*)_Val; }
@@ -149,8 +149,8 @@ internal unsafe partial class Module1
 	internal static void ycw(nxSupplementalPriceCacheEntry** _Location, nxSupplementalPriceCacheEntry** _Val) { *(int*)_Location = *(int*)_Val; }
 	internal static void vlb(nxProfitAndLossCacheEntry** _Location, nxProfitAndLossCacheEntry** _Val) { *(int*)_Location = *(int*)_Val; }
 
-	internal static void opb(std.vx* vector) { PointerVectorTidy(vector); }
-	internal static void ooy(std.vw* vector) { PointerVectorTidy(vector); }
+	internal static void Tidy(std.vx* vector) { PointerVectorTidy(vector); }
+	internal static void Tidy(std.vw* vector) { PointerVectorTidy(vector); }
 	internal static void vbi(std.bbn* vector) { Tidy(vector); }
-	internal static void qvi(std.agh* vector) { PointerVectorTidy(vector); }
+	internal static void Tidy(std.agh* vector) { PointerVectorTidy(vector); }
 }
