@@ -57,7 +57,7 @@ internal partial class Module1
 			otl((std.tz*)self, (std.uo*)self, *(int*)((byte*)node + 8));
 			std.ty* erased = node;
 			node = (std.ty*)(*(int*)node);
-			ovt((std.uo*)self, erased);
+			FreeNode((std.uo*)self, erased);
 		}
 		*(int*)((byte*)head + 4) = (int)head;
 		*(int*)head = (int)head;
@@ -422,7 +422,7 @@ internal partial class Module1
 			oud((std.vf*)self, (std.wb*)self, *(int*)((byte*)node + 8));
 			std.ve* erased = node;
 			node = (std.ve*)(*(int*)node);
-			pcb((std.wb*)self, erased);
+			FreeNode((std.wb*)self, erased);
 		}
 		*(int*)((byte*)head + 4) = (int)head;
 		*(int*)head = (int)head;
@@ -606,7 +606,7 @@ internal partial class Module1
 			ouh((std.we*)self, (std.wn*)self, *(int*)((byte*)node + 8));
 			std.wd* erased = node;
 			node = (std.wd*)(*(int*)node);
-			pce((std.wn*)self, erased);
+			FreeNode((std.wn*)self, erased);
 		}
 		*(int*)((byte*)head + 4) = (int)head;
 		*(int*)head = (int)head;
@@ -801,7 +801,7 @@ internal partial class Module1
 			ouu((std.wg*)self, (std.wt*)self, *(int*)((byte*)node + 8));
 			std.wf* erased = node;
 			node = (std.wf*)(*(int*)node);
-			owy((std.wt*)self, erased);
+			FreeNode((std.wt*)self, erased);
 		}
 		*(int*)((byte*)head + 4) = (int)head;
 		*(int*)head = (int)head;
@@ -845,7 +845,7 @@ internal partial class Module1
 			oux((std.vd*)self, (std.vz*)self, *(int*)((byte*)node + 8));
 			std.vb* erased = node;
 			node = (std.vb*)(*(int*)node);
-			owr((std.vz*)self, erased);
+			FreeNode((std.vz*)self, erased);
 		}
 		*(int*)((byte*)head + 4) = (int)head;
 		*(int*)head = (int)head;
@@ -1071,7 +1071,7 @@ internal partial class Module1
 			ovo((std.wy*)self, (std.xd*)self, *(int*)((byte*)node + 8));
 			std.wx* erased = node;
 			node = (std.wx*)(*(int*)node);
-			pdg((std.xd*)self, erased);
+			FreeNode((std.xd*)self, erased);
 		}
 		*(int*)((byte*)head + 4) = (int)head;
 		*(int*)head = (int)head;

@@ -765,7 +765,7 @@ internal partial class Module1
 				qxn((std.afb*)b, (std.afk*)b, (std.afa*)(*(int*)((byte*)ptr2 + 8)));
 				std.afa* ptr3 = ptr2;
 				ptr2 = (std.afa*)(*(int*)ptr2);
-				qyv((std.afk*)b, ptr3);
+				FreeNode((std.afk*)b, ptr3);
 			}
 			while (*(sbyte*)((byte*)ptr2 + 13) == 0);
 		}

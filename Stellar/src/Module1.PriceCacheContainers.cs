@@ -173,11 +173,11 @@ internal partial class Module1
 			{
 				// The whole subtree under the offset-8 link goes to sdo first. The current node is
 				// then saved and the walk moves on through its offset-0 link. That link has to be
-				// read before sir receives the node.
+				// read before FreeNode receives the node.
 				sdo((std.amt*)b, (std.anb*)b, *(std.ams**)((nint)ptr2 + 8));
 				std.ams* ptr3 = ptr2;
 				ptr2 = *(std.ams**)ptr2;
-				sir((std.anb*)b, ptr3);
+				FreeNode((std.anb*)b, ptr3);
 			}
 			while (*(sbyte*)((nint)ptr2 + 13) == 0);
 		}
@@ -355,7 +355,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same emptying as rwx, but for amu nodes. Subtrees go to sdy and single nodes go to six; the
+	/// Same emptying as rwx, but for amu nodes. Subtrees go to sdy and single nodes go to FreeNode; the
 	/// head is then relinked to itself and the count is zeroed.
 	/// </summary>
 	internal static unsafe void rxy(std.amp* b)
@@ -369,7 +369,7 @@ internal partial class Module1
 				sdy((std.amv*)b, (std.anh*)b, *(std.amu**)((nint)ptr2 + 8));
 				std.amu* ptr3 = ptr2;
 				ptr2 = *(std.amu**)ptr2;
-				six((std.anh*)b, ptr3);
+				FreeNode((std.anh*)b, ptr3);
 			}
 			while (*(sbyte*)((nint)ptr2 + 13) == 0);
 		}
@@ -1044,7 +1044,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Walks ald nodes whose byte at offset 13 is zero. The offset-8 side is handled by recursion,
-	/// while offset-0 links are followed in the loop. Each node's offset-0 link is read before sep
+	/// while offset-0 links are followed in the loop. Each node's offset-0 link is read before FreeNode
 	/// receives the node, so recursion depth only grows with chains of offset-8 links.
 	/// </summary>
 	internal static unsafe void scw(std.ale* b, std.aln* _Al, std.ald* _Rootnode)
@@ -1056,7 +1056,7 @@ internal partial class Module1
 				scw(b, _Al, *(std.ald**)((nint)_Rootnode + 8));
 				std.ald* ptr = _Rootnode;
 				_Rootnode = *(std.ald**)_Rootnode;
-				sep(_Al, ptr);
+				FreeNode(_Al, ptr);
 			}
 			while (*(sbyte*)((nint)_Rootnode + 13) == 0);
 		}
@@ -1168,7 +1168,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same recursive walk as scw for ams nodes, handing each node to sir after reading its
+	/// Same recursive walk as scw for ams nodes, handing each node to FreeNode after reading its
 	/// offset-0 link.
 	/// </summary>
 	internal static unsafe void sdo(std.amt* b, std.anb* _Al, std.ams* _Rootnode)
@@ -1180,7 +1180,7 @@ internal partial class Module1
 				sdo(b, _Al, *(std.ams**)((nint)_Rootnode + 8));
 				std.ams* ptr = _Rootnode;
 				_Rootnode = *(std.ams**)_Rootnode;
-				sir(_Al, ptr);
+				FreeNode(_Al, ptr);
 			}
 			while (*(sbyte*)((nint)_Rootnode + 13) == 0);
 		}
@@ -1219,7 +1219,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Recursive walk over amu nodes, handing each node to six.
+	/// Recursive walk over amu nodes, handing each node to FreeNode.
 	/// </summary>
 	internal static unsafe void sdy(std.amv* b, std.anh* _Al, std.amu* _Rootnode)
 	{
@@ -1230,7 +1230,7 @@ internal partial class Module1
 				sdy(b, _Al, *(std.amu**)((nint)_Rootnode + 8));
 				std.amu* ptr = _Rootnode;
 				_Rootnode = *(std.amu**)_Rootnode;
-				six(_Al, ptr);
+				FreeNode(_Al, ptr);
 			}
 			while (*(sbyte*)((nint)_Rootnode + 13) == 0);
 		}

@@ -277,16 +277,16 @@ internal unsafe partial class Module1
 	internal static void xwn(std.bnc* tree, std.bnl* allocator) { TreeDestroy(tree, 44u); }
 	internal static void qua(std.agj* tree) { TreeDestroy(tree, 44u); }
 
-	internal static void ovt(std.uo* allocator, std.ty* node) { TreeFreeNode((int)node, 44u); }
-	internal static void owr(std.vz* allocator, std.vb* node) { TreeFreeNode((int)node, 20u); }
-	internal static void owy(std.wt* allocator, std.wf* node) { TreeFreeNode((int)node, 44u); }
-	internal static void pcb(std.wb* allocator, std.ve* node) { TreeFreeNode((int)node, 44u); }
-	internal static void pce(std.wn* allocator, std.wd* node) { TreeFreeNode((int)node, 20u); }
-	internal static void pdg(std.xd* allocator, std.wx* node) { TreeFreeNode((int)node, 44u); }
-	internal static void qyv(std.afk* allocator, std.afa* node) { TreeFreeNode((int)node, 44u); }
-	internal static void sep(std.aln* allocator, std.ald* node) { TreeFreeNode((int)node, 20u); }
-	internal static void sir(std.anb* allocator, std.ams* node) { TreeFreeNode((int)node, 44u); }
-	internal static void six(std.anh* allocator, std.amu* node) { TreeFreeNode((int)node, 44u); }
+	internal static void FreeNode(std.uo* allocator, std.ty* node) { TreeFreeNode((int)node, 44u); }
+	internal static void FreeNode(std.vz* allocator, std.vb* node) { TreeFreeNode((int)node, 20u); }
+	internal static void FreeNode(std.wt* allocator, std.wf* node) { TreeFreeNode((int)node, 44u); }
+	internal static void FreeNode(std.wb* allocator, std.ve* node) { TreeFreeNode((int)node, 44u); }
+	internal static void FreeNode(std.wn* allocator, std.wd* node) { TreeFreeNode((int)node, 20u); }
+	internal static void FreeNode(std.xd* allocator, std.wx* node) { TreeFreeNode((int)node, 44u); }
+	internal static void FreeNode(std.afk* allocator, std.afa* node) { TreeFreeNode((int)node, 44u); }
+	internal static void FreeNode(std.aln* allocator, std.ald* node) { TreeFreeNode((int)node, 20u); }
+	internal static void FreeNode(std.anb* allocator, std.ams* node) { TreeFreeNode((int)node, 44u); }
+	internal static void FreeNode(std.anh* allocator, std.amu* node) { TreeFreeNode((int)node, 44u); }
 	internal static void vet(std.baq* allocator, std.bae* node) { mmm((std.fd*)((byte*)node + 16)); FreeNode(allocator, node); }
 	internal static void via(std.bca* allocator, std.bbr* node) { mmm((std.fd*)((byte*)node + 16)); FreeNode(allocator, node); }
 	internal static void xwv(std.bma* allocator, std.bll* node) { mmm((std.fd*)((byte*)node + 16)); xzc(allocator, node); }
