@@ -315,7 +315,7 @@ internal partial class Module1
 
 	internal unsafe static void mlj(nxDataObject* b)
 	{
-		abay((nxObject*)b);
+		DestroyObject((nxObject*)b);
 	}
 
 	internal unsafe static nxDataObject* mlk(nxDataObject* b, nxDataObject* other)

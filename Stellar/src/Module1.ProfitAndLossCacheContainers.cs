@@ -1257,12 +1257,12 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Same guard as the other CheckSize overloads, except the limit comes from vkk instead of
+	/// Same guard as the other CheckSize overloads, with the limit taken from this tree type's
 	/// MaxSize.
 	/// </summary>
 	internal static void CheckSize(std.bas* tree)
 	{
-		if ((int)vkk(tree) == *(int*)((byte*)tree + 4))
+		if ((int)MaxSize(tree) == *(int*)((byte*)tree + 4))
 		{
 			TreeTooLong();
 		}

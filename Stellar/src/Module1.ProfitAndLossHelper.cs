@@ -178,7 +178,7 @@ internal partial class Module1
     internal static unsafe void uts(nxProfitAndLossHelper* helper)
     {
         abxq(helper);
-        abyb((nxCallback*)((nint)helper + 384));
+        DestroyCallback((nxCallback*)((nint)helper + 384));
     }
     internal static unsafe std.fd* GetSendSubject(nxLightBroadcastMessageHeader* header)
     {

@@ -234,7 +234,7 @@ internal unsafe partial class Module1
 	internal static int veu(std.bbk* allocator) { return TreeBuyHead(20u); }
 	internal static nint xwg(std.bma* allocator) { return TreeBuyHead(44u); }
 	internal static nint xwz(std.bmz* allocator) { return TreeBuyHead(20u); }
-	internal static uint vkk(std.bas* tree) { return 214748364u; }
+	internal static uint MaxSize(std.bas* tree) { return 214748364u; }
 
 	internal static void opq(std.ur* tree) { *(int*)tree = TreeBuyHead(20u); }
 	internal static void orc(std.vq* tree) { *(int*)tree = TreeBuyHead(20u); }

@@ -105,7 +105,7 @@ internal unsafe partial class Module1
 	/// nxObject's destructor: the object owns nothing, so only its header word is reset, as the
 	/// destructor's reset of the table pointer does.
 	/// </summary>
-	internal static void abay(nxObject* self)
+	internal static void DestroyObject(nxObject* self)
 	{
 		*(int*)self = 0;
 	}
@@ -125,7 +125,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// nxCallback's destructor: a callback owns nothing, so only its header word is reset.
 	/// </summary>
-	internal static void abyb(nxCallback* self)
+	internal static void DestroyCallback(nxCallback* self)
 	{
 		*(int*)self = 0;
 	}
