@@ -11,235 +11,235 @@ internal partial class Module1
     internal static unsafe nxValueStatusEnum* abat(nxValueStatusEnum* p0, nxValueStatusEnum* p1) { *(int*)((byte*)p0 + 4) = *(int*)((byte*)p1 + 4); return p0; }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mdy(nxOrderTransactionBroadcastBitMask* b, nxOrderTransactionBroadcastBitMask* other)
+    internal static unsafe bool IsEqual(nxOrderTransactionBroadcastBitMask* b, nxOrderTransactionBroadcastBitMask* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)((long)((ulong)other + (ulong)4L));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mdz(nxOrderTransactionBroadcastBitMask* b, uint other)
+    internal static unsafe bool IsNotEqual(nxOrderTransactionBroadcastBitMask* b, uint other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) != (int)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mdz(nxOrderTransactionBroadcastBitMask* b, nxOrderTransactionBroadcastBitMask* other)
+    internal static unsafe bool IsNotEqual(nxOrderTransactionBroadcastBitMask* b, nxOrderTransactionBroadcastBitMask* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)((long)((ulong)other + (ulong)4L));
     }
 
-    internal static unsafe nxExchangePriceFilterBitMask* mef(nxExchangePriceFilterBitMask* b, uint other)
+    internal static unsafe nxExchangePriceFilterBitMask* Assign(nxExchangePriceFilterBitMask* b, uint other)
     {
         *(int*)((long)((ulong)b + (ulong)4L)) = (int)other;
         return b;
     }
 
-    internal static unsafe nxExchangePriceFilterBitMask* mef(nxExchangePriceFilterBitMask* b, nxExchangePriceFilterBitMask* other)
+    internal static unsafe nxExchangePriceFilterBitMask* Assign(nxExchangePriceFilterBitMask* b, nxExchangePriceFilterBitMask* other)
     {
         *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)((long)((ulong)other + (ulong)4L));
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool meh(nxExchangePriceFilterBitMask* b, uint other)
+    internal static unsafe bool IsEqual(nxExchangePriceFilterBitMask* b, uint other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) == (int)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool meh(nxExchangePriceFilterBitMask* b, nxExchangePriceFilterBitMask* other)
+    internal static unsafe bool IsEqual(nxExchangePriceFilterBitMask* b, nxExchangePriceFilterBitMask* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)((long)((ulong)other + (ulong)4L));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mei(nxExchangePriceFilterBitMask* b, uint other)
+    internal static unsafe bool IsNotEqual(nxExchangePriceFilterBitMask* b, uint other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) != (int)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mei(nxExchangePriceFilterBitMask* b, nxExchangePriceFilterBitMask* other)
+    internal static unsafe bool IsNotEqual(nxExchangePriceFilterBitMask* b, nxExchangePriceFilterBitMask* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)((long)((ulong)other + (ulong)4L));
     }
 
-    internal static unsafe nxConditionalOrderFlagsBitMask* meo(nxConditionalOrderFlagsBitMask* b, uint* other)
+    internal static unsafe nxConditionalOrderFlagsBitMask* Assign(nxConditionalOrderFlagsBitMask* b, uint* other)
     {
         *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)other;
         return b;
     }
 
-    internal static unsafe nxConditionalOrderFlagsBitMask* meo(nxConditionalOrderFlagsBitMask* b, nxConditionalOrderFlagsBitMask* other)
+    internal static unsafe nxConditionalOrderFlagsBitMask* Assign(nxConditionalOrderFlagsBitMask* b, nxConditionalOrderFlagsBitMask* other)
     {
         *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)((long)((ulong)other + (ulong)4L));
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool meq(nxConditionalOrderFlagsBitMask* b, uint* other)
+    internal static unsafe bool IsEqual(nxConditionalOrderFlagsBitMask* b, uint* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool meq(nxConditionalOrderFlagsBitMask* b, nxConditionalOrderFlagsBitMask* other)
+    internal static unsafe bool IsEqual(nxConditionalOrderFlagsBitMask* b, nxConditionalOrderFlagsBitMask* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)((long)((ulong)other + (ulong)4L));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mer(nxConditionalOrderFlagsBitMask* b, uint* other)
+    internal static unsafe bool IsNotEqual(nxConditionalOrderFlagsBitMask* b, uint* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mer(nxConditionalOrderFlagsBitMask* b, nxConditionalOrderFlagsBitMask* other)
+    internal static unsafe bool IsNotEqual(nxConditionalOrderFlagsBitMask* b, nxConditionalOrderFlagsBitMask* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)((long)((ulong)other + (ulong)4L));
     }
 
-    internal static unsafe nxStrategyLegFlagsBitMask* mex(nxStrategyLegFlagsBitMask* b, uint* other)
+    internal static unsafe nxStrategyLegFlagsBitMask* Assign(nxStrategyLegFlagsBitMask* b, uint* other)
     {
         *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)other;
         return b;
     }
 
-    internal static unsafe nxStrategyLegFlagsBitMask* mex(nxStrategyLegFlagsBitMask* b, nxStrategyLegFlagsBitMask* other)
+    internal static unsafe nxStrategyLegFlagsBitMask* Assign(nxStrategyLegFlagsBitMask* b, nxStrategyLegFlagsBitMask* other)
     {
         *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)((long)((ulong)other + (ulong)4L));
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mez(nxStrategyLegFlagsBitMask* b, uint* other)
+    internal static unsafe bool IsEqual(nxStrategyLegFlagsBitMask* b, uint* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mez(nxStrategyLegFlagsBitMask* b, nxStrategyLegFlagsBitMask* other)
+    internal static unsafe bool IsEqual(nxStrategyLegFlagsBitMask* b, nxStrategyLegFlagsBitMask* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)((long)((ulong)other + (ulong)4L));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mfa(nxStrategyLegFlagsBitMask* b, uint* other)
+    internal static unsafe bool IsNotEqual(nxStrategyLegFlagsBitMask* b, uint* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mfa(nxStrategyLegFlagsBitMask* b, nxStrategyLegFlagsBitMask* other)
+    internal static unsafe bool IsNotEqual(nxStrategyLegFlagsBitMask* b, nxStrategyLegFlagsBitMask* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)((long)((ulong)other + (ulong)4L));
     }
 
-    internal static unsafe nxUserOrderFlagsBitMask* mfg(nxUserOrderFlagsBitMask* b, uint* other)
+    internal static unsafe nxUserOrderFlagsBitMask* Assign(nxUserOrderFlagsBitMask* b, uint* other)
     {
         *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)other;
         return b;
     }
 
-    internal static unsafe nxUserOrderFlagsBitMask* mfg(nxUserOrderFlagsBitMask* b, nxUserOrderFlagsBitMask* other)
+    internal static unsafe nxUserOrderFlagsBitMask* Assign(nxUserOrderFlagsBitMask* b, nxUserOrderFlagsBitMask* other)
     {
         *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)((long)((ulong)other + (ulong)4L));
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mfi(nxUserOrderFlagsBitMask* b, uint* other)
+    internal static unsafe bool IsEqual(nxUserOrderFlagsBitMask* b, uint* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mfi(nxUserOrderFlagsBitMask* b, nxUserOrderFlagsBitMask* other)
+    internal static unsafe bool IsEqual(nxUserOrderFlagsBitMask* b, nxUserOrderFlagsBitMask* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)((long)((ulong)other + (ulong)4L));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mfj(nxUserOrderFlagsBitMask* b, uint* other)
+    internal static unsafe bool IsNotEqual(nxUserOrderFlagsBitMask* b, uint* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mfj(nxUserOrderFlagsBitMask* b, nxUserOrderFlagsBitMask* other)
+    internal static unsafe bool IsNotEqual(nxUserOrderFlagsBitMask* b, nxUserOrderFlagsBitMask* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)((long)((ulong)other + (ulong)4L));
     }
 
-    internal static unsafe nxOrderTransactionFlagsBitMask* mfq(nxOrderTransactionFlagsBitMask* b, uint* other)
+    internal static unsafe nxOrderTransactionFlagsBitMask* Assign(nxOrderTransactionFlagsBitMask* b, uint* other)
     {
         *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)other;
         return b;
     }
 
-    internal static unsafe nxOrderTransactionFlagsBitMask* mfq(nxOrderTransactionFlagsBitMask* b, nxOrderTransactionFlagsBitMask* other)
+    internal static unsafe nxOrderTransactionFlagsBitMask* Assign(nxOrderTransactionFlagsBitMask* b, nxOrderTransactionFlagsBitMask* other)
     {
         *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)((long)((ulong)other + (ulong)4L));
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mfs(nxOrderTransactionFlagsBitMask* b, uint* other)
+    internal static unsafe bool IsEqual(nxOrderTransactionFlagsBitMask* b, uint* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mfs(nxOrderTransactionFlagsBitMask* b, nxOrderTransactionFlagsBitMask* other)
+    internal static unsafe bool IsEqual(nxOrderTransactionFlagsBitMask* b, nxOrderTransactionFlagsBitMask* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)((long)((ulong)other + (ulong)4L));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mft(nxOrderTransactionFlagsBitMask* b, uint* other)
+    internal static unsafe bool IsNotEqual(nxOrderTransactionFlagsBitMask* b, uint* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mft(nxOrderTransactionFlagsBitMask* b, nxOrderTransactionFlagsBitMask* other)
+    internal static unsafe bool IsNotEqual(nxOrderTransactionFlagsBitMask* b, nxOrderTransactionFlagsBitMask* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)((long)((ulong)other + (ulong)4L));
     }
 
-    internal static unsafe nxOrderFillSummaryFieldBitMask* mfz(nxOrderFillSummaryFieldBitMask* b, uint other)
+    internal static unsafe nxOrderFillSummaryFieldBitMask* Assign(nxOrderFillSummaryFieldBitMask* b, uint other)
     {
         *(int*)((long)((ulong)b + (ulong)4L)) = (int)other;
         return b;
     }
 
-    internal static unsafe nxOrderFillSummaryFieldBitMask* mfz(nxOrderFillSummaryFieldBitMask* b, nxOrderFillSummaryFieldBitMask* other)
+    internal static unsafe nxOrderFillSummaryFieldBitMask* Assign(nxOrderFillSummaryFieldBitMask* b, nxOrderFillSummaryFieldBitMask* other)
     {
         *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)((long)((ulong)other + (ulong)4L));
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mgb(nxOrderFillSummaryFieldBitMask* b, uint other)
+    internal static unsafe bool IsEqual(nxOrderFillSummaryFieldBitMask* b, uint other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) == (int)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mgb(nxOrderFillSummaryFieldBitMask* b, nxOrderFillSummaryFieldBitMask* other)
+    internal static unsafe bool IsEqual(nxOrderFillSummaryFieldBitMask* b, nxOrderFillSummaryFieldBitMask* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)((long)((ulong)other + (ulong)4L));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mgc(nxOrderFillSummaryFieldBitMask* b, uint other)
+    internal static unsafe bool IsNotEqual(nxOrderFillSummaryFieldBitMask* b, uint other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) != (int)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mgc(nxOrderFillSummaryFieldBitMask* b, nxOrderFillSummaryFieldBitMask* other)
+    internal static unsafe bool IsNotEqual(nxOrderFillSummaryFieldBitMask* b, nxOrderFillSummaryFieldBitMask* other)
     {
         return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)((long)((ulong)other + (ulong)4L));
     }
@@ -400,38 +400,38 @@ internal partial class Module1
         return *(long*)((long)((ulong)b + (ulong)8L)) != *(long*)value;
     }
 
-    internal static unsafe nxGenericBitMask64* mhl(nxGenericBitMask64* b, ulong* other)
+    internal static unsafe nxGenericBitMask64* Assign(nxGenericBitMask64* b, ulong* other)
     {
         *(long*)((long)((ulong)b + (ulong)8L)) = *(long*)other;
         return b;
     }
 
-    internal static unsafe nxGenericBitMask64* mhl(nxGenericBitMask64* b, nxGenericBitMask64* other)
+    internal static unsafe nxGenericBitMask64* Assign(nxGenericBitMask64* b, nxGenericBitMask64* other)
     {
         *(long*)((long)((ulong)b + (ulong)8L)) = *(long*)((long)((ulong)other + (ulong)8L));
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mhn(nxGenericBitMask64* b, ulong* other)
+    internal static unsafe bool IsEqual(nxGenericBitMask64* b, ulong* other)
     {
         return *(long*)((long)((ulong)b + (ulong)8L)) == *(long*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mhn(nxGenericBitMask64* b, nxGenericBitMask64* other)
+    internal static unsafe bool IsEqual(nxGenericBitMask64* b, nxGenericBitMask64* other)
     {
         return *(long*)((long)((ulong)b + (ulong)8L)) == *(long*)((long)((ulong)other + (ulong)8L));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mho(nxGenericBitMask64* b, ulong* other)
+    internal static unsafe bool IsNotEqual(nxGenericBitMask64* b, ulong* other)
     {
         return *(long*)((long)((ulong)b + (ulong)8L)) != *(long*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mho(nxGenericBitMask64* b, nxGenericBitMask64* other)
+    internal static unsafe bool IsNotEqual(nxGenericBitMask64* b, nxGenericBitMask64* other)
     {
         return *(long*)((long)((ulong)b + (ulong)8L)) != *(long*)((long)((ulong)other + (ulong)8L));
     }
@@ -610,20 +610,20 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe nxExtendedAttributeHighlightBitMask* mim(nxExtendedAttributeHighlightBitMask* b, ulong* other)
+    internal static unsafe nxExtendedAttributeHighlightBitMask* Assign(nxExtendedAttributeHighlightBitMask* b, ulong* other)
     {
         *(long*)((long)((ulong)b + (ulong)8L)) = *(long*)other;
         return b;
     }
 
-    internal static unsafe nxExtendedAttributeHighlightBitMask* mim(nxExtendedAttributeHighlightBitMask* b, nxExtendedAttributeHighlightBitMask* other)
+    internal static unsafe nxExtendedAttributeHighlightBitMask* Assign(nxExtendedAttributeHighlightBitMask* b, nxExtendedAttributeHighlightBitMask* other)
     {
         *(long*)((long)((ulong)b + (ulong)8L)) = *(long*)((long)((ulong)other + (ulong)8L));
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mio(nxExtendedAttributeHighlightBitMask* b, ulong* other)
+    internal static unsafe bool IsEqual(nxExtendedAttributeHighlightBitMask* b, ulong* other)
     {
         return *(long*)((long)((ulong)b + (ulong)8L)) == *(long*)other;
     }

@@ -4,24 +4,24 @@ using System.Runtime.InteropServices;
 internal partial class Module1
 {
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mio(nxExtendedAttributeHighlightBitMask* b, nxExtendedAttributeHighlightBitMask* other)
+	internal unsafe static bool IsEqual(nxExtendedAttributeHighlightBitMask* b, nxExtendedAttributeHighlightBitMask* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)((IntPtr)((nint)other + 8));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mip(nxExtendedAttributeHighlightBitMask* b, ulong* other)
+	internal unsafe static bool IsNotEqual(nxExtendedAttributeHighlightBitMask* b, ulong* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)other;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mip(nxExtendedAttributeHighlightBitMask* b, nxExtendedAttributeHighlightBitMask* other)
+	internal unsafe static bool IsNotEqual(nxExtendedAttributeHighlightBitMask* b, nxExtendedAttributeHighlightBitMask* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)((IntPtr)((nint)other + 8));
 	}
 
-	internal unsafe static nxAttributeHighlightAndExtendedHightBitMaskPair* miu(nxAttributeHighlightAndExtendedHightBitMaskPair* b, nxAttributeHighlightAndExtendedHightBitMaskPair* other)
+	internal unsafe static nxAttributeHighlightAndExtendedHightBitMaskPair* Assign(nxAttributeHighlightAndExtendedHightBitMaskPair* b, nxAttributeHighlightAndExtendedHightBitMaskPair* other)
 	{
 		*(long*)((IntPtr)((nint)b + 8)) = *(long*)((IntPtr)((nint)other + 8));
 		*(long*)((IntPtr)((nint)b + 24)) = *(long*)((IntPtr)((nint)other + 24));
@@ -29,7 +29,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool miv(nxAttributeHighlightAndExtendedHightBitMaskPair* b, nxAttributeHighlightAndExtendedHightBitMaskPair* other)
+	internal unsafe static bool IsEqual(nxAttributeHighlightAndExtendedHightBitMaskPair* b, nxAttributeHighlightAndExtendedHightBitMaskPair* other)
 	{
 		if (((*(long*)((IntPtr)((nint)b + 8))) == *(long*)((IntPtr)((nint)other + 8))))
 		{
@@ -39,7 +39,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool miw(nxAttributeHighlightAndExtendedHightBitMaskPair* b, nxAttributeHighlightAndExtendedHightBitMaskPair* other)
+	internal unsafe static bool IsNotEqual(nxAttributeHighlightAndExtendedHightBitMaskPair* b, nxAttributeHighlightAndExtendedHightBitMaskPair* other)
 	{
 		if (((*(long*)((IntPtr)((nint)b + 8))) == *(long*)((IntPtr)((nint)other + 8))))
 		{
@@ -105,182 +105,182 @@ internal partial class Module1
 		*(long*)((IntPtr)((nint)b + 24)) = 0;
 	}
 
-	internal unsafe static nxServerCapabilityBitMask* mjm(nxServerCapabilityBitMask* b, ulong* other)
+	internal unsafe static nxServerCapabilityBitMask* Assign(nxServerCapabilityBitMask* b, ulong* other)
 	{
 		*(long*)((IntPtr)((nint)b + 8)) = *(long*)other;
 		return b;
 	}
 
-	internal unsafe static nxServerCapabilityBitMask* mjm(nxServerCapabilityBitMask* b, nxServerCapabilityBitMask* other)
+	internal unsafe static nxServerCapabilityBitMask* Assign(nxServerCapabilityBitMask* b, nxServerCapabilityBitMask* other)
 	{
 		*(long*)((IntPtr)((nint)b + 8)) = *(long*)((IntPtr)((nint)other + 8));
 		return b;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mjo(nxServerCapabilityBitMask* b, ulong* other)
+	internal unsafe static bool IsEqual(nxServerCapabilityBitMask* b, ulong* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)other;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mjo(nxServerCapabilityBitMask* b, nxServerCapabilityBitMask* other)
+	internal unsafe static bool IsEqual(nxServerCapabilityBitMask* b, nxServerCapabilityBitMask* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)((IntPtr)((nint)other + 8));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mjp(nxServerCapabilityBitMask* b, ulong* other)
+	internal unsafe static bool IsNotEqual(nxServerCapabilityBitMask* b, ulong* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)other;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mjp(nxServerCapabilityBitMask* b, nxServerCapabilityBitMask* other)
+	internal unsafe static bool IsNotEqual(nxServerCapabilityBitMask* b, nxServerCapabilityBitMask* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)((IntPtr)((nint)other + 8));
 	}
 
-	internal unsafe static nxProductFlagBitMask* mjv(nxProductFlagBitMask* b, ulong* other)
+	internal unsafe static nxProductFlagBitMask* Assign(nxProductFlagBitMask* b, ulong* other)
 	{
 		*(long*)((IntPtr)((nint)b + 8)) = *(long*)other;
 		return b;
 	}
 
-	internal unsafe static nxProductFlagBitMask* mjv(nxProductFlagBitMask* b, nxProductFlagBitMask* other)
+	internal unsafe static nxProductFlagBitMask* Assign(nxProductFlagBitMask* b, nxProductFlagBitMask* other)
 	{
 		*(long*)((IntPtr)((nint)b + 8)) = *(long*)((IntPtr)((nint)other + 8));
 		return b;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mjx(nxProductFlagBitMask* b, ulong* other)
+	internal unsafe static bool IsEqual(nxProductFlagBitMask* b, ulong* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)other;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mjx(nxProductFlagBitMask* b, nxProductFlagBitMask* other)
+	internal unsafe static bool IsEqual(nxProductFlagBitMask* b, nxProductFlagBitMask* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)((IntPtr)((nint)other + 8));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mjy(nxProductFlagBitMask* b, ulong* other)
+	internal unsafe static bool IsNotEqual(nxProductFlagBitMask* b, ulong* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)other;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mjy(nxProductFlagBitMask* b, nxProductFlagBitMask* other)
+	internal unsafe static bool IsNotEqual(nxProductFlagBitMask* b, nxProductFlagBitMask* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)((IntPtr)((nint)other + 8));
 	}
 
-	internal unsafe static nxAccountNodeDefinitionFieldsBitMask* mke(nxAccountNodeDefinitionFieldsBitMask* b, ulong* other)
+	internal unsafe static nxAccountNodeDefinitionFieldsBitMask* Assign(nxAccountNodeDefinitionFieldsBitMask* b, ulong* other)
 	{
 		*(long*)((IntPtr)((nint)b + 8)) = *(long*)other;
 		return b;
 	}
 
-	internal unsafe static nxAccountNodeDefinitionFieldsBitMask* mke(nxAccountNodeDefinitionFieldsBitMask* b, nxAccountNodeDefinitionFieldsBitMask* other)
+	internal unsafe static nxAccountNodeDefinitionFieldsBitMask* Assign(nxAccountNodeDefinitionFieldsBitMask* b, nxAccountNodeDefinitionFieldsBitMask* other)
 	{
 		*(long*)((IntPtr)((nint)b + 8)) = *(long*)((IntPtr)((nint)other + 8));
 		return b;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mkg(nxAccountNodeDefinitionFieldsBitMask* b, ulong* other)
+	internal unsafe static bool IsEqual(nxAccountNodeDefinitionFieldsBitMask* b, ulong* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)other;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mkg(nxAccountNodeDefinitionFieldsBitMask* b, nxAccountNodeDefinitionFieldsBitMask* other)
+	internal unsafe static bool IsEqual(nxAccountNodeDefinitionFieldsBitMask* b, nxAccountNodeDefinitionFieldsBitMask* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)((IntPtr)((nint)other + 8));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mkh(nxAccountNodeDefinitionFieldsBitMask* b, ulong* other)
+	internal unsafe static bool IsNotEqual(nxAccountNodeDefinitionFieldsBitMask* b, ulong* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)other;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mkh(nxAccountNodeDefinitionFieldsBitMask* b, nxAccountNodeDefinitionFieldsBitMask* other)
+	internal unsafe static bool IsNotEqual(nxAccountNodeDefinitionFieldsBitMask* b, nxAccountNodeDefinitionFieldsBitMask* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)((IntPtr)((nint)other + 8));
 	}
 
-	internal unsafe static nxUserNodeDefinitionFieldsBitMask* mkn(nxUserNodeDefinitionFieldsBitMask* b, ulong* other)
+	internal unsafe static nxUserNodeDefinitionFieldsBitMask* Assign(nxUserNodeDefinitionFieldsBitMask* b, ulong* other)
 	{
 		*(long*)((IntPtr)((nint)b + 8)) = *(long*)other;
 		return b;
 	}
 
-	internal unsafe static nxUserNodeDefinitionFieldsBitMask* mkn(nxUserNodeDefinitionFieldsBitMask* b, nxUserNodeDefinitionFieldsBitMask* other)
+	internal unsafe static nxUserNodeDefinitionFieldsBitMask* Assign(nxUserNodeDefinitionFieldsBitMask* b, nxUserNodeDefinitionFieldsBitMask* other)
 	{
 		*(long*)((IntPtr)((nint)b + 8)) = *(long*)((IntPtr)((nint)other + 8));
 		return b;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mkp(nxUserNodeDefinitionFieldsBitMask* b, ulong* other)
+	internal unsafe static bool IsEqual(nxUserNodeDefinitionFieldsBitMask* b, ulong* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)other;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mkp(nxUserNodeDefinitionFieldsBitMask* b, nxUserNodeDefinitionFieldsBitMask* other)
+	internal unsafe static bool IsEqual(nxUserNodeDefinitionFieldsBitMask* b, nxUserNodeDefinitionFieldsBitMask* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)((IntPtr)((nint)other + 8));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mkq(nxUserNodeDefinitionFieldsBitMask* b, ulong* other)
+	internal unsafe static bool IsNotEqual(nxUserNodeDefinitionFieldsBitMask* b, ulong* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)other;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mkq(nxUserNodeDefinitionFieldsBitMask* b, nxUserNodeDefinitionFieldsBitMask* other)
+	internal unsafe static bool IsNotEqual(nxUserNodeDefinitionFieldsBitMask* b, nxUserNodeDefinitionFieldsBitMask* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)((IntPtr)((nint)other + 8));
 	}
 
-	internal unsafe static nxAccountNodeFlagBitMask* mkw(nxAccountNodeFlagBitMask* b, ulong* other)
+	internal unsafe static nxAccountNodeFlagBitMask* Assign(nxAccountNodeFlagBitMask* b, ulong* other)
 	{
 		*(long*)((IntPtr)((nint)b + 8)) = *(long*)other;
 		return b;
 	}
 
-	internal unsafe static nxAccountNodeFlagBitMask* mkw(nxAccountNodeFlagBitMask* b, nxAccountNodeFlagBitMask* other)
+	internal unsafe static nxAccountNodeFlagBitMask* Assign(nxAccountNodeFlagBitMask* b, nxAccountNodeFlagBitMask* other)
 	{
 		*(long*)((IntPtr)((nint)b + 8)) = *(long*)((IntPtr)((nint)other + 8));
 		return b;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mky(nxAccountNodeFlagBitMask* b, ulong* other)
+	internal unsafe static bool IsEqual(nxAccountNodeFlagBitMask* b, ulong* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)other;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mky(nxAccountNodeFlagBitMask* b, nxAccountNodeFlagBitMask* other)
+	internal unsafe static bool IsEqual(nxAccountNodeFlagBitMask* b, nxAccountNodeFlagBitMask* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) == *(long*)((IntPtr)((nint)other + 8));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mkz(nxAccountNodeFlagBitMask* b, ulong* other)
+	internal unsafe static bool IsNotEqual(nxAccountNodeFlagBitMask* b, ulong* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)other;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mkz(nxAccountNodeFlagBitMask* b, nxAccountNodeFlagBitMask* other)
+	internal unsafe static bool IsNotEqual(nxAccountNodeFlagBitMask* b, nxAccountNodeFlagBitMask* other)
 	{
 		return (*(long*)((IntPtr)((nint)b + 8))) != *(long*)((IntPtr)((nint)other + 8));
 	}
