@@ -8,7 +8,7 @@ using System.Security.Permissions;
 internal partial class Module1
 {
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe nxValueStatusEnum* abat(nxValueStatusEnum* p0, nxValueStatusEnum* p1) { *(int*)((byte*)p0 + 4) = *(int*)((byte*)p1 + 4); return p0; }
+    internal static unsafe nxValueStatusEnum* ValueStatusEnumAssign(nxValueStatusEnum* p0, nxValueStatusEnum* p1) { *(int*)((byte*)p0 + 4) = *(int*)((byte*)p1 + 4); return p0; }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxOrderTransactionBroadcastBitMask* b, nxOrderTransactionBroadcastBitMask* other)
@@ -244,158 +244,158 @@ internal partial class Module1
         return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)((long)((ulong)other + (ulong)4L));
     }
 
-    internal static unsafe fd* mgj(nxStringValue* b)
+    internal static unsafe fd* GetValue(nxStringValue* b)
     {
         return (fd*)b;
     }
 
-    internal static unsafe nxValueStatusEnum* mgk(nxStringValue* b)
+    internal static unsafe nxValueStatusEnum* GetStatus(nxStringValue* b)
     {
         return (nxValueStatusEnum*)((long)((ulong)b + (ulong)24L));
     }
 
-    internal static unsafe nxStringValue* mgn(nxStringValue* b, nxStringValue* other)
+    internal static unsafe nxStringValue* StringValueAssign(nxStringValue* b, nxStringValue* other)
     {
         mmb((fd*)b, (fd*)other);
-        Module1.abat((nxValueStatusEnum*)((long)((ulong)b + (ulong)24L)), (nxValueStatusEnum*)((long)((ulong)other + (ulong)24L)));
+        ValueStatusEnumAssign((nxValueStatusEnum*)((long)((ulong)b + (ulong)24L)), (nxValueStatusEnum*)((long)((ulong)other + (ulong)24L)));
         return b;
     }
 
-    internal static unsafe void mgp(nxBitMask64* b, ulong value)
+    internal static unsafe void BitMaskConstruct(nxBitMask64* b, ulong value)
     {
         *(long*)((long)((ulong)b + (ulong)8L)) = (long)value;
     }
 
-    internal static unsafe ulong mgq(nxBitMask64* b)
+    internal static unsafe ulong GetBits(nxBitMask64* b)
     {
         return (ulong)(*(long*)((long)((ulong)b + (ulong)8L)));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mgr(nxBitMask64* b)
+    internal static unsafe bool IsValid(nxBitMask64* b)
     {
         return ((*(long*)((long)((ulong)b + (ulong)8L))) & -4611686018427387904L) == 0L;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mgs(nxBitMask64* b)
+    internal static unsafe bool IsResetBit(nxBitMask64* b)
     {
         return ((*(long*)((long)((ulong)b + (ulong)8L))) & 4611686018427387904L) != 0L;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mgt(nxBitMask64* b)
+    internal static unsafe bool IsInvalid(nxBitMask64* b)
     {
         return ((*(long*)((long)((ulong)b + (ulong)8L))) & long.MinValue) != 0L;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mgu(nxBitMask64* b, ulong* other)
+    internal static unsafe bool BitMaskEqual(nxBitMask64* b, ulong* other)
     {
         return *(long*)((long)((ulong)b + (ulong)8L)) == *(long*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mgu(nxBitMask64* b, nxBitMask64* other)
+    internal static unsafe bool BitMaskEqual(nxBitMask64* b, nxBitMask64* other)
     {
         return (*(long*)((long)((ulong)b + (ulong)8L))) == *(long*)((long)((ulong)other + (ulong)8L));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mgv(nxBitMask64* b, ulong* other)
+    internal static unsafe bool BitMaskNotEqual(nxBitMask64* b, ulong* other)
     {
         return *(long*)((long)((ulong)b + (ulong)8L)) != *(long*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mgv(nxBitMask64* b, nxBitMask64* other)
+    internal static unsafe bool BitMaskNotEqual(nxBitMask64* b, nxBitMask64* other)
     {
         return (*(long*)((long)((ulong)b + (ulong)8L))) != *(long*)((long)((ulong)other + (ulong)8L));
     }
 
-    internal static unsafe nxBitMask64* mgw(nxBitMask64* b, ulong* other)
+    internal static unsafe nxBitMask64* BitMaskAssign(nxBitMask64* b, ulong* other)
     {
         *(long*)((long)((ulong)b + (ulong)8L)) = *(long*)other;
         return b;
     }
 
-    internal static unsafe nxBitMask64* mgw(nxBitMask64* b, nxBitMask64* other)
+    internal static unsafe nxBitMask64* BitMaskAssign(nxBitMask64* b, nxBitMask64* other)
     {
         *(long*)((long)((ulong)b + (ulong)8L)) = *(long*)((long)((ulong)other + (ulong)8L));
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mgy(nxBitMask64* b, ulong* bits)
+    internal static unsafe bool AreAllBitsSet(nxBitMask64* b, ulong* bits)
     {
         ulong num = (ulong)(*(long*)bits);
         return (((*(long*)((long)((ulong)b + (ulong)8L)))) & (long)num) == (long)num;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mgy(nxBitMask64* b, nxBitMask64* bits)
+    internal static unsafe bool AreAllBitsSet(nxBitMask64* b, nxBitMask64* bits)
     {
         ulong num = (ulong)(*(long*)((long)((ulong)bits + (ulong)8L)));
         return (((*(long*)((long)((ulong)b + (ulong)8L)))) & (long)num) == (long)num;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mgz(nxBitMask64* b, ulong* bits)
+    internal static unsafe bool AreAnyBitsSet(nxBitMask64* b, ulong* bits)
     {
         return ((*(long*)((long)((ulong)b + (ulong)8L))) & *(long*)bits) != 0L;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mgz(nxBitMask64* b, nxBitMask64* bits)
+    internal static unsafe bool AreAnyBitsSet(nxBitMask64* b, nxBitMask64* bits)
     {
         return ((*(long*)((long)((ulong)bits + (ulong)8L))) & *(long*)((long)((ulong)b + (ulong)8L))) != 0L;
     }
 
-    internal static unsafe void mha(nxBitMask64* b)
+    internal static unsafe void SetAsInvalid(nxBitMask64* b)
     {
         *(long*)((long)((ulong)b + (ulong)8L)) = long.MinValue;
     }
 
-    internal static unsafe void mhb(nxBitMask64* b)
+    internal static unsafe void SetAsResetBit(nxBitMask64* b)
     {
         *(long*)((long)((ulong)b + (ulong)8L)) = 4611686018427387904L;
     }
 
-    internal static unsafe void mhc(nxBitMask64* b, ulong* bits)
+    internal static unsafe void ResetBits(nxBitMask64* b, ulong* bits)
     {
         *(long*)((long)((ulong)b + (ulong)8L)) = (*(long*)((long)((ulong)b + (ulong)8L))) & ~*(long*)bits;
     }
 
-    internal static unsafe void mhc(nxBitMask64* b, nxBitMask64* bits)
+    internal static unsafe void ResetBits(nxBitMask64* b, nxBitMask64* bits)
     {
         *(long*)((long)((ulong)b + (ulong)8L)) = (*(long*)((long)((ulong)b + (ulong)8L))) & ~*(long*)((long)((ulong)bits + (ulong)8L));
     }
 
-    internal static unsafe void mhd(nxBitMask64* b)
+    internal static unsafe void Clear(nxBitMask64* b)
     {
         *(long*)((long)((ulong)b + (ulong)8L)) = 0L;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mhf(nxBitMask64* b, nxBitMask64* other)
+    internal static unsafe bool BitMaskOperatorEqual(nxBitMask64* b, nxBitMask64* other)
     {
         return *(long*)((long)((ulong)b + (ulong)8L)) == *(long*)((long)((ulong)other + (ulong)8L));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mhf(nxBitMask64* b, ulong* value)
+    internal static unsafe bool BitMaskOperatorEqual(nxBitMask64* b, ulong* value)
     {
         return *(long*)((long)((ulong)b + (ulong)8L)) == *(long*)value;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mhg(nxBitMask64* b, nxBitMask64* other)
+    internal static unsafe bool IsNotEqual(nxBitMask64* b, nxBitMask64* other)
     {
         return *(long*)((long)((ulong)b + (ulong)8L)) != *(long*)((long)((ulong)other + (ulong)8L));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mhg(nxBitMask64* b, ulong* value)
+    internal static unsafe bool IsNotEqual(nxBitMask64* b, ulong* value)
     {
         return *(long*)((long)((ulong)b + (ulong)8L)) != *(long*)value;
     }
@@ -436,158 +436,158 @@ internal partial class Module1
         return *(long*)((long)((ulong)b + (ulong)8L)) != *(long*)((long)((ulong)other + (ulong)8L));
     }
 
-    internal static unsafe nxAttributeHighlightBitMask* mhs(nxAttributeHighlightBitMask* b)
+    internal static unsafe nxAttributeHighlightBitMask* AttributeHighlightBitMaskConstruct(nxAttributeHighlightBitMask* b)
     {
         *(long*)b = 0L;
         return b;
     }
 
-    internal static unsafe nxAttributeHighlightBitMask* mhs(nxAttributeHighlightBitMask* b, ulong* value)
+    internal static unsafe nxAttributeHighlightBitMask* AttributeHighlightBitMaskConstruct(nxAttributeHighlightBitMask* b, ulong* value)
     {
         *(long*)b = *(long*)value;
         return b;
     }
 
     [SpecialName]
-    internal static unsafe nxAttributeHighlightBitMask* mhs(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* other)
+    internal static unsafe nxAttributeHighlightBitMask* AttributeHighlightBitMaskConstruct(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* other)
     {
         *(long*)b = *(long*)other;
         return b;
     }
 
-    internal static unsafe void mht(nxAttributeHighlightBitMask* b)
+    internal static unsafe void AttributeHighlightBitMaskDestroy(nxAttributeHighlightBitMask* b)
     {
     }
 
-    internal static unsafe void mhu(nxAttributeHighlightBitMask* b, ulong value)
+    internal static unsafe void BitMaskConstruct(nxAttributeHighlightBitMask* b, ulong value)
     {
         *(long*)b = (long)value;
     }
 
-    internal static unsafe ulong mhv(nxAttributeHighlightBitMask* b)
+    internal static unsafe ulong GetBits(nxAttributeHighlightBitMask* b)
     {
         return (ulong)(*(long*)b);
     }
 
-    internal static unsafe void mhw(nxAttributeHighlightBitMask* b, ulong* bits)
+    internal static unsafe void SetBits(nxAttributeHighlightBitMask* b, ulong* bits)
     {
         *(long*)b = (*(long*)b) | *(long*)bits;
     }
 
-    internal static unsafe void mhw(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* bits)
+    internal static unsafe void SetBits(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* bits)
     {
         *(long*)b = (*(long*)b) | *(long*)bits;
     }
 
-    internal static unsafe void mhx(nxAttributeHighlightBitMask* b, ulong* bits)
+    internal static unsafe void ResetBits(nxAttributeHighlightBitMask* b, ulong* bits)
     {
         *(long*)b = (*(long*)b) & ~*(long*)bits;
     }
 
-    internal static unsafe void mhx(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* bits)
+    internal static unsafe void ResetBits(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* bits)
     {
         *(long*)b = (*(long*)b) & ~*(long*)bits;
     }
 
-    internal static unsafe void mhy(nxAttributeHighlightBitMask* b)
+    internal static unsafe void Clear(nxAttributeHighlightBitMask* b)
     {
         *(long*)b = 0L;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mhz(nxAttributeHighlightBitMask* b, ulong* bits)
+    internal static unsafe bool AreAllBitsSet(nxAttributeHighlightBitMask* b, ulong* bits)
     {
         ulong num = (ulong)(*(long*)bits);
         return ((long)num & *(long*)b) == (long)num;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mhz(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* bits)
+    internal static unsafe bool AreAllBitsSet(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* bits)
     {
         ulong num = (ulong)(*(long*)bits);
         return ((long)num & *(long*)b) == (long)num;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mia(nxAttributeHighlightBitMask* b, ulong* bits)
+    internal static unsafe bool AreAnyBitsSet(nxAttributeHighlightBitMask* b, ulong* bits)
     {
         return (*(long*)bits & *(long*)b) != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mia(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* bits)
+    internal static unsafe bool AreAnyBitsSet(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* bits)
     {
         return (*(long*)bits & *(long*)b) != 0;
     }
 
-    internal static unsafe nxAttributeHighlightBitMask* mib(nxAttributeHighlightBitMask* b, ulong* other)
+    internal static unsafe nxAttributeHighlightBitMask* BitMaskAssign(nxAttributeHighlightBitMask* b, ulong* other)
     {
         *(long*)b = *(long*)other;
         return b;
     }
 
-    internal static unsafe nxAttributeHighlightBitMask* mib(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* other)
+    internal static unsafe nxAttributeHighlightBitMask* BitMaskAssign(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* other)
     {
         *(long*)b = *(long*)other;
         return b;
     }
 
-    internal static unsafe nxAttributeHighlightBitMask* mic(nxAttributeHighlightBitMask* b, ulong* other)
+    internal static unsafe nxAttributeHighlightBitMask* BitMaskOrAssign(nxAttributeHighlightBitMask* b, ulong* other)
     {
         *(long*)b = (*(long*)b) | *(long*)other;
         return b;
     }
 
-    internal static unsafe nxAttributeHighlightBitMask* mic(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* other)
+    internal static unsafe nxAttributeHighlightBitMask* BitMaskOrAssign(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* other)
     {
         *(long*)b = (*(long*)b) | *(long*)other;
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mid(nxAttributeHighlightBitMask* b, ulong* other)
+    internal static unsafe bool BitMaskEqual(nxAttributeHighlightBitMask* b, ulong* other)
     {
         return *(long*)b == *(long*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mid(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* other)
+    internal static unsafe bool BitMaskEqual(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* other)
     {
         return *(long*)b == *(long*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mie(nxAttributeHighlightBitMask* b, ulong* other)
+    internal static unsafe bool BitMaskNotEqual(nxAttributeHighlightBitMask* b, ulong* other)
     {
         return *(long*)b != *(long*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mie(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* other)
+    internal static unsafe bool BitMaskNotEqual(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* other)
     {
         return *(long*)b != *(long*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mif(nxAttributeHighlightBitMask* b, ulong* value)
+    internal static unsafe bool BitMaskOperatorEqual(nxAttributeHighlightBitMask* b, ulong* value)
     {
         return *(long*)b == *(long*)value;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mif(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* other)
+    internal static unsafe bool BitMaskOperatorEqual(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* other)
     {
         return *(long*)b == *(long*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mig(nxAttributeHighlightBitMask* b, ulong* value)
+    internal static unsafe bool IsNotEqual(nxAttributeHighlightBitMask* b, ulong* value)
     {
         return *(long*)b != *(long*)value;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool mig(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* other)
+    internal static unsafe bool IsNotEqual(nxAttributeHighlightBitMask* b, nxAttributeHighlightBitMask* other)
     {
         return *(long*)b != *(long*)other;
     }

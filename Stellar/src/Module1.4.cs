@@ -48,58 +48,58 @@ internal partial class Module1
 		return true;
 	}
 
-	internal unsafe static void miy(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
+	internal unsafe static void SetHighlightBits(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
 	{
 		*(long*)((IntPtr)((nint)b + 8)) |= *(long*)bits;
 	}
 
-	internal unsafe static void miz(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
+	internal unsafe static void ResetHighlightBits(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
 	{
 		*(long*)((IntPtr)((nint)b + 8)) &= ~*(long*)bits;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mja(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
+	internal unsafe static bool AreAllHighlightBitsSet(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
 	{
 		ulong num = (ulong)(*(long*)bits);
 		return ((*(long*)((IntPtr)((nint)b + 8))) & (long)num) == (long)num;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mjb(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
+	internal unsafe static bool AreAnyHighlightBitsSet(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
 	{
 		return ((*(long*)((IntPtr)((nint)b + 8))) & *(long*)bits) != 0;
 	}
 
-	internal unsafe static nxAttributeHighlightBitMask* mjc(nxAttributeHighlightAndExtendedHightBitMaskPair* b)
+	internal unsafe static nxAttributeHighlightBitMask* GetHighlightBitMask(nxAttributeHighlightAndExtendedHightBitMaskPair* b)
 	{
 		return (nxAttributeHighlightBitMask*)((IntPtr)((nint)b + 8));
 	}
 
-	internal unsafe static void mje(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
+	internal unsafe static void ResetExtendedBits(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
 	{
-		*(long*)((IntPtr)((nint)b + 24 - 24 + 16 + 8)) &= ~*(long*)bits;
+		*(long*)((IntPtr)((nint)b + 24)) &= ~*(long*)bits;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mjf(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
+	internal unsafe static bool AreAllExtendedBitsSet(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
 	{
 		ulong num = (ulong)(*(long*)bits);
 		return ((*(long*)((IntPtr)((nint)b + 24))) & (long)num) == (long)num;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mjg(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
+	internal unsafe static bool AreAnyExtendedBitsSet(nxAttributeHighlightAndExtendedHightBitMaskPair* b, ulong* bits)
 	{
 		return ((*(long*)((IntPtr)((nint)b + 24))) & *(long*)bits) != 0;
 	}
 
-	internal unsafe static nxExtendedAttributeHighlightBitMask* mjh(nxAttributeHighlightAndExtendedHightBitMaskPair* b)
+	internal unsafe static nxExtendedAttributeHighlightBitMask* GetExtendedBitMask(nxAttributeHighlightAndExtendedHightBitMaskPair* b)
 	{
 		return (nxExtendedAttributeHighlightBitMask*)((IntPtr)((nint)b + 16));
 	}
 
-	internal unsafe static void mji(nxAttributeHighlightAndExtendedHightBitMaskPair* b)
+	internal unsafe static void Clear(nxAttributeHighlightAndExtendedHightBitMaskPair* b)
 	{
 		*(long*)((IntPtr)((nint)b + 8)) = 0;
 		*(long*)((IntPtr)((nint)b + 24)) = 0;
