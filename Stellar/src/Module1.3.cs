@@ -256,7 +256,7 @@ internal partial class Module1
 
     internal static unsafe nxStringValue* StringValueAssign(nxStringValue* b, nxStringValue* other)
     {
-        mmb((fd*)b, (fd*)other);
+        StringAssign((fd*)b, (fd*)other);
         ValueStatusEnumAssign((nxValueStatusEnum*)((long)((ulong)b + (ulong)24L)), (nxValueStatusEnum*)((long)((ulong)other + (ulong)24L)));
         return b;
     }

@@ -390,12 +390,12 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mma(std.ge* b)
+	internal unsafe static bool LargeStringEngaged(std.ge* b)
 	{
 		return ((uint)(*(int*)((IntPtr)((nint)b + 20)))) > 15u;
 	}
 
-	internal unsafe static std.fd* mmb(std.fd* b, sbyte* _Ptr)
+	internal unsafe static std.fd* StringAssign(std.fd* b, sbyte* _Ptr)
 	{
 		sbyte* ptr = _Ptr;
 		if (*_Ptr != 0) {
@@ -406,16 +406,16 @@ internal partial class Module1
 			while (*ptr != 0);
 		}
 		uint num = (uint)((nint)ptr - (nint)_Ptr);
-		return mmn(b, _Ptr, num);
+		return StringAssignChars(b, _Ptr, num);
 	}
 
-	internal unsafe static std.fd* mmb(std.fd* b, std.fd* _Right)
+	internal unsafe static std.fd* StringAssign(std.fd* b, std.fd* _Right)
 	{
 		if ((nint)b != (nint)_Right)
 		{
 			uint num = (uint)(*(int*)((IntPtr)((nint)_Right + 16)));
 			sbyte* ptr = acge((std.ge*)_Right);
-			mmn(b, ptr, num);
+			StringAssignChars(b, ptr, num);
 		}
 		return b;
 	}
@@ -432,7 +432,7 @@ internal partial class Module1
 	{
 		if ((nint)b != (nint)_Right)
 		{
-			mmm(b);
+			StringTidyDeallocate(b);
 			mmp(b, _Right);
 		}
 		return b;
@@ -480,7 +480,7 @@ internal partial class Module1
 		return (std.hr*)((nint)b);
 	}
 
-	internal unsafe static void mmm(std.fd* b)
+	internal unsafe static void StringTidyDeallocate(std.fd* b)
 	{
 		uint num = (uint)(*(int*)((IntPtr)((nint)b + 20)));
 		if (num > 15u) {
@@ -493,7 +493,7 @@ internal partial class Module1
 		*(sbyte*)b = 0;
 	}
 
-	internal unsafe static std.fd* mmn(std.fd* b, sbyte* _Ptr)
+	internal unsafe static std.fd* StringAssignChars(std.fd* b, sbyte* _Ptr)
 	{
 		sbyte* ptr = _Ptr;
 		if (*_Ptr != 0) {
@@ -504,15 +504,15 @@ internal partial class Module1
 			while (*ptr != 0);
 		}
 		uint _Count = (uint)((nint)ptr - (nint)_Ptr);
-		return mmn(b, _Ptr, _Count);
+		return StringAssignChars(b, _Ptr, _Count);
 	}
 
-	internal unsafe static std.fd* mmn(std.fd* b, sbyte* _Ptr, uint _Count)
+	internal unsafe static std.fd* StringAssignChars(std.fd* b, sbyte* _Ptr, uint _Count)
 	{
 		if (_Count <= (uint)(*(int*)((IntPtr)((nint)b + 20)))) {
 			sbyte* ptr = mlz((std.ge*)b);
 			*(int*)((IntPtr)((nint)b + 16)) = (int)_Count;
-			mnf(ptr, _Ptr, _Count);
+			MoveChars(ptr, _Ptr, _Count);
 			*(sbyte*)((IntPtr)((nint)ptr + _Count)) = 0;
 			return b;
 		}
@@ -520,7 +520,7 @@ internal partial class Module1
 		return mny(b, _Count, tag, _Ptr);
 	}
 
-	internal unsafe static void mmq(std.fd* b)
+	internal unsafe static void StringTidyInit(std.fd* b)
 	{
 		*(int*)((IntPtr)((nint)b + 16)) = 0;
 		*(int*)((IntPtr)((nint)b + 20)) = 15;
@@ -536,7 +536,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static uint mmt(sbyte* _First)
+	internal unsafe static uint CStringLength(sbyte* _First)
 	{
 		sbyte* ptr = _First;
 		if (*_First != 0) {
@@ -559,7 +559,7 @@ internal partial class Module1
 		return (std.hx*)((nint)b);
 	}
 
-	internal unsafe static void mmx(std.hx* b, nxAccountNodeDefinition** _Ptr, uint _Count)
+	internal unsafe static void AllocatorDeallocate(std.hx* b, nxAccountNodeDefinition** _Ptr, uint _Count)
 	{
 		mob((void*)_Ptr, _Count << 2);
 	}
@@ -583,7 +583,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void mnb(std.hr* _Al, sbyte* _Old_ptr, uint _Capacity)
+	internal unsafe static void DeallocateForCapacity(std.hr* _Al, sbyte* _Old_ptr, uint _Capacity)
 	{
 		mob((void*)_Old_ptr, _Capacity + 1u);
 	}
@@ -601,7 +601,7 @@ internal partial class Module1
 		*_Left = *_Right;
 	}
 
-	internal unsafe static sbyte* mnf(sbyte* _First1, sbyte* _First2, uint _Count)
+	internal unsafe static sbyte* MoveChars(sbyte* _First1, sbyte* _First2, uint _Count)
 	{
 		memmove(_First1, _First2, _Count);
 		return _First1;
@@ -612,7 +612,7 @@ internal partial class Module1
 		return (std.hx*)((nint)b);
 	}
 
-	internal unsafe static void mnh(std.hr* b, sbyte* _Ptr, uint _Count)
+	internal unsafe static void AllocatorDeallocate(std.hr* b, sbyte* _Ptr, uint _Count)
 	{
 		mob((void*)_Ptr, _Count);
 	}
@@ -709,7 +709,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static uint moh(std.fd* b)
+	internal unsafe static uint StringMaxSize(std.fd* b)
 	{
 		return 2147483647u;
 	}
@@ -719,7 +719,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static uint mok(std.hr* allocator)
+	internal unsafe static uint AllocatorMaxSize(std.hr* allocator)
 	{
 		return uint.MaxValue;
 	}
@@ -729,7 +729,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static sbyte* mom(std.hr* _Al, uint* _Capacity)
+	internal unsafe static sbyte* AllocateForCapacity(std.hr* _Al, uint* _Capacity)
 	{
 		*(int*)((IntPtr)((nint)_Capacity)) = *(int*)((IntPtr)((nint)_Capacity)) + 1;
 		void* ptr = mox((uint)(*(int*)((IntPtr)((nint)_Capacity))));
@@ -779,7 +779,7 @@ internal partial class Module1
 		return _Location;
 	}
 
-	internal unsafe static sbyte* mow(std.hr* b, uint _Count)
+	internal unsafe static sbyte* AllocatorAllocate(std.hr* b, uint _Count)
 	{
 		return (sbyte*)mox(_Count);
 	}

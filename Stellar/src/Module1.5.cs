@@ -1,5 +1,5 @@
 internal partial class Module1 {
-    internal static unsafe uint nhn(sbyte* _Haystack, uint _Hay_size, uint _Start_at, sbyte* _Needle, uint _Needle_size) {
+    internal static unsafe uint FindSubstring(sbyte* _Haystack, uint _Hay_size, uint _Start_at, sbyte* _Needle, uint _Needle_size) {
         if ((_Needle_size <= _Hay_size) && (_Start_at <= (_Hay_size - _Needle_size))) {
             if (_Needle_size == 0) {
                 return _Start_at;
@@ -55,12 +55,12 @@ internal partial class Module1 {
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nhr(std.ou* b, sbyte _Ch) {
+    internal static unsafe bool BitmapMatch(std.ou* b, sbyte _Ch) {
         return *((byte*)b + (byte)_Ch) != 0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nhs(std.ou* b, sbyte* _First, sbyte* _Last) {
+    internal static unsafe bool BitmapMark(std.ou* b, sbyte* _First, sbyte* _Last) {
         if (_First != _Last) {
             do {
                 *((byte*)b + (byte)*(_First)) = 1;
@@ -81,7 +81,7 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe sbyte* nhv(sbyte* _First, uint _Count, sbyte* _Ch) {
+    internal static unsafe sbyte* FindChar(sbyte* _First, uint _Count, sbyte* _Ch) {
         sbyte _Skip = *_Ch;
         sbyte* _Found = null;
         if (0 < _Count) {
@@ -99,11 +99,11 @@ internal partial class Module1 {
         return _Found;
     }
 
-    internal static unsafe sbyte* achg(std.fd* b, uint _Off) {
+    internal static unsafe sbyte* StringAt(std.fd* b, uint _Off) {
         return acge((std.ge*)b) + _Off;
     }
 
-    internal static unsafe int nhw(sbyte* _First1, sbyte* _First2, uint _Count) {
+    internal static unsafe int CompareChars(sbyte* _First1, sbyte* _First2, uint _Count) {
         int _Result = 0;
 
         uint _Idx = _Count;
@@ -139,7 +139,7 @@ internal partial class Module1 {
         return _Result;
     }
 
-    internal static unsafe uint nhx(sbyte* _Haystack, uint _Hay_size, uint _Start_at, sbyte* _Needle, uint _Needle_size) {
+    internal static unsafe uint FindFirstOf(sbyte* _Haystack, uint _Hay_size, uint _Start_at, sbyte* _Needle, uint _Needle_size) {
         if ((0 < _Needle_size) && (_Start_at < _Hay_size)) {
             sbyte* _First = ((_Haystack + _Start_at));
             sbyte* _Last = (_Haystack + _Hay_size);
@@ -306,9 +306,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe nxCompressedString* nll(nxCompressedString* b, nxCompressedString* other) {
-        mmb((std.fd*)b, (std.fd*)other);
+        StringAssign((std.fd*)b, (std.fd*)other);
         *(int*)((byte*)b + 24) = *(int*)((byte*)other + 24);
-        mmb((std.fd*)((byte*)b + 28), (std.fd*)((byte*)other + 28));
+        StringAssign((std.fd*)((byte*)b + 28), (std.fd*)((byte*)other + 28));
         return b;
     }
 
@@ -440,7 +440,7 @@ internal partial class Module1 {
         return (uint)(*(byte**)((byte*)b + 8) - *(byte**)((byte*)b + 4));
     }
 
-    internal static unsafe std.fd* nmu(std.fd* b, std.fd* _Right) {
+    internal static unsafe std.fd* StringAppend(std.fd* b, std.fd* _Right) {
         uint _Right_size = *(uint*)((byte*)_Right + 16);
         sbyte* _Right_ptr = acge((std.ge*)_Right);
         return ngx(b, _Right_ptr, _Right_size);
@@ -478,7 +478,7 @@ internal partial class Module1 {
         *(byte**)((byte*)b + 12) = _Begin + cap;
     }
 
-    internal static unsafe void nna(std.fd* b, uint _New_size, sbyte _Ch) {
+    internal static unsafe void StringResize(std.fd* b, uint _New_size, sbyte _Ch) {
         uint _Old_size = *(uint*)((byte*)b + 16);
         if (_New_size <= _Old_size) {
             *(uint*)((byte*)b + 16) = _New_size;
@@ -488,7 +488,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void nnb(std.fd* b, uint _New_size) {
+    internal static unsafe void StringSetSize(std.fd* b, uint _New_size) {
         *(uint*)((byte*)b + 16) = _New_size;
         *((byte*)mlz((std.ge*)b) + _New_size) = 0;
     }
@@ -536,7 +536,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe sbyte* nnj(std.fd* b) {
+    internal static unsafe sbyte* StringCStr(std.fd* b) {
         return acge((std.ge*)b);
     }
 
@@ -557,7 +557,7 @@ internal partial class Module1 {
         nnp(x, @is);
     }
 
-    internal static unsafe void nnm(std.fd* b, uint _Newcap) {
+    internal static unsafe void StringReserve(std.fd* b, uint _Newcap) {
         if (*(uint*)((byte*)b + 20) < _Newcap) {
             uint _Old_size = *(uint*)((byte*)b + 16);
             std.cd.__l2.pz _Fill = default(std.cd.__l2.pz);
@@ -581,7 +581,7 @@ internal partial class Module1 {
     internal static unsafe nxIntraDayProductDefinitionUpdate* nrq(nxIntraDayProductDefinitionUpdate* b, nxIntraDayProductDefinitionUpdate* other) {
         Assign((nxObject*)b, (nxObject*)other);
         Assign((nxTradingPeriodEnum*)((byte*)b + 20), (nxTradingPeriodEnum*)((byte*)other + 20));
-        mmb((std.fd*)((byte*)b + 28), (std.fd*)((byte*)other + 28));
+        StringAssign((std.fd*)((byte*)b + 28), (std.fd*)((byte*)other + 28));
         *(int*)((byte*)b + 56) = *(int*)((byte*)other + 56);
         *(int*)((byte*)b + 60) = *(int*)((byte*)other + 60);
         *(int*)((byte*)b + 68) = *(int*)((byte*)other + 68);

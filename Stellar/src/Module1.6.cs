@@ -460,7 +460,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.fd* AssignCString(std.fd* self, sbyte* _Ptr)
+	internal unsafe static std.fd* StringAppend(std.fd* self, sbyte* _Ptr)
 	{
 		sbyte* end = _Ptr;
 		while (*end != 0)

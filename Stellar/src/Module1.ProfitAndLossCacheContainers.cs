@@ -886,7 +886,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// The source sits at a fixed distance from destination, so the offset is computed once and
 	/// both pointers move 24 bytes per step via destination alone. Each step passes destination and
-	/// its matching source to mmb. The return value is one past the last element written: count 2
+	/// its matching source to StringAssign. The return value is one past the last element written: count 2
 	/// returns destination + 48, and count 0 returns destination unchanged.
 	/// </summary>
 	internal static std.fd* CopyStrings(std.fd* first, uint count, std.fd* destination)
@@ -896,7 +896,7 @@ internal unsafe partial class Module1
 			int offset = (int)((byte*)first - (byte*)destination);
 			do
 			{
-				mmb(destination, (std.fd*)((byte*)destination + offset));
+				StringAssign(destination, (std.fd*)((byte*)destination + offset));
 				destination = (std.fd*)((byte*)destination + 24);
 				count = count - 1u;
 			}

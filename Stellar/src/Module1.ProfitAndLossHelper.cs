@@ -186,7 +186,7 @@ internal partial class Module1
     }
     internal static unsafe void SetSendSubject(nxLightBroadcastMessageHeader* header, std.fd* sendSubject)
     {
-        mmb((std.fd*)header, sendSubject);
+        StringAssign((std.fd*)header, sendSubject);
     }
     internal static unsafe nxMessageChannelEnum* GetMessageChannel(nxLightBroadcastMessageHeader* header)
     {

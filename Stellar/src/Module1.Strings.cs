@@ -29,8 +29,8 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static std.fd* mmf(std.fd* _Location, std.fd* b)
 	{
-		mmq(_Location);
-		mmb(_Location, b);
+		StringTidyInit(_Location);
+		StringAssign(_Location, b);
 		return _Location;
 	}
 
@@ -44,7 +44,7 @@ internal unsafe partial class Module1
 		{
 			*(int*)((byte*)b + offset) = *(int*)((byte*)_Right + offset);
 		}
-		mmq(_Right);
+		StringTidyInit(_Right);
 	}
 
 	/// <summary>
@@ -68,7 +68,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static std.fd* mny(std.fd* b, uint _Count, std.bw.__l2.ec tag, sbyte* _Ptr)
 	{
-		uint maxSize = moh(b);
+		uint maxSize = StringMaxSize(b);
 		if (_Count > maxSize)
 		{
 			StringTooLong();
@@ -76,7 +76,7 @@ internal unsafe partial class Module1
 		uint oldCapacity = (uint)(*(int*)((byte*)b + 20));
 		uint newCapacity = StringCalculateGrowth(_Count, oldCapacity, maxSize);
 		sbyte* newPtr = (sbyte*)mox(newCapacity + 1u);
-		mnf(newPtr, _Ptr, _Count);
+		MoveChars(newPtr, _Ptr, _Count);
 		newPtr[_Count] = 0;
 		if (oldCapacity > 15u)
 		{
@@ -95,7 +95,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static std.fd* StringReallocateGrowBy(std.fd* b, uint growBy, sbyte* extra, sbyte fill)
 	{
-		uint maxSize = moh(b);
+		uint maxSize = StringMaxSize(b);
 		uint oldSize = (uint)(*(int*)((byte*)b + 16));
 		if (maxSize - oldSize < growBy)
 		{
@@ -106,10 +106,10 @@ internal unsafe partial class Module1
 		uint newCapacity = StringCalculateGrowth(newSize, oldCapacity, maxSize);
 		sbyte* newPtr = (sbyte*)mox(newCapacity + 1u);
 		sbyte* oldPtr = mlz((std.ge*)b);
-		mnf(newPtr, oldPtr, oldSize);
+		MoveChars(newPtr, oldPtr, oldSize);
 		if (extra != null)
 		{
-			mnf(newPtr + oldSize, extra, growBy);
+			MoveChars(newPtr + oldSize, extra, growBy);
 		}
 		else
 		{
@@ -139,7 +139,7 @@ internal unsafe partial class Module1
 		{
 			sbyte* ptr = mlz((std.ge*)b);
 			*(int*)((byte*)b + 16) = (int)(oldSize + _Count);
-			mnf(ptr + oldSize, _Ptr, _Count);
+			MoveChars(ptr + oldSize, _Ptr, _Count);
 			ptr[oldSize + _Count] = 0;
 			return b;
 		}
@@ -167,7 +167,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Grows the capacity for a reserve: the size grows by growBy over zeroed characters and nnm
+	/// Grows the capacity for a reserve: the size grows by growBy over zeroed characters and StringReserve
 	/// sets it back.
 	/// </summary>
 	internal static std.fd* nnq(std.fd* b, uint growBy, std.cd.__l2.pz fill)
@@ -184,7 +184,7 @@ internal unsafe partial class Module1
 		if (_Off < size)
 		{
 			sbyte* ptr = acge((std.ge*)b);
-			sbyte* found = nhv(ptr + _Off, size - _Off, &_Ch);
+			sbyte* found = FindChar(ptr + _Off, size - _Off, &_Ch);
 			if (found != null)
 			{
 				return (uint)(found - ptr);
@@ -202,7 +202,7 @@ internal unsafe partial class Module1
 	{
 		uint leftSize = (uint)(*(int*)((byte*)_Left + 16));
 		uint rightSize = (uint)(*(int*)((byte*)_Right + 16));
-		int result = nhw(acge((std.ge*)_Left), acge((std.ge*)_Right), leftSize < rightSize ? leftSize : rightSize);
+		int result = CompareChars(acge((std.ge*)_Left), acge((std.ge*)_Right), leftSize < rightSize ? leftSize : rightSize);
 		return result != 0 ? result < 0 : leftSize < rightSize;
 	}
 
@@ -308,7 +308,7 @@ internal unsafe partial class Module1
 			sbyte* chars = (sbyte*)nmf(@is, length);
 			if (chars != null)
 			{
-				mmn(s, chars, length);
+				StringAssignChars(s, chars, length);
 			}
 		}
 	}
@@ -331,8 +331,8 @@ internal unsafe partial class Module1
 			common++;
 		}
 		*(int*)((byte*)b + 24) = (int)common;
-		mmn((std.fd*)((byte*)b + 28), idChars + common, idSize - common);
-		mmb(previous, id);
+		StringAssignChars((std.fd*)((byte*)b + 28), idChars + common, idSize - common);
+		StringAssign(previous, id);
 	}
 
 	/// <summary>
@@ -356,7 +356,7 @@ internal unsafe partial class Module1
 			return;
 		}
 		*(int*)((byte*)s + 24) = (int)prefix;
-		nnb((std.fd*)s, prefix);
-		nmu((std.fd*)s, suffix);
+		StringSetSize((std.fd*)s, prefix);
+		StringAppend((std.fd*)s, suffix);
 	}
 }

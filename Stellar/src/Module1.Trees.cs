@@ -33,7 +33,7 @@ internal unsafe partial class Module1
 	{
 		if (nodeSize == 44u)
 		{
-			mmm((std.fd*)(node + 16));
+			StringTidyDeallocate((std.fd*)(node + 16));
 		}
 		mob((void*)node, nodeSize);
 	}
@@ -287,10 +287,10 @@ internal unsafe partial class Module1
 	internal static void FreeNode(std.aln* allocator, std.ald* node) { TreeFreeNode((int)node, 20u); }
 	internal static void FreeNode(std.anb* allocator, std.ams* node) { TreeFreeNode((int)node, 44u); }
 	internal static void FreeNode(std.anh* allocator, std.amu* node) { TreeFreeNode((int)node, 44u); }
-	internal static void vet(std.baq* allocator, std.bae* node) { mmm((std.fd*)((byte*)node + 16)); FreeNode(allocator, node); }
-	internal static void via(std.bca* allocator, std.bbr* node) { mmm((std.fd*)((byte*)node + 16)); FreeNode(allocator, node); }
-	internal static void xwv(std.bma* allocator, std.bll* node) { mmm((std.fd*)((byte*)node + 16)); xzc(allocator, node); }
-	internal static void xzr(std.bnl* allocator, std.bnb* node) { mmm((std.fd*)((byte*)node + 16)); xzs(allocator, node); }
+	internal static void vet(std.baq* allocator, std.bae* node) { StringTidyDeallocate((std.fd*)((byte*)node + 16)); FreeNode(allocator, node); }
+	internal static void via(std.bca* allocator, std.bbr* node) { StringTidyDeallocate((std.fd*)((byte*)node + 16)); FreeNode(allocator, node); }
+	internal static void xwv(std.bma* allocator, std.bll* node) { StringTidyDeallocate((std.fd*)((byte*)node + 16)); xzc(allocator, node); }
+	internal static void xzr(std.bnl* allocator, std.bnb* node) { StringTidyDeallocate((std.fd*)((byte*)node + 16)); xzs(allocator, node); }
 	internal static void vfc(std.bbp* allocator, std.baz* node) { FreeNode(allocator, node); }
 	internal static void vli(std.bbk* allocator, std.baw* node) { FreeNode(allocator, node); }
 	internal static void ydd(std.bmv* allocator, std.bmg* node) { xzl(allocator, node); }

@@ -95,7 +95,7 @@ internal unsafe partial class Module1
 			uint newCapacity = CalculateGrowth(vector, count);
 			for (uint index = 0u; index < size; index++)
 			{
-				mmm((std.fd*)(myFirst + (int)index * 24));
+				StringTidyDeallocate((std.fd*)(myFirst + (int)index * 24));
 			}
 			if (myFirst != 0)
 			{
@@ -111,7 +111,7 @@ internal unsafe partial class Module1
 			std.fd* source = (std.fd*)(first + (int)index * 24);
 			if (index < size)
 			{
-				mmb(target, source);
+				StringAssign(target, source);
 			}
 			else
 			{
@@ -120,7 +120,7 @@ internal unsafe partial class Module1
 		}
 		for (uint index = count; index < size; index++)
 		{
-			mmm((std.fd*)(myFirst + (int)index * 24));
+			StringTidyDeallocate((std.fd*)(myFirst + (int)index * 24));
 		}
 		*(int*)((byte*)vector + 4) = myFirst + (int)count * 24;
 	}
