@@ -235,27 +235,27 @@ internal partial class Module1 {
         return _Where;
     }
 
-    internal static unsafe std.fd* nkr(nxCompressedString* b) {
+    internal static unsafe std.fd* GetValue(nxCompressedString* b) {
         return (std.fd*)b;
     }
 
-    internal static unsafe std.fd* nks(nxCompressedString* b) {
+    internal static unsafe std.fd* GetSuffix(nxCompressedString* b) {
         return (std.fd*)((byte*)b + 28);
     }
 
-    internal static unsafe uint nkt(nxCompressedString* b) {
+    internal static unsafe uint GetPrefixLength(nxCompressedString* b) {
         return *(uint*)((byte*)b + 24);
     }
 
-    internal static unsafe void* nkv(nxCompressedOutStream* b) {
+    internal static unsafe void* GetBuffer(nxCompressedOutStream* b) {
         return *(void**)((byte*)b + 4);
     }
 
-    internal static unsafe uint nkw(nxCompressedOutStream* b) {
+    internal static unsafe uint GetSize(nxCompressedOutStream* b) {
         return (uint)(*(byte**)((byte*)b + 8) - *(byte**)((byte*)b + 4));
     }
 
-    internal static unsafe void nkx(nxCompressedOutStream* b, void* s, uint n) {
+    internal static unsafe void Write(nxCompressedOutStream* b, void* s, uint n) {
         nml((qo*)b, s, n);
     }
 
@@ -263,49 +263,49 @@ internal partial class Module1 {
         nkq((nxCompressedString*)((byte*)b + 16), id);
     }
 
-    internal static unsafe void nkz(nxCompressedOutStream* b, std.fd* id) {
+    internal static unsafe void WriteId(nxCompressedOutStream* b, std.fd* id) {
         nxCompressedString* _Id = (nxCompressedString*)((byte*)b + 16);
         nkq(_Id, id);
-        nlf(b, _Id);
+        WriteCompressedString(b, _Id);
     }
 
-    internal static unsafe void nla(nxCompressedOutStream* b, std.fd* exchange) {
+    internal static unsafe void WriteExchange(nxCompressedOutStream* b, std.fd* exchange) {
         nxCompressedString* _Exchange = (nxCompressedString*)((byte*)b + 68);
         nkq(_Exchange, exchange);
-        nlf(b, _Exchange);
+        WriteCompressedString(b, _Exchange);
     }
 
-    internal static unsafe uint nlb(nxCompressedOutStream* b) {
+    internal static unsafe uint GetPosition(nxCompressedOutStream* b) {
         return (uint)(*(byte**)((byte*)b + 8) - *(byte**)((byte*)b + 4));
     }
 
-    internal static unsafe void nlc(nxCompressedOutStream* b, uint pos) {
+    internal static unsafe void SetPosition(nxCompressedOutStream* b, uint pos) {
         *(byte**)((byte*)b + 8) = *(byte**)((byte*)b + 4) + pos;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nld(nxCompressedOutStream* b) {
+    internal static unsafe bool IsUsingBinaryXMLMessaging(nxCompressedOutStream* b) {
         return *((byte*)b + 120) != 0;
     }
 
-    internal static unsafe void nle(nxCompressedOutStream* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool usingBinaryXMLMessaging) {
+    internal static unsafe void SetUsingBinaryXMLMessaging(nxCompressedOutStream* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool usingBinaryXMLMessaging) {
         *(bool*)((byte*)b + 120) = usingBinaryXMLMessaging;
     }
 
-    internal static unsafe void nlf(nxCompressedOutStream* b, nxCompressedString* value) {
-        nno(*(uint*)((byte*)value + 24), (qo*)b);
-        nnk((nxVariableBinarySerialiser*)b, (std.fd*)((byte*)value + 28), (qo*)b);
+    internal static unsafe void WriteCompressedString(nxCompressedOutStream* b, nxCompressedString* value) {
+        WriteVariableUInt(*(uint*)((byte*)value + 24), (qo*)b);
+        Serialise((nxVariableBinarySerialiser*)b, (std.fd*)((byte*)value + 28), (qo*)b);
     }
 
-    internal static unsafe nxCompressedOutStream* nlk(nxCompressedOutStream* b, nxCompressedOutStream* other) {
+    internal static unsafe nxCompressedOutStream* CompressedOutStreamAssign(nxCompressedOutStream* b, nxCompressedOutStream* other) {
         nmp((qo*)b, (qo*)other);
-        nll((nxCompressedString*)((byte*)b + 16), (nxCompressedString*)((byte*)other + 16));
-        nll((nxCompressedString*)((byte*)b + 68), (nxCompressedString*)((byte*)other + 68));
+        CompressedStringAssign((nxCompressedString*)((byte*)b + 16), (nxCompressedString*)((byte*)other + 16));
+        CompressedStringAssign((nxCompressedString*)((byte*)b + 68), (nxCompressedString*)((byte*)other + 68));
         *((byte*)b + 120) = *((byte*)other + 120);
         return b;
     }
 
-    internal static unsafe nxCompressedString* nll(nxCompressedString* b, nxCompressedString* other) {
+    internal static unsafe nxCompressedString* CompressedStringAssign(nxCompressedString* b, nxCompressedString* other) {
         StringAssign((std.fd*)b, (std.fd*)other);
         *(int*)((byte*)b + 24) = *(int*)((byte*)other + 24);
         StringAssign((std.fd*)((byte*)b + 28), (std.fd*)((byte*)other + 28));
@@ -328,35 +328,35 @@ internal partial class Module1 {
     }
 
     internal static unsafe void nlm(nxCompressedInStream* b, nxCompressedInStream* other) {
-        nll((nxCompressedString*)((byte*)b + 24), (nxCompressedString*)((byte*)other + 24));
-        nll((nxCompressedString*)((byte*)b + 76), (nxCompressedString*)((byte*)other + 76));
+        CompressedStringAssign((nxCompressedString*)((byte*)b + 24), (nxCompressedString*)((byte*)other + 24));
+        CompressedStringAssign((nxCompressedString*)((byte*)b + 76), (nxCompressedString*)((byte*)other + 76));
     }
 
-    internal static unsafe void nln(nxCompressedInStream* b) {
+    internal static unsafe void SetFailed(nxCompressedInStream* b) {
         *((byte*)b + 20) = 1;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nlo(nxCompressedInStream* b) {
+    internal static unsafe bool HasFailed(nxCompressedInStream* b) {
         return *((byte*)b + 20) != 0;
     }
 
-    internal static unsafe void nlp(nxCompressedInStream* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool filtedOut) {
+    internal static unsafe void SetFilteredOut(nxCompressedInStream* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool filtedOut) {
         *(bool*)((byte*)b + 129) = filtedOut;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nlq(nxCompressedInStream* b) {
+    internal static unsafe bool IsFilteredOut(nxCompressedInStream* b) {
         return *((byte*)b + 129) != 0;
     }
 
-    internal static unsafe std.fd* nlr(nxCompressedInStream* b) {
+    internal static unsafe std.fd* ReadId(nxCompressedInStream* b) {
         nxCompressedString* _Id = (nxCompressedString*)((byte*)b + 24);
         nlz(b, _Id);
         return (std.fd*)_Id;
     }
 
-    internal static unsafe std.fd* nls(nxCompressedInStream* b) {
+    internal static unsafe std.fd* ReadExchange(nxCompressedInStream* b) {
         nxCompressedString* _Exchange = (nxCompressedString*)((byte*)b + 76);
         nlz(b, _Exchange);
         return (std.fd*)_Exchange;
@@ -366,28 +366,28 @@ internal partial class Module1 {
         nkq((nxCompressedString*)((byte*)b + 24), initial);
     }
 
-    internal static unsafe void* nlu(nxCompressedInStream* b) {
+    internal static unsafe void* GetCurrent(nxCompressedInStream* b) {
         return *(void**)((byte*)b + 8);
     }
 
-    internal static unsafe void* nlv(nxCompressedInStream* b, uint n) {
-        return nmf((qn*)b, n);
+    internal static unsafe void* ReadBytes(nxCompressedInStream* b, uint n) {
+        return ReadBytes((qn*)b, n);
     }
 
-    internal static unsafe void nlw(nxCompressedInStream* b, void* s, uint n) {
+    internal static unsafe void Read(nxCompressedInStream* b, void* s, uint n) {
         nme((qn*)b, s, n);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nlx(nxCompressedInStream* b) {
+    internal static unsafe bool IsUsingBinaryXMLMessaging(nxCompressedInStream* b) {
         return *((byte*)b + 128) != 0;
     }
 
-    internal static unsafe void nly(nxCompressedInStream* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool usingBinaryXMLMessaging) {
+    internal static unsafe void SetUsingBinaryXMLMessaging(nxCompressedInStream* b, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool usingBinaryXMLMessaging) {
         *(bool*)((byte*)b + 128) = usingBinaryXMLMessaging;
     }
 
-    internal static unsafe void* nmf(qn* b, uint n) {
+    internal static unsafe void* ReadBytes(qn* b, uint n) {
         void* _Result = null;
         byte* _Current = *(byte**)((byte*)b + 8);
         if (n > (uint)(*(byte**)((byte*)b + 12) - _Current)) {
@@ -399,44 +399,44 @@ internal partial class Module1 {
         return _Result;
     }
 
-    internal static unsafe void nmg(qn* b) {
+    internal static unsafe void SetFailed(qn* b) {
         *((byte*)b + 20) = 1;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nmh(qn* b) {
+    internal static unsafe bool HasFailed(qn* b) {
         return *((byte*)b + 20) != 0;
     }
 
-    internal static unsafe void nmi(qn* b) {
+    internal static unsafe void FreeBuffer(qn* b) {
         free(*(void**)((byte*)b + 16));
     }
 
-    internal static unsafe void* nmk(qn* b) {
+    internal static unsafe void* GetCurrent(qn* b) {
         return *(void**)((byte*)b + 8);
     }
 
-    internal static unsafe void nmm(qo* b, uint pos) {
+    internal static unsafe void SetPosition(qo* b, uint pos) {
         *(byte**)((byte*)b + 8) = *(byte**)((byte*)b + 4) + pos;
     }
 
-    internal static unsafe uint nmn(qo* b) {
+    internal static unsafe uint GetPosition(qo* b) {
         return (uint)(*(byte**)((byte*)b + 8) - *(byte**)((byte*)b + 4));
     }
 
-    internal static unsafe void* nmo(qo* b) {
+    internal static unsafe void* GetBuffer(qo* b) {
         return *(void**)((byte*)b + 4);
     }
 
-    internal static unsafe void nmq(qo* b) {
+    internal static unsafe void Rewind(qo* b) {
         *(byte**)((byte*)b + 8) = *(byte**)((byte*)b + 4);
     }
 
-    internal static unsafe void nmr(qo* b) {
+    internal static unsafe void FreeBuffer(qo* b) {
         free(*(void**)((byte*)b + 4));
     }
 
-    internal static unsafe uint nmt(qo* b) {
+    internal static unsafe uint GetSize(qo* b) {
         return (uint)(*(byte**)((byte*)b + 8) - *(byte**)((byte*)b + 4));
     }
 
@@ -446,15 +446,15 @@ internal partial class Module1 {
         return ngx(b, _Right_ptr, _Right_size);
     }
 
-    internal static unsafe uint nmv(qn* b) {
+    internal static unsafe uint GetRemaining(qn* b) {
         return (uint)(*(byte**)((byte*)b + 12) - *(byte**)((byte*)b + 8));
     }
 
-    internal static unsafe uint nmw(qn* b) {
+    internal static unsafe uint GetSize(qn* b) {
         return (uint)(*(byte**)((byte*)b + 12) - *(byte**)((byte*)b + 4));
     }
 
-    internal static unsafe void nmx(qo* b, uint n) {
+    internal static unsafe void Reserve(qo* b, uint n) {
         byte* _Begin = *(byte**)((byte*)b + 4);
         uint _Capacity = (uint)(*(byte**)((byte*)b + 12) - _Begin);
         if (n > _Capacity) {
@@ -468,11 +468,11 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe uint nmy(qo* b) {
+    internal static unsafe uint GetCapacity(qo* b) {
         return (uint)(*(byte**)((byte*)b + 12) - *(byte**)((byte*)b + 4));
     }
 
-    internal static unsafe void nmz(qo* b, uint sz, uint cap) {
+    internal static unsafe void SetSizeAndCapacity(qo* b, uint sz, uint cap) {
         byte* _Begin = *(byte**)((byte*)b + 4);
         *(byte**)((byte*)b + 8) = _Begin + sz;
         *(byte**)((byte*)b + 12) = _Begin + cap;
@@ -493,43 +493,43 @@ internal partial class Module1 {
         *((byte*)mlz((std.ge*)b) + _New_size) = 0;
     }
 
-    internal static unsafe qo* nnc(qo* b, uint* x) {
-        nno(*x, b);
+    internal static unsafe qo* Write(qo* b, uint* x) {
+        WriteVariableUInt(*x, b);
         return b;
     }
 
-    internal static unsafe qo* nnd(qo* b, std.fd* x) {
-        nnk((nxVariableBinarySerialiser*)b, x, b);
+    internal static unsafe qo* Write(qo* b, std.fd* x) {
+        Serialise((nxVariableBinarySerialiser*)b, x, b);
         return b;
     }
 
-    internal static unsafe qn* nne(qn* b, uint* x) {
+    internal static unsafe qn* Read(qn* b, uint* x) {
         if (*((byte*)b + 20) == 0) {
-            uint _Position = nnh(b);
+            uint _Position = GetPosition(b);
             nnp(x, b);
             if (*((byte*)b + 20) != 0) {
-                nni(b, _Position);
+                SetPosition(b, _Position);
             }
         }
         return b;
     }
 
-    internal static unsafe qn* nnf(qn* b, std.fd* x) {
+    internal static unsafe qn* Read(qn* b, std.fd* x) {
         if (*((byte*)b + 20) == 0) {
-            uint _Position = nnh(b);
-            nnl((nxVariableBinarySerialiser*)b, x, b);
+            uint _Position = GetPosition(b);
+            Deserialise((nxVariableBinarySerialiser*)b, x, b);
             if (*((byte*)b + 20) != 0) {
-                nni(b, _Position);
+                SetPosition(b, _Position);
             }
         }
         return b;
     }
 
-    internal static unsafe uint nnh(qn* b) {
+    internal static unsafe uint GetPosition(qn* b) {
         return (uint)(*(byte**)((byte*)b + 8) - *(byte**)((byte*)b + 4));
     }
 
-    internal static unsafe void nni(qn* b, uint p) {
+    internal static unsafe void SetPosition(qn* b, uint p) {
         byte* _Begin = *(byte**)((byte*)b + 4);
         if (p < (uint)(*(byte**)((byte*)b + 12) - _Begin)) {
             *(byte**)((byte*)b + 8) = _Begin + p;
@@ -540,20 +540,20 @@ internal partial class Module1 {
         return acge((std.ge*)b);
     }
 
-    internal static unsafe void nnk(nxVariableBinarySerialiser* b, uint x, qo* os) {
-        nno(x, os);
+    internal static unsafe void Serialise(nxVariableBinarySerialiser* b, uint x, qo* os) {
+        WriteVariableUInt(x, os);
     }
 
-    internal static unsafe void nnk(nxVariableBinarySerialiser* b, std.fd* s, qo* os) {
+    internal static unsafe void Serialise(nxVariableBinarySerialiser* b, std.fd* s, qo* os) {
         uint _Length = *(uint*)((byte*)s + 16);
-        nno(_Length, os);
+        WriteVariableUInt(_Length, os);
         if (_Length > 0) {
             sbyte* _Chars = acge((std.ge*)s);
             nml(os, (void*)_Chars, _Length);
         }
     }
 
-    internal static unsafe void nnl(nxVariableBinarySerialiser* b, uint* x, qn* @is) {
+    internal static unsafe void Deserialise(nxVariableBinarySerialiser* b, uint* x, qn* @is) {
         nnp(x, @is);
     }
 
@@ -566,7 +566,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void nno(uint x, qo* os) {
+    internal static unsafe void WriteVariableUInt(uint x, qo* os) {
         while (x > 127) {
             nns(os, (byte)(x | 128));
             x = x >> 7;

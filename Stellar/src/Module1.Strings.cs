@@ -5,8 +5,8 @@
  * buffers hold capacity + 1 bytes and go through mox and mob. An output stream (qo) keeps begin,
  * current and end at 4, 8 and 12 over a realloc'd buffer; an input stream (qn) keeps them at the same
  * offsets, the buffer it owns at 16 and its error flag at 20. Unsigned values travel as 7-bit groups,
- * low group first, with the top bit set on every byte but the last (nno); strings as their length
- * followed by their characters (nnk).
+ * low group first, with the top bit set on every byte but the last (WriteVariableUInt); strings as their length
+ * followed by their characters (Serialise).
  */
 using System;
 using System.IO;
@@ -223,11 +223,11 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Reads n bytes into s; a short stream sets its error flag (through nmf) and s is left as is.
+	/// Reads n bytes into s; a short stream sets its error flag (through ReadBytes) and s is left as is.
 	/// </summary>
 	internal static void nme(qn* b, void* s, uint n)
 	{
-		void* source = nmf(b, n);
+		void* source = ReadBytes(b, n);
 		if (source != null)
 		{
 			memmove(s, source, n);
@@ -235,13 +235,13 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Writes n bytes from s at the current position, growing the buffer through nmx.
+	/// Writes n bytes from s at the current position, growing the buffer through Reserve.
 	/// </summary>
 	internal static void nml(qo* b, void* s, uint n)
 	{
 		if (n != 0u)
 		{
-			nmx(b, nmt(b) + n);
+			Reserve(b, GetSize(b) + n);
 			memmove(*(void**)((byte*)b + 8), s, n);
 			*(byte**)((byte*)b + 8) = *(byte**)((byte*)b + 8) + n;
 		}
@@ -259,15 +259,15 @@ internal unsafe partial class Module1
 	{
 		if (b != other)
 		{
-			uint used = nmt(other);
-			nmq(b);
+			uint used = GetSize(other);
+			Rewind(b);
 			nml(b, *(void**)((byte*)other + 4), used);
 		}
 		return b;
 	}
 
 	/// <summary>
-	/// Reads an unsigned value written by nno. A stream that runs out keeps its error flag set and x
+	/// Reads an unsigned value written by WriteVariableUInt. A stream that runs out keeps its error flag set and x
 	/// is left as it was.
 	/// </summary>
 	internal static void nnp(uint* x, qn* @is)
@@ -276,7 +276,7 @@ internal unsafe partial class Module1
 		int shift = 0;
 		while (true)
 		{
-			byte* next = (byte*)nmf(@is, 1u);
+			byte* next = (byte*)ReadBytes(@is, 1u);
 			if (next == null)
 			{
 				return;
@@ -289,7 +289,7 @@ internal unsafe partial class Module1
 			shift += 7;
 			if (shift > 28)
 			{
-				nmg(@is);
+				SetFailed(@is);
 				return;
 			}
 		}
@@ -297,15 +297,15 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Reads a string written by nnk: its length, then its characters.
+	/// Reads a string written by Serialise: its length, then its characters.
 	/// </summary>
-	internal static void nnl(nxVariableBinarySerialiser* b, std.fd* s, qn* @is)
+	internal static void Deserialise(nxVariableBinarySerialiser* b, std.fd* s, qn* @is)
 	{
 		uint length = 0u;
 		nnp(&length, @is);
 		if (*((byte*)@is + 20) == 0)
 		{
-			sbyte* chars = (sbyte*)nmf(@is, length);
+			sbyte* chars = (sbyte*)ReadBytes(@is, length);
 			if (chars != null)
 			{
 				StringAssignChars(s, chars, length);
@@ -315,7 +315,7 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// Compresses id against the previous value at offset 0: the length of their common prefix goes
-	/// to offset 24 and the rest of id to the string at 28 (what nlf writes); id becomes the
+	/// to offset 24 and the rest of id to the string at 28 (what WriteCompressedString writes); id becomes the
 	/// previous value.
 	/// </summary>
 	internal static void nkq(nxCompressedString* b, std.fd* id)
@@ -336,7 +336,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Reads what nlf wrote and rebuilds the value at offset 0 of s: the first prefix characters of
+	/// Reads what WriteCompressedString wrote and rebuilds the value at offset 0 of s: the first prefix characters of
 	/// the previous value followed by the suffix read. A prefix longer than the previous value
 	/// marks the stream as failed.
 	/// </summary>
@@ -345,14 +345,14 @@ internal unsafe partial class Module1
 		uint prefix = 0u;
 		nnp(&prefix, (qn*)b);
 		std.fd* suffix = (std.fd*)((byte*)s + 28);
-		nnl((nxVariableBinarySerialiser*)b, suffix, (qn*)b);
+		Deserialise((nxVariableBinarySerialiser*)b, suffix, (qn*)b);
 		if (*((byte*)b + 20) != 0)
 		{
 			return;
 		}
 		if (prefix > (uint)(*(int*)((byte*)s + 16)))
 		{
-			nln(b);
+			SetFailed(b);
 			return;
 		}
 		*(int*)((byte*)s + 24) = (int)prefix;
