@@ -300,7 +300,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static nxPackage* mlf(nxPackage* b, nxPackage* other)
+	internal unsafe static nxPackage* PackageAssign(nxPackage* b, nxPackage* other)
 	{
 		*(int*)((IntPtr)((nint)b + 4)) = *(int*)((IntPtr)((nint)other + 4));
 		*(int*)((IntPtr)((nint)b + 8)) = *(int*)((IntPtr)((nint)other + 8));
@@ -308,17 +308,17 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static void mlh(nxObject* b, nxErrorEnum* err)
+	internal unsafe static void SetError(nxObject* b, nxErrorEnum* err)
 	{
 		*(int*)((IntPtr)((nint)b + 16)) = *(int*)((IntPtr)((nint)err + 4));
 	}
 
-	internal unsafe static void mlj(nxDataObject* b)
+	internal unsafe static void DataObjectDestroy(nxDataObject* b)
 	{
 		DestroyObject((nxObject*)b);
 	}
 
-	internal unsafe static nxDataObject* mlk(nxDataObject* b, nxDataObject* other)
+	internal unsafe static nxDataObject* DataObjectAssign(nxDataObject* b, nxDataObject* other)
 	{
 		Assign((nxObject*)b, (nxObject*)other);
 		return b;
@@ -330,47 +330,47 @@ internal partial class Module1
 		return false;
 	}
 
-	internal unsafe static std.ft* mlo(std.ft* b)
+	internal unsafe static std.ft* IncrementFtIterator(std.ft* b)
 	{
 		*(int*)((IntPtr)((nint)b)) += 4;
 		return b;
 	}
 
-	internal unsafe static nxAccountNodeDefinition** mlp(std.ft* b)
+	internal unsafe static nxAccountNodeDefinition** FtIteratorValue(std.ft* b)
 	{
 		return (nxAccountNodeDefinition**)(*(int*)((IntPtr)((nint)b)));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool mlq(std.fu* b, std.fu* _Right)
+	internal unsafe static bool FuIteratorEquals(std.fu* b, std.fu* _Right)
 	{
 		return *(int*)((IntPtr)((nint)b)) == *(int*)((IntPtr)((nint)_Right));
 	}
 
-	internal unsafe static std.ft* mlr(std.fv* b, std.ft* _Iter)
+	internal unsafe static std.ft* FvVectorEnd(std.fv* b, std.ft* _Iter)
 	{
 		*(int*)((IntPtr)((nint)_Iter)) = *(int*)((IntPtr)((nint)b + 4));
 		return _Iter;
 	}
 
-	internal unsafe static std.ft* mls(std.ft* b, nxAccountNodeDefinition** _Ptr, std._Container_base0* _Pvector)
+	internal unsafe static std.ft* ConstructFtIterator(std.ft* b, nxAccountNodeDefinition** _Ptr, std._Container_base0* _Pvector)
 	{
 		*(int*)((IntPtr)((nint)b)) = (int)_Ptr;
 		return b;
 	}
 
-	internal unsafe static std.ft* mlt(std.fv* b, std.ft* _Iter)
+	internal unsafe static std.ft* FvVectorBegin(std.fv* b, std.ft* _Iter)
 	{
 		*(int*)((IntPtr)((nint)_Iter)) = *(int*)((IntPtr)((nint)b));
 		return _Iter;
 	}
 
-	internal unsafe static void mlu(std.fv* b)
+	internal unsafe static void DestroyFvVector(std.fv* b)
 	{
-		mmk(b);
+		TidyFvVector(b);
 	}
 
-	internal unsafe static std.fv* mlv(std.fv* b)
+	internal unsafe static std.fv* ConstructFvVector(std.fv* b)
 	{
 		*(int*)((IntPtr)((nint)b)) = 0;
 		*(int*)((IntPtr)((nint)b + 4)) = 0;
@@ -438,28 +438,28 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static void mmg(std.fu* b, std.fu* _Right)
+	internal unsafe static void CheckFuIteratorsCompatible(std.fu* b, std.fu* _Right)
 	{
 	}
 
-	internal unsafe static std.fu* mmh(std.fu* b)
+	internal unsafe static std.fu* IncrementFuIterator(std.fu* b)
 	{
 		*(int*)((IntPtr)((nint)b)) += 4;
 		return b;
 	}
 
-	internal unsafe static nxAccountNodeDefinition** mmi(std.fu* b)
+	internal unsafe static nxAccountNodeDefinition** FuIteratorValue(std.fu* b)
 	{
 		return (nxAccountNodeDefinition**)(*(int*)((IntPtr)((nint)b)));
 	}
 
-	internal unsafe static std.fu* mmj(std.fu* b, nxAccountNodeDefinition** _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.fu* ConstructFuIterator(std.fu* b, nxAccountNodeDefinition** _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)((IntPtr)((nint)b)) = (int)_Parg;
 		return b;
 	}
 
-	internal unsafe static void mmk(std.fv* b)
+	internal unsafe static void TidyFvVector(std.fv* b)
 	{
 		uint num = (uint)(*(int*)((IntPtr)((nint)b)));
 		if (num != 0) {
@@ -564,7 +564,7 @@ internal partial class Module1
 		mob((void*)_Ptr, _Count << 2);
 	}
 
-	internal unsafe static uint* mmy(uint* _Left, uint* _Right)
+	internal unsafe static uint* Max(uint* _Left, uint* _Right)
 	{
 		return (uint)(*(int*)((IntPtr)((nint)_Left))) >= (uint)(*(int*)((IntPtr)((nint)_Right))) ? _Left : _Right;
 	}
@@ -640,7 +640,7 @@ internal partial class Module1
 		return _Ptr;
 	}
 
-	internal unsafe static uint* mnm(uint* _Left, uint* _Right)
+	internal unsafe static uint* Min(uint* _Left, uint* _Right)
 	{
 		return (uint)(*(int*)((IntPtr)((nint)_Right))) >= (uint)(*(int*)((IntPtr)((nint)_Left))) ? _Left : _Right;
 	}

@@ -578,7 +578,7 @@ internal partial class Module1 {
         return _Where;
     }
 
-    internal static unsafe nxIntraDayProductDefinitionUpdate* nrq(nxIntraDayProductDefinitionUpdate* b, nxIntraDayProductDefinitionUpdate* other) {
+    internal static unsafe nxIntraDayProductDefinitionUpdate* IntraDayProductDefinitionUpdateAssign(nxIntraDayProductDefinitionUpdate* b, nxIntraDayProductDefinitionUpdate* other) {
         Assign((nxObject*)b, (nxObject*)other);
         Assign((nxTradingPeriodEnum*)((byte*)b + 20), (nxTradingPeriodEnum*)((byte*)other + 20));
         StringAssign((std.fd*)((byte*)b + 28), (std.fd*)((byte*)other + 28));
@@ -593,25 +593,25 @@ internal partial class Module1 {
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool nvp(std.rn* b, std.rn* _Right) {
+    internal static unsafe bool RnIteratorEquals(std.rn* b, std.rn* _Right) {
         return (*(void**)b == *(void**)_Right);
     }
 
-    internal static unsafe std.rn* nvq(std.rn* b) {
+    internal static unsafe std.rn* IncrementRnIterator(std.rn* b) {
         nvx((std.rt*)b);
         return b;
     }
 
-    internal static unsafe std.ro* nvr(std.rn* b) {
+    internal static unsafe std.ro* RnIteratorValue(std.rn* b) {
         return (std.ro*)(*(byte**)b + 16);
     }
 
-    internal static unsafe std.rn* nvs(std.rp* b, std.rn* _Next) {
+    internal static unsafe std.rn* RpTreeEnd(std.rp* b, std.rn* _Next) {
         *(void**)_Next = *(void**)b;
         return _Next;
     }
 
-    internal static unsafe std.rn* nvu(std.rn* b, std.rq* _Pnode, std.rr* _Plist) {
+    internal static unsafe std.rn* ConstructRnIterator(std.rn* b, std.rq* _Pnode, std.rr* _Plist) {
         *(std.rq**)b = _Pnode;
         return b;
     }
@@ -620,15 +620,15 @@ internal partial class Module1 {
         return _Val;
     }
 
-    internal static unsafe std.ro* nvw(std.rn* b) {
+    internal static unsafe std.ro* RnIteratorPointer(std.rn* b) {
         return (std.ro*)(*(byte**)b + 16);
     }
-    internal static unsafe std.rt* nvy(std.rt* b, std.rq* _Pnode, std.rr* _Plist) {
+    internal static unsafe std.rt* ConstructRtIterator(std.rt* b, std.rq* _Pnode, std.rr* _Plist) {
         *(std.rq**)b = _Pnode;
         return b;
     }
 
-    internal static unsafe std.rr* nvz(std.rp* b) {
+    internal static unsafe std.rr* RpAsRr(std.rp* b) {
         return (std.rr*)b;
     }
 
@@ -648,7 +648,7 @@ internal partial class Module1 {
         return null;
     }
 
-    internal static unsafe nxDataObjectCacheObserverBitMask* oam(nxDataObjectCacheObserver* b) {
+    internal static unsafe nxDataObjectCacheObserverBitMask* GetOptions(nxDataObjectCacheObserver* b) {
         return (nxDataObjectCacheObserverBitMask*)((byte*)b + 8);
     }
 
@@ -656,19 +656,19 @@ internal partial class Module1 {
         return *(nxDataObjectCacheEntry**)((byte*)b + 4);
     }
 
-    internal static unsafe void oap(nxDataObjectCacheObserver* b, nxDataObjectCacheObserverBitMask* options) {
+    internal static unsafe void SetOptions(nxDataObjectCacheObserver* b, nxDataObjectCacheObserverBitMask* options) {
         *(int*)((byte*)b + 12) = *(int*)((byte*)options + 4);
     }
 
-    internal static unsafe nxDataObjectCacheEntry* oao(nxDataObjectCacheObserver* b) {
+    internal static unsafe nxDataObjectCacheEntry* GetObservedCacheEntry(nxDataObjectCacheObserver* b) {
         return *(nxDataObjectCacheEntry**)((byte*)b + 4);
     }
 
-    internal static unsafe void oan(nxDataObjectCacheObserver* b, nxDataObjectCacheEntry* observedCacheEntry) {
+    internal static unsafe void SetObservedCacheEntry(nxDataObjectCacheObserver* b, nxDataObjectCacheEntry* observedCacheEntry) {
         *(nxDataObjectCacheEntry**)((byte*)b + 4) = observedCacheEntry;
     }
 
-    internal static unsafe nxDataObjectCacheObserver* oaq(nxDataObjectCacheObserver* b, nxDataObjectCacheObserver* other) {
+    internal static unsafe nxDataObjectCacheObserver* DataObjectCacheObserverAssign(nxDataObjectCacheObserver* b, nxDataObjectCacheObserver* other) {
         *(int*)((byte*)b + 4) = *(int*)((byte*)other + 4);
         *(int*)((byte*)b + 12) = *(int*)((byte*)other + 12);
         return b;
@@ -686,7 +686,7 @@ internal partial class Module1 {
         return;
     }
 
-    internal static unsafe void oay(nxDataObjectCacheEntry* b, nxDataObjectCache* parentCache) {
+    internal static unsafe void SetParentCache(nxDataObjectCacheEntry* b, nxDataObjectCache* parentCache) {
         *(nxDataObjectCache**)((byte*)b + 4) = parentCache;
     }
 
@@ -694,7 +694,7 @@ internal partial class Module1 {
         *(nxDataObjectCacheEntry**)((byte*)cacheObserver + 4) = cacheEntry;
     }
 
-    internal static unsafe nxDataObjectCacheEntry* obb(nxDataObjectCacheEntry* b, nxDataObjectCacheEntry* other) {
+    internal static unsafe nxDataObjectCacheEntry* DataObjectCacheEntryAssign(nxDataObjectCacheEntry* b, nxDataObjectCacheEntry* other) {
         *(int*)((byte*)b + 4) = *(int*)((byte*)other + 4);
         return b;
     }
@@ -704,11 +704,11 @@ internal partial class Module1 {
         return *((byte*)b + 4) != 0;
     }
 
-    internal static unsafe void obk(nxDataObjectCache* b, nxDataObjectCacheObserver* cacheObserver, nxDataObjectCacheObserverBitMask* observerOptions) {
+    internal static unsafe void SetObserverOptions(nxDataObjectCache* b, nxDataObjectCacheObserver* cacheObserver, nxDataObjectCacheObserverBitMask* observerOptions) {
         *(int*)((byte*)cacheObserver + 12) = *(int*)((byte*)observerOptions + 4);
     }
 
-    internal static unsafe nxDataObjectCache* obl(nxDataObjectCache* b, nxDataObjectCache* other) {
+    internal static unsafe nxDataObjectCache* DataObjectCacheAssign(nxDataObjectCache* b, nxDataObjectCache* other) {
         *((byte*)b + 4) = *((byte*)other + 4);
         return b;
     }
@@ -718,15 +718,15 @@ internal partial class Module1 {
         return *((byte*)b + 4) != 0;
     }
 
-    internal static unsafe uint obr(nxUpdateThrottlerControllerUpdateHint* b) {
+    internal static unsafe uint GetSlotNo(nxUpdateThrottlerControllerUpdateHint* b) {
         return *(uint*)((byte*)b + 8);
     }
 
-    internal static unsafe void obs(nxUpdateThrottlerControllerUpdateHint* b, uint slotNo) {
+    internal static unsafe void SetSlotNo(nxUpdateThrottlerControllerUpdateHint* b, uint slotNo) {
         *(uint*)((byte*)b + 8) = slotNo;
     }
 
-    internal static unsafe nxUpdateThrottlerControllerUpdateHint* obt(nxUpdateThrottlerControllerUpdateHint* b, nxUpdateThrottlerControllerUpdateHint* other) {
+    internal static unsafe nxUpdateThrottlerControllerUpdateHint* UpdateThrottlerControllerUpdateHintAssign(nxUpdateThrottlerControllerUpdateHint* b, nxUpdateThrottlerControllerUpdateHint* other) {
         *((byte*)b + 4) = *((byte*)other + 4);
         *(int*)((byte*)b + 8) = *(int*)((byte*)other + 8);
         return b;

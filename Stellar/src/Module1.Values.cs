@@ -2,7 +2,7 @@
  * The enum and value helpers that Module1 calls. Every nxEnum, nxErrorEnum and bit mask keeps its
  * header word at 0 and its value at byte offset 4; assignment copies the value and leaves the header,
  * as ErrorEnumAssign does. An nxObject keeps two words at 4 and 8 and an error enum at 12 (its value
- * at 16), as mlh and mlf show.
+ * at 16), as SetError and PackageAssign show.
  */
 using System;
 using System.Globalization;
@@ -111,7 +111,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Copies the words at 4 and 8 and the error value at 16, the fields mlf copies for nxPackage;
+	/// Copies the words at 4 and 8 and the error value at 16, the fields PackageAssign copies for nxPackage;
 	/// the error's header at 12 stays.
 	/// </summary>
 	internal static nxObject* Assign(nxObject* self, nxObject* other)
