@@ -390,7 +390,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool LargeStringEngaged(std.ge* b)
+	internal unsafe static bool LargeStringEngaged(std._String_val* b)
 	{
 		return ((uint)(*(int*)((IntPtr)((nint)b + 20)))) > 15u;
 	}
@@ -414,7 +414,7 @@ internal partial class Module1
 		if ((nint)b != (nint)_Right)
 		{
 			uint num = (uint)(*(int*)((IntPtr)((nint)_Right + 16)));
-			sbyte* ptr = acge((std.ge*)_Right);
+			sbyte* ptr = acge((std._String_val*)_Right);
 			StringAssignChars(b, ptr, num);
 		}
 		return b;
@@ -424,7 +424,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static void mme(std.ge* b)
+	internal unsafe static void mme(std._String_val* b)
 	{
 	}
 
@@ -510,7 +510,7 @@ internal partial class Module1
 	internal unsafe static std.fd* StringAssignChars(std.fd* b, sbyte* _Ptr, uint _Count)
 	{
 		if (_Count <= (uint)(*(int*)((IntPtr)((nint)b + 20)))) {
-			sbyte* ptr = mlz((std.ge*)b);
+			sbyte* ptr = mlz((std._String_val*)b);
 			*(int*)((IntPtr)((nint)b + 16)) = (int)_Count;
 			MoveChars(ptr, _Ptr, _Count);
 			*(sbyte*)((IntPtr)((nint)ptr + _Count)) = 0;
@@ -527,7 +527,7 @@ internal partial class Module1
 		*(sbyte*)b = 0;
 	}
 
-	internal unsafe static void mmr(std.ge._Bxty* b)
+	internal unsafe static void mmr(std._String_val._Bxty* b)
 	{
 	}
 
@@ -588,11 +588,11 @@ internal partial class Module1
 		mob((void*)_Old_ptr, _Capacity + 1u);
 	}
 
-	internal unsafe static void mnc(std.ge._Bxty* b)
+	internal unsafe static void mnc(std._String_val._Bxty* b)
 	{
 	}
 
-	internal unsafe static void mnd(std.ge* b)
+	internal unsafe static void mnd(std._String_val* b)
 	{
 	}
 
@@ -677,7 +677,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static std.ge* mnz(std.ge* _Val)
+	internal unsafe static std._String_val* mnz(std._String_val* _Val)
 	{
 		return _Val;
 	}

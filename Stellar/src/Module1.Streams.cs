@@ -55,12 +55,12 @@ internal partial class Module1 {
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool BitmapMatch(std.ou* b, sbyte _Ch) {
+    internal static unsafe bool BitmapMatch(std._String_bitmap* b, sbyte _Ch) {
         return *((byte*)b + (byte)_Ch) != 0;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool BitmapMark(std.ou* b, sbyte* _First, sbyte* _Last) {
+    internal static unsafe bool BitmapMark(std._String_bitmap* b, sbyte* _First, sbyte* _Last) {
         if (_First != _Last) {
             do {
                 *((byte*)b + (byte)*(_First)) = 1;
@@ -100,7 +100,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe sbyte* StringAt(std.fd* b, uint _Off) {
-        return acge((std.ge*)b) + _Off;
+        return acge((std._String_val*)b) + _Off;
     }
 
     internal static unsafe int CompareChars(sbyte* _First1, sbyte* _First2, uint _Count) {
@@ -256,7 +256,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void Write(nxCompressedOutStream* b, void* s, uint n) {
-        nml((qo*)b, s, n);
+        nml((BinaryOutStream*)b, s, n);
     }
 
     internal static unsafe void nky(nxCompressedOutStream* b, std.fd* id) {
@@ -293,12 +293,12 @@ internal partial class Module1 {
     }
 
     internal static unsafe void WriteCompressedString(nxCompressedOutStream* b, nxCompressedString* value) {
-        WriteVariableUInt(*(uint*)((byte*)value + 24), (qo*)b);
-        Serialise((nxVariableBinarySerialiser*)b, (std.fd*)((byte*)value + 28), (qo*)b);
+        WriteVariableUInt(*(uint*)((byte*)value + 24), (BinaryOutStream*)b);
+        Serialise((nxVariableBinarySerialiser*)b, (std.fd*)((byte*)value + 28), (BinaryOutStream*)b);
     }
 
     internal static unsafe nxCompressedOutStream* CompressedOutStreamAssign(nxCompressedOutStream* b, nxCompressedOutStream* other) {
-        nmp((qo*)b, (qo*)other);
+        nmp((BinaryOutStream*)b, (BinaryOutStream*)other);
         CompressedStringAssign((nxCompressedString*)((byte*)b + 16), (nxCompressedString*)((byte*)other + 16));
         CompressedStringAssign((nxCompressedString*)((byte*)b + 68), (nxCompressedString*)((byte*)other + 68));
         *((byte*)b + 120) = *((byte*)other + 120);
@@ -313,7 +313,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe nxCompressedOutStream* achl(nxCompressedOutStream* b, nxCompressedOutStream* other) {
-        nmp((qo*)b, (qo*)other);
+        nmp((BinaryOutStream*)b, (BinaryOutStream*)other);
         achm((nxCompressedString*)((byte*)b + 16), (nxCompressedString*)((byte*)other + 16));
         achm((nxCompressedString*)((byte*)b + 68), (nxCompressedString*)((byte*)other + 68));
         *((byte*)b + 120) = *((byte*)other + 120);
@@ -371,11 +371,11 @@ internal partial class Module1 {
     }
 
     internal static unsafe void* ReadBytes(nxCompressedInStream* b, uint n) {
-        return ReadBytes((qn*)b, n);
+        return ReadBytes((BinaryInStream*)b, n);
     }
 
     internal static unsafe void Read(nxCompressedInStream* b, void* s, uint n) {
-        nme((qn*)b, s, n);
+        nme((BinaryInStream*)b, s, n);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -387,7 +387,7 @@ internal partial class Module1 {
         *(bool*)((byte*)b + 128) = usingBinaryXMLMessaging;
     }
 
-    internal static unsafe void* ReadBytes(qn* b, uint n) {
+    internal static unsafe void* ReadBytes(BinaryInStream* b, uint n) {
         void* _Result = null;
         byte* _Current = *(byte**)((byte*)b + 8);
         if (n > (uint)(*(byte**)((byte*)b + 12) - _Current)) {
@@ -399,62 +399,62 @@ internal partial class Module1 {
         return _Result;
     }
 
-    internal static unsafe void SetFailed(qn* b) {
+    internal static unsafe void SetFailed(BinaryInStream* b) {
         *((byte*)b + 20) = 1;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool HasFailed(qn* b) {
+    internal static unsafe bool HasFailed(BinaryInStream* b) {
         return *((byte*)b + 20) != 0;
     }
 
-    internal static unsafe void FreeBuffer(qn* b) {
+    internal static unsafe void FreeBuffer(BinaryInStream* b) {
         free(*(void**)((byte*)b + 16));
     }
 
-    internal static unsafe void* GetCurrent(qn* b) {
+    internal static unsafe void* GetCurrent(BinaryInStream* b) {
         return *(void**)((byte*)b + 8);
     }
 
-    internal static unsafe void SetPosition(qo* b, uint pos) {
+    internal static unsafe void SetPosition(BinaryOutStream* b, uint pos) {
         *(byte**)((byte*)b + 8) = *(byte**)((byte*)b + 4) + pos;
     }
 
-    internal static unsafe uint GetPosition(qo* b) {
+    internal static unsafe uint GetPosition(BinaryOutStream* b) {
         return (uint)(*(byte**)((byte*)b + 8) - *(byte**)((byte*)b + 4));
     }
 
-    internal static unsafe void* GetBuffer(qo* b) {
+    internal static unsafe void* GetBuffer(BinaryOutStream* b) {
         return *(void**)((byte*)b + 4);
     }
 
-    internal static unsafe void Rewind(qo* b) {
+    internal static unsafe void Rewind(BinaryOutStream* b) {
         *(byte**)((byte*)b + 8) = *(byte**)((byte*)b + 4);
     }
 
-    internal static unsafe void FreeBuffer(qo* b) {
+    internal static unsafe void FreeBuffer(BinaryOutStream* b) {
         free(*(void**)((byte*)b + 4));
     }
 
-    internal static unsafe uint GetSize(qo* b) {
+    internal static unsafe uint GetSize(BinaryOutStream* b) {
         return (uint)(*(byte**)((byte*)b + 8) - *(byte**)((byte*)b + 4));
     }
 
     internal static unsafe std.fd* StringAppend(std.fd* b, std.fd* _Right) {
         uint _Right_size = *(uint*)((byte*)_Right + 16);
-        sbyte* _Right_ptr = acge((std.ge*)_Right);
+        sbyte* _Right_ptr = acge((std._String_val*)_Right);
         return ngx(b, _Right_ptr, _Right_size);
     }
 
-    internal static unsafe uint GetRemaining(qn* b) {
+    internal static unsafe uint GetRemaining(BinaryInStream* b) {
         return (uint)(*(byte**)((byte*)b + 12) - *(byte**)((byte*)b + 8));
     }
 
-    internal static unsafe uint GetSize(qn* b) {
+    internal static unsafe uint GetSize(BinaryInStream* b) {
         return (uint)(*(byte**)((byte*)b + 12) - *(byte**)((byte*)b + 4));
     }
 
-    internal static unsafe void Reserve(qo* b, uint n) {
+    internal static unsafe void Reserve(BinaryOutStream* b, uint n) {
         byte* _Begin = *(byte**)((byte*)b + 4);
         uint _Capacity = (uint)(*(byte**)((byte*)b + 12) - _Begin);
         if (n > _Capacity) {
@@ -468,11 +468,11 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe uint GetCapacity(qo* b) {
+    internal static unsafe uint GetCapacity(BinaryOutStream* b) {
         return (uint)(*(byte**)((byte*)b + 12) - *(byte**)((byte*)b + 4));
     }
 
-    internal static unsafe void SetSizeAndCapacity(qo* b, uint sz, uint cap) {
+    internal static unsafe void SetSizeAndCapacity(BinaryOutStream* b, uint sz, uint cap) {
         byte* _Begin = *(byte**)((byte*)b + 4);
         *(byte**)((byte*)b + 8) = _Begin + sz;
         *(byte**)((byte*)b + 12) = _Begin + cap;
@@ -482,7 +482,7 @@ internal partial class Module1 {
         uint _Old_size = *(uint*)((byte*)b + 16);
         if (_New_size <= _Old_size) {
             *(uint*)((byte*)b + 16) = _New_size;
-            *((byte*)mlz((std.ge*)b) + _New_size) = 0;
+            *((byte*)mlz((std._String_val*)b) + _New_size) = 0;
         } else {
             ngx(b, _New_size - _Old_size, _Ch);
         }
@@ -490,20 +490,20 @@ internal partial class Module1 {
 
     internal static unsafe void StringSetSize(std.fd* b, uint _New_size) {
         *(uint*)((byte*)b + 16) = _New_size;
-        *((byte*)mlz((std.ge*)b) + _New_size) = 0;
+        *((byte*)mlz((std._String_val*)b) + _New_size) = 0;
     }
 
-    internal static unsafe qo* Write(qo* b, uint* x) {
+    internal static unsafe BinaryOutStream* Write(BinaryOutStream* b, uint* x) {
         WriteVariableUInt(*x, b);
         return b;
     }
 
-    internal static unsafe qo* Write(qo* b, std.fd* x) {
+    internal static unsafe BinaryOutStream* Write(BinaryOutStream* b, std.fd* x) {
         Serialise((nxVariableBinarySerialiser*)b, x, b);
         return b;
     }
 
-    internal static unsafe qn* Read(qn* b, uint* x) {
+    internal static unsafe BinaryInStream* Read(BinaryInStream* b, uint* x) {
         if (*((byte*)b + 20) == 0) {
             uint _Position = GetPosition(b);
             nnp(x, b);
@@ -514,7 +514,7 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe qn* Read(qn* b, std.fd* x) {
+    internal static unsafe BinaryInStream* Read(BinaryInStream* b, std.fd* x) {
         if (*((byte*)b + 20) == 0) {
             uint _Position = GetPosition(b);
             Deserialise((nxVariableBinarySerialiser*)b, x, b);
@@ -525,11 +525,11 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe uint GetPosition(qn* b) {
+    internal static unsafe uint GetPosition(BinaryInStream* b) {
         return (uint)(*(byte**)((byte*)b + 8) - *(byte**)((byte*)b + 4));
     }
 
-    internal static unsafe void SetPosition(qn* b, uint p) {
+    internal static unsafe void SetPosition(BinaryInStream* b, uint p) {
         byte* _Begin = *(byte**)((byte*)b + 4);
         if (p < (uint)(*(byte**)((byte*)b + 12) - _Begin)) {
             *(byte**)((byte*)b + 8) = _Begin + p;
@@ -537,23 +537,23 @@ internal partial class Module1 {
     }
 
     internal static unsafe sbyte* StringCStr(std.fd* b) {
-        return acge((std.ge*)b);
+        return acge((std._String_val*)b);
     }
 
-    internal static unsafe void Serialise(nxVariableBinarySerialiser* b, uint x, qo* os) {
+    internal static unsafe void Serialise(nxVariableBinarySerialiser* b, uint x, BinaryOutStream* os) {
         WriteVariableUInt(x, os);
     }
 
-    internal static unsafe void Serialise(nxVariableBinarySerialiser* b, std.fd* s, qo* os) {
+    internal static unsafe void Serialise(nxVariableBinarySerialiser* b, std.fd* s, BinaryOutStream* os) {
         uint _Length = *(uint*)((byte*)s + 16);
         WriteVariableUInt(_Length, os);
         if (_Length > 0) {
-            sbyte* _Chars = acge((std.ge*)s);
+            sbyte* _Chars = acge((std._String_val*)s);
             nml(os, (void*)_Chars, _Length);
         }
     }
 
-    internal static unsafe void Deserialise(nxVariableBinarySerialiser* b, uint* x, qn* @is) {
+    internal static unsafe void Deserialise(nxVariableBinarySerialiser* b, uint* x, BinaryInStream* @is) {
         nnp(x, @is);
     }
 
@@ -566,7 +566,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void WriteVariableUInt(uint x, qo* os) {
+    internal static unsafe void WriteVariableUInt(uint x, BinaryOutStream* os) {
         while (x > 127) {
             nns(os, (byte)(x | 128));
             x = x >> 7;

@@ -1,9 +1,9 @@
 /*
  * The std::string helpers and the serialisation streams that Module1 calls. A string (std.fd, seen
- * as std.ge for its buffer) is 24 bytes: a 16-byte buffer at 0 that holds the characters inline
+ * as std._String_val for its buffer) is 24 bytes: a 16-byte buffer at 0 that holds the characters inline
  * while the capacity at 20 is 15 or less and a pointer to them otherwise, and the size at 16. Heap
- * buffers hold capacity + 1 bytes and go through mox and mob. An output stream (qo) keeps begin,
- * current and end at 4, 8 and 12 over a realloc'd buffer; an input stream (qn) keeps them at the same
+ * buffers hold capacity + 1 bytes and go through mox and mob. An output stream (BinaryOutStream) keeps begin,
+ * current and end at 4, 8 and 12 over a realloc'd buffer; an input stream (BinaryInStream) keeps them at the same
  * offsets, the buffer it owns at 16 and its error flag at 20. Unsigned values travel as 7-bit groups,
  * low group first, with the top bit set on every byte but the last (WriteVariableUInt); strings as their length
  * followed by their characters (Serialise).
@@ -14,12 +14,12 @@ using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
-	internal static sbyte* acge(std.ge* b)
+	internal static sbyte* acge(std._String_val* b)
 	{
 		return (uint)(*(int*)((byte*)b + 20)) > 15u ? (sbyte*)(*(int*)b) : (sbyte*)b;
 	}
 
-	internal static sbyte* mlz(std.ge* b)
+	internal static sbyte* mlz(std._String_val* b)
 	{
 		return (uint)(*(int*)((byte*)b + 20)) > 15u ? (sbyte*)(*(int*)b) : (sbyte*)b;
 	}
@@ -105,7 +105,7 @@ internal unsafe partial class Module1
 		uint oldCapacity = (uint)(*(int*)((byte*)b + 20));
 		uint newCapacity = StringCalculateGrowth(newSize, oldCapacity, maxSize);
 		sbyte* newPtr = (sbyte*)mox(newCapacity + 1u);
-		sbyte* oldPtr = mlz((std.ge*)b);
+		sbyte* oldPtr = mlz((std._String_val*)b);
 		MoveChars(newPtr, oldPtr, oldSize);
 		if (extra != null)
 		{
@@ -137,7 +137,7 @@ internal unsafe partial class Module1
 		uint oldSize = (uint)(*(int*)((byte*)b + 16));
 		if (_Count <= (uint)(*(int*)((byte*)b + 20)) - oldSize)
 		{
-			sbyte* ptr = mlz((std.ge*)b);
+			sbyte* ptr = mlz((std._String_val*)b);
 			*(int*)((byte*)b + 16) = (int)(oldSize + _Count);
 			MoveChars(ptr + oldSize, _Ptr, _Count);
 			ptr[oldSize + _Count] = 0;
@@ -154,7 +154,7 @@ internal unsafe partial class Module1
 		uint oldSize = (uint)(*(int*)((byte*)b + 16));
 		if (_Count <= (uint)(*(int*)((byte*)b + 20)) - oldSize)
 		{
-			sbyte* ptr = mlz((std.ge*)b);
+			sbyte* ptr = mlz((std._String_val*)b);
 			*(int*)((byte*)b + 16) = (int)(oldSize + _Count);
 			for (uint index = 0u; index < _Count; index++)
 			{
@@ -183,7 +183,7 @@ internal unsafe partial class Module1
 		uint size = (uint)(*(int*)((byte*)b + 16));
 		if (_Off < size)
 		{
-			sbyte* ptr = acge((std.ge*)b);
+			sbyte* ptr = acge((std._String_val*)b);
 			sbyte* found = FindChar(ptr + _Off, size - _Off, &_Ch);
 			if (found != null)
 			{
@@ -202,7 +202,7 @@ internal unsafe partial class Module1
 	{
 		uint leftSize = (uint)(*(int*)((byte*)_Left + 16));
 		uint rightSize = (uint)(*(int*)((byte*)_Right + 16));
-		int result = CompareChars(acge((std.ge*)_Left), acge((std.ge*)_Right), leftSize < rightSize ? leftSize : rightSize);
+		int result = CompareChars(acge((std._String_val*)_Left), acge((std._String_val*)_Right), leftSize < rightSize ? leftSize : rightSize);
 		return result != 0 ? result < 0 : leftSize < rightSize;
 	}
 
@@ -225,7 +225,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Reads n bytes into s; a short stream sets its error flag (through ReadBytes) and s is left as is.
 	/// </summary>
-	internal static void nme(qn* b, void* s, uint n)
+	internal static void nme(BinaryInStream* b, void* s, uint n)
 	{
 		void* source = ReadBytes(b, n);
 		if (source != null)
@@ -237,7 +237,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Writes n bytes from s at the current position, growing the buffer through Reserve.
 	/// </summary>
-	internal static void nml(qo* b, void* s, uint n)
+	internal static void nml(BinaryOutStream* b, void* s, uint n)
 	{
 		if (n != 0u)
 		{
@@ -247,7 +247,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void nns(qo* b, byte value)
+	internal static void nns(BinaryOutStream* b, byte value)
 	{
 		nml(b, &value, 1u);
 	}
@@ -255,7 +255,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Copies the bytes other has written into b's own buffer; b's position ends after them.
 	/// </summary>
-	internal static qo* nmp(qo* b, qo* other)
+	internal static BinaryOutStream* nmp(BinaryOutStream* b, BinaryOutStream* other)
 	{
 		if (b != other)
 		{
@@ -270,7 +270,7 @@ internal unsafe partial class Module1
 	/// Reads an unsigned value written by WriteVariableUInt. A stream that runs out keeps its error flag set and x
 	/// is left as it was.
 	/// </summary>
-	internal static void nnp(uint* x, qn* @is)
+	internal static void nnp(uint* x, BinaryInStream* @is)
 	{
 		uint value = 0u;
 		int shift = 0;
@@ -299,7 +299,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Reads a string written by Serialise: its length, then its characters.
 	/// </summary>
-	internal static void Deserialise(nxVariableBinarySerialiser* b, std.fd* s, qn* @is)
+	internal static void Deserialise(nxVariableBinarySerialiser* b, std.fd* s, BinaryInStream* @is)
 	{
 		uint length = 0u;
 		nnp(&length, @is);
@@ -323,8 +323,8 @@ internal unsafe partial class Module1
 		std.fd* previous = (std.fd*)b;
 		uint previousSize = (uint)(*(int*)((byte*)previous + 16));
 		uint idSize = (uint)(*(int*)((byte*)id + 16));
-		sbyte* previousChars = acge((std.ge*)previous);
-		sbyte* idChars = acge((std.ge*)id);
+		sbyte* previousChars = acge((std._String_val*)previous);
+		sbyte* idChars = acge((std._String_val*)id);
 		uint common = 0u;
 		while (common < previousSize && common < idSize && previousChars[common] == idChars[common])
 		{
@@ -343,9 +343,9 @@ internal unsafe partial class Module1
 	internal static void nlz(nxCompressedInStream* b, nxCompressedString* s)
 	{
 		uint prefix = 0u;
-		nnp(&prefix, (qn*)b);
+		nnp(&prefix, (BinaryInStream*)b);
 		std.fd* suffix = (std.fd*)((byte*)s + 28);
-		Deserialise((nxVariableBinarySerialiser*)b, suffix, (qn*)b);
+		Deserialise((nxVariableBinarySerialiser*)b, suffix, (BinaryInStream*)b);
 		if (*((byte*)b + 20) != 0)
 		{
 			return;

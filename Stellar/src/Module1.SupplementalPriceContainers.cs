@@ -527,7 +527,7 @@ internal partial class Module1 {
     /// 16 to xyp, which returns the stream.
     /// </summary>
     internal static unsafe std.gb* xvd(std.gb* @_Ostr, std.fd* @_Str) {
-        var ptr = acge((std.ge*) @_Str);
+        var ptr = acge((std._String_val*) @_Str);
         return xyp(@_Ostr, ptr, *(uint*) ((long) @_Str + 16L));
     }
 

@@ -86,6 +86,8 @@ using System.Runtime.InteropServices;
 	private byte data;
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct __clr_placement_new_t { private byte data; }
 }
+[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, UnsafeValueType] internal struct BinaryInStream { private int data; }
+[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, UnsafeValueType] internal struct BinaryOutStream { private int data; }
 [StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct bl
 {
 	private byte data;
@@ -210,8 +212,6 @@ internal enum nxEnumValue : uint { }
 	private byte data;
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct __clr_placement_new_t { private byte data; }
 }
-[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, UnsafeValueType] internal struct qn { private int data; }
-[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, UnsafeValueType] internal struct qo { private int data; }
 [StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct r
 {
 	private byte data;
@@ -252,6 +252,12 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct _Iterator_base0 { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct _Iterator_base12 { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct _One_then_variadic_args_t { private byte data; }
+	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct _String_bitmap { private byte data; }
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, UnsafeValueType] internal struct _String_val
+	{
+		private int data;
+		[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct _Bxty { private byte data; }
+	}
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct _Zero_then_variadic_args_t { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct abl { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct acv { private int data; }
@@ -564,11 +570,6 @@ namespace std
 		private int data;
 		[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct sentry { private int data; }
 	}
-	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, UnsafeValueType] internal struct ge
-	{
-		private int data;
-		[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct _Bxty { private byte data; }
-	}
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct hi { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct hq { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct hr { private byte data; }
@@ -586,7 +587,6 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct op { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct oq { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct ot { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct ou { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct pl { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct pm { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct pn { private int data; }
