@@ -332,36 +332,36 @@ internal partial class Module1
 
 	internal unsafe static std.ft* IncrementFtIterator(std.ft* b)
 	{
-		*(int*)((IntPtr)((nint)b)) += 4;
+		*(int*)b += 4;
 		return b;
 	}
 
 	internal unsafe static nxAccountNodeDefinition** FtIteratorValue(std.ft* b)
 	{
-		return (nxAccountNodeDefinition**)(*(int*)((IntPtr)((nint)b)));
+		return (nxAccountNodeDefinition**)(*(int*)b);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool FuIteratorEquals(std.fu* b, std.fu* _Right)
 	{
-		return *(int*)((IntPtr)((nint)b)) == *(int*)((IntPtr)((nint)_Right));
+		return *(int*)b == *(int*)_Right;
 	}
 
 	internal unsafe static std.ft* FvVectorEnd(std.fv* b, std.ft* _Iter)
 	{
-		*(int*)((IntPtr)((nint)_Iter)) = *(int*)((IntPtr)((nint)b + 4));
+		*(int*)_Iter = *(int*)((IntPtr)((nint)b + 4));
 		return _Iter;
 	}
 
 	internal unsafe static std.ft* ConstructFtIterator(std.ft* b, nxAccountNodeDefinition** _Ptr, std._Container_base0* _Pvector)
 	{
-		*(int*)((IntPtr)((nint)b)) = (int)_Ptr;
+		*(int*)b = (int)_Ptr;
 		return b;
 	}
 
 	internal unsafe static std.ft* FvVectorBegin(std.fv* b, std.ft* _Iter)
 	{
-		*(int*)((IntPtr)((nint)_Iter)) = *(int*)((IntPtr)((nint)b));
+		*(int*)_Iter = *(int*)b;
 		return _Iter;
 	}
 
@@ -372,7 +372,7 @@ internal partial class Module1
 
 	internal unsafe static std.fv* ConstructFvVector(std.fv* b)
 	{
-		*(int*)((IntPtr)((nint)b)) = 0;
+		*(int*)b = 0;
 		*(int*)((IntPtr)((nint)b + 4)) = 0;
 		*(int*)((IntPtr)((nint)b + 8)) = 0;
 		return b;
@@ -380,12 +380,12 @@ internal partial class Module1
 
 	internal unsafe static void mlw(dv* b)
 	{
-		*(int*)((IntPtr)((nint)b)) = -1;
+		*(int*)b = -1;
 	}
 
 	internal unsafe static dv* mlx(dv* b)
 	{
-		*(int*)((IntPtr)((nint)b)) = -1;
+		*(int*)b = -1;
 		return b;
 	}
 
@@ -444,27 +444,27 @@ internal partial class Module1
 
 	internal unsafe static std.fu* IncrementFuIterator(std.fu* b)
 	{
-		*(int*)((IntPtr)((nint)b)) += 4;
+		*(int*)b += 4;
 		return b;
 	}
 
 	internal unsafe static nxAccountNodeDefinition** FuIteratorValue(std.fu* b)
 	{
-		return (nxAccountNodeDefinition**)(*(int*)((IntPtr)((nint)b)));
+		return (nxAccountNodeDefinition**)(*(int*)b);
 	}
 
 	internal unsafe static std.fu* ConstructFuIterator(std.fu* b, nxAccountNodeDefinition** _Parg, std._Container_base0* _Pvector)
 	{
-		*(int*)((IntPtr)((nint)b)) = (int)_Parg;
+		*(int*)b = (int)_Parg;
 		return b;
 	}
 
 	internal unsafe static void TidyFvVector(std.fv* b)
 	{
-		uint num = (uint)(*(int*)((IntPtr)((nint)b)));
+		uint num = (uint)(*(int*)b);
 		if (num != 0) {
 			mob((void*)(IntPtr)num, (uint)(((int)((uint)(*(int*)((IntPtr)((nint)b + 8)))) - (int)num) >> 2 << 2));
-			*(int*)((IntPtr)((nint)b)) = 0;
+			*(int*)b = 0;
 			*(int*)((IntPtr)((nint)b + 4)) = 0;
 			*(int*)((IntPtr)((nint)b + 8)) = 0;
 		}
@@ -472,12 +472,12 @@ internal partial class Module1
 
 	internal unsafe static std.hr* mml(std.fd* b)
 	{
-		return (std.hr*)((nint)b);
+		return (std.hr*)b;
 	}
 
 	internal unsafe static std.hr* acgh(std.fd* b)
 	{
-		return (std.hr*)((nint)b);
+		return (std.hr*)b;
 	}
 
 	internal unsafe static void StringTidyDeallocate(std.fd* b)
@@ -556,7 +556,7 @@ internal partial class Module1
 
 	internal unsafe static std.hx* mmw(std.fv* b)
 	{
-		return (std.hx*)((nint)b);
+		return (std.hx*)b;
 	}
 
 	internal unsafe static void AllocatorDeallocate(std.hx* b, nxAccountNodeDefinition** _Ptr, uint _Count)
@@ -566,17 +566,17 @@ internal partial class Module1
 
 	internal unsafe static uint* Max(uint* _Left, uint* _Right)
 	{
-		return (uint)(*(int*)((IntPtr)((nint)_Left))) >= (uint)(*(int*)((IntPtr)((nint)_Right))) ? _Left : _Right;
+		return (uint)(*(int*)_Left) >= (uint)(*(int*)_Right) ? _Left : _Right;
 	}
 
 	internal unsafe static std.hr* mmz(std.hi* b)
 	{
-		return (std.hr*)((nint)b);
+		return (std.hr*)b;
 	}
 
 	internal unsafe static std.hr* acgi(std.hi* b)
 	{
-		return (std.hr*)((nint)b);
+		return (std.hr*)b;
 	}
 
 	internal unsafe static void mna(std.fd* b, std.fd* _Right)
@@ -609,7 +609,7 @@ internal partial class Module1
 
 	internal unsafe static std.hx* mng(std.ig* b)
 	{
-		return (std.hx*)((nint)b);
+		return (std.hx*)b;
 	}
 
 	internal unsafe static void AllocatorDeallocate(std.hr* b, sbyte* _Ptr, uint _Count)
@@ -629,7 +629,7 @@ internal partial class Module1
 
 	internal unsafe static std.ig* mnk(std.ig* b, std._Zero_then_variadic_args_t tag)
 	{
-		*(int*)((IntPtr)((nint)b)) = 0;
+		*(int*)b = 0;
 		*(int*)((IntPtr)((nint)b + 4)) = 0;
 		*(int*)((IntPtr)((nint)b + 8)) = 0;
 		return b;
@@ -642,7 +642,7 @@ internal partial class Module1
 
 	internal unsafe static uint* Min(uint* _Left, uint* _Right)
 	{
-		return (uint)(*(int*)((IntPtr)((nint)_Right))) >= (uint)(*(int*)((IntPtr)((nint)_Left))) ? _Left : _Right;
+		return (uint)(*(int*)_Right) >= (uint)(*(int*)_Left) ? _Left : _Right;
 	}
 
 	internal static uint mnn(uint _Len)
@@ -684,7 +684,7 @@ internal partial class Module1
 
 	internal unsafe static void moa(sbyte** _Obj, sbyte** _Val)
 	{
-		*(int*)((IntPtr)((nint)_Obj)) = *(int*)((IntPtr)((nint)_Val));
+		*(int*)_Obj = *(int*)_Val;
 	}
 
 	internal unsafe static void moc(sbyte** _Obj)
@@ -698,7 +698,7 @@ internal partial class Module1
 
 	internal unsafe static std.il* moe(std.il* b)
 	{
-		*(int*)((IntPtr)((nint)b)) = 0;
+		*(int*)b = 0;
 		*(int*)((IntPtr)((nint)b + 4)) = 0;
 		*(int*)((IntPtr)((nint)b + 8)) = 0;
 		return b;
@@ -731,15 +731,15 @@ internal partial class Module1
 
 	internal unsafe static sbyte* AllocateForCapacity(std.hr* _Al, uint* _Capacity)
 	{
-		*(int*)((IntPtr)((nint)_Capacity)) = *(int*)((IntPtr)((nint)_Capacity)) + 1;
-		void* ptr = mox((uint)(*(int*)((IntPtr)((nint)_Capacity))));
-		*(int*)((IntPtr)((nint)_Capacity)) = *(int*)((IntPtr)((nint)_Capacity)) - 1;
+		*(int*)_Capacity = *(int*)_Capacity + 1;
+		void* ptr = mox((uint)(*(int*)_Capacity));
+		*(int*)_Capacity = *(int*)_Capacity - 1;
 		return (sbyte*)ptr;
 	}
 
 	internal unsafe static void mon(sbyte** _Obj, sbyte** _Val)
 	{
-		*(int*)((IntPtr)((nint)_Obj)) = *(int*)((IntPtr)((nint)_Val));
+		*(int*)_Obj = *(int*)_Val;
 	}
 
 	internal unsafe static sbyte** moo(sbyte** _Val)
@@ -754,7 +754,7 @@ internal partial class Module1
 
 	internal unsafe static sbyte** moq(sbyte** _Location, sbyte** _Val)
 	{
-		*(int*)((IntPtr)((nint)_Location)) = *(int*)((IntPtr)((nint)_Val));
+		*(int*)_Location = *(int*)_Val;
 		return _Location;
 	}
 
@@ -765,7 +765,7 @@ internal partial class Module1
 
 	internal unsafe static sbyte* mos(std.hr* _Al, uint* _Count)
 	{
-		return (sbyte*)mox((uint)(*(int*)((IntPtr)((nint)_Count))));
+		return (sbyte*)mox((uint)(*(int*)_Count));
 	}
 
 	internal unsafe static sbyte** mou(sbyte** _Arg)
@@ -775,7 +775,7 @@ internal partial class Module1
 
 	internal unsafe static sbyte** mov(sbyte** _Location, sbyte** _Val)
 	{
-		*(int*)((IntPtr)((nint)_Location)) = *(int*)((IntPtr)((nint)_Val));
+		*(int*)_Location = *(int*)_Val;
 		return _Location;
 	}
 
@@ -849,7 +849,7 @@ internal partial class Module1
 
 	internal unsafe static uint mps(dv* b)
 	{
-		return (uint)(*(int*)((IntPtr)((nint)b)));
+		return (uint)(*(int*)b);
 	}
 
 	internal unsafe static std.mg* mpt(std.mg* b, std.mg* _Right)
@@ -864,16 +864,16 @@ internal partial class Module1
 
 	internal unsafe static std.mh* mpu(std.mg* b)
 	{
-		return (std.mh*)((nint)b);
+		return (std.mh*)b;
 	}
 
 	internal unsafe static std.mh* acgl(std.mg* b)
 	{
-		return (std.mh*)((nint)b);
+		return (std.mh*)b;
 	}
 
 	internal unsafe static std.mi* mpv(std.mg* b)
 	{
-		return (std.mi*)((nint)b);
+		return (std.mi*)b;
 	}
 }
