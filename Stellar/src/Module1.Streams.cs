@@ -732,7 +732,7 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe void* obw(ti* b, uint flags) {
+    internal static unsafe void* DeleteTi(ti* b, uint flags) {
         ofo(b);
         if ((flags & 1) != 0) {
             delete((void*)b, 76u);
@@ -748,7 +748,7 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe void* ocq(to* b, uint flags) {
+    internal static unsafe void* DeleteTo(to* b, uint flags) {
         oez(b);
         if ((flags & 1) != 0) {
             delete((void*)b, 32u);
@@ -756,7 +756,7 @@ internal partial class Module1 {
         return (void*)b;
     }
 
-    internal static unsafe void* ocs(tp* b, uint flags) {
+    internal static unsafe void* DeleteTp(tp* b, uint flags) {
         oep(b);
         if ((flags & 1) != 0) {
             delete((void*)b, 36u);
@@ -768,7 +768,7 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe void* ocy(tq* b, uint flags) {
+    internal static unsafe void* DeleteTq(tq* b, uint flags) {
         oej(b);
         if ((flags & 1) != 0) {
             delete((void*)b, 120u);
