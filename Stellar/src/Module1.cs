@@ -112,8 +112,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ErrorEnumNot(nxErrorEnum *self)
 	{
-		bool result = *(int*)((int)self + 4) == 0;
-		return result;
+		return *(int*)((int)self + 4) == 0;
 	}
 	internal static nxMarketByOrderActionTypeEnum *MarketByOrderActionTypeAssign(nxMarketByOrderActionTypeEnum *self, nxMarketByOrderActionTypeEnum *other)
 	{
