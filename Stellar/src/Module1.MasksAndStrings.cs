@@ -790,7 +790,7 @@ internal partial class Module1
 			return default(void*);
 		}
 		if (_Bytes >= 4096u) {
-			return moz(_Bytes);
+			return AllocateAligned(_Bytes);
 		}
 		return @new(_Bytes);
 	}
@@ -800,7 +800,7 @@ internal partial class Module1
 		return _Count;
 	}
 
-	internal unsafe static void* moz(uint _Bytes)
+	internal unsafe static void* AllocateAligned(uint _Bytes)
 	{
 		uint num = _Bytes + 35u;
 		if (num <= _Bytes) {

@@ -1,8 +1,8 @@
 /*
  * The C runtime and C++ support calls that Module1 makes, written as managed code in the same
  * 32-bit layout (pointers cast to int, 4-byte slots). Heap blocks come from Marshal.AllocHGlobal, so
- * @new, free, realloc, delete and mob all work on the same heap. mob undoes what moz does for blocks
- * of 4096 bytes or more: moz allocates 35 bytes extra, rounds the address up to 32 and keeps the
+ * @new, free, realloc, delete and mob all work on the same heap. mob undoes what AllocateAligned does for blocks
+ * of 4096 bytes or more: AllocateAligned allocates 35 bytes extra, rounds the address up to 32 and keeps the
  * real block address in the word just below, so mob reads that word back before releasing. The
  * length and range checks throw the managed counterpart of the C++ exception they stand for.
  */

@@ -259,7 +259,7 @@ internal partial class Module1 {
         nml((BinaryOutStream*)b, s, n);
     }
 
-    internal static unsafe void nky(nxCompressedOutStream* b, std.fd* id) {
+    internal static unsafe void SetInitialId(nxCompressedOutStream* b, std.fd* id) {
         nkq((nxCompressedString*)((byte*)b + 16), id);
     }
 
@@ -362,7 +362,7 @@ internal partial class Module1 {
         return (std.fd*)_Exchange;
     }
 
-    internal static unsafe void nlt(nxCompressedInStream* b, std.fd* initial) {
+    internal static unsafe void SetInitialId(nxCompressedInStream* b, std.fd* initial) {
         nkq((nxCompressedString*)((byte*)b + 24), initial);
     }
 
