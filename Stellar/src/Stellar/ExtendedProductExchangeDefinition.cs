@@ -71,13 +71,13 @@ namespace Stellar
 
             value += "Has bond yield information: " + (_bondYield != null) + ", ";
 
-            value += "Point value calculation method: " + ((PointValueCalculationMethodEnum)_pointValueCalculationMethod).ToString() + ", ";
+            value += "Point value calculation method: " + _pointValueCalculationMethod.ToString() + ", ";
 
             value += "Enable client implied  price calculations: " + (_enableClientImpliedPriceCalculations) + ", ";
 
-            value += "Implied pricing method: " + ((ImpliedPricingMethodEnum)_exchangeImpliedPricingMethod).ToString() + ", ";
+            value += "Implied pricing method: " + _exchangeImpliedPricingMethod.ToString() + ", ";
 
-            value += "Matching algorithm: " + ((MatchingAlgorithmEnum)_matchingAlgorithm).ToString() + ", ";
+            value += "Matching algorithm: " + _matchingAlgorithm.ToString() + ", ";
 
             value += "Trading days until expiry: " + _tradingDaysUntilExpiry.GetAsString() + ", ";
 

@@ -131,15 +131,15 @@ namespace Stellar
         {
             string value = base.GetDisplayString();
 
-            value += ", exercise type: " + ((OptionExerciseTypeEnum)_optionExerciseType).ToString();
+            value += ", exercise type: " + _optionExerciseType.ToString();
 
-            value += ", option premium: " + ((OptionPremiumEnum)_optionPremium).ToString();
+            value += ", option premium: " + _optionPremium.ToString();
 
-            value += ", contract currency: " + ((CurrencyEnum)_contractCurrency).ToString();
+            value += ", contract currency: " + _contractCurrency.ToString();
 
             value += ", strike: " + _strike.GetAsString();
 
-            value += ", call/put: " + ((CallPutEnum)_callPut).ToString();
+            value += ", call/put: " + _callPut.ToString();
 
             value += ", version number: " + _versionNumber.GetAsString();
 

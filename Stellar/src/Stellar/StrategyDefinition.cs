@@ -136,11 +136,11 @@ namespace Stellar
             if (_syntheticStrategyPriceOffset.IsValid())
                 value += ", Synthetic Strategy Price Offset: " + _syntheticStrategyPriceOffset;
 
-            value += ", Synthetic Strategy Calculation Type: " + ((SyntheticStrategyCalculationTypeEnum)_syntheticStrategyCalculationType).ToString();
+            value += ", Synthetic Strategy Calculation Type: " + _syntheticStrategyCalculationType.ToString();
 
-            value += ", Strategy Type: " + ((StrategyTypeEnum)_strategyType).ToString();
+            value += ", Strategy Type: " + _strategyType.ToString();
 
-            value += ", Strategy Leg product type: " + ((ProductTypeEnum)_strategyLegProductType).ToString();
+            value += ", Strategy Leg product type: " + _strategyLegProductType.ToString();
 
             value += ", YearNumber: " + _yearNumber.GetAsString();
 
@@ -149,7 +149,7 @@ namespace Stellar
             {
                 foreach (StrategyLeg leg in _strategyLegs)
                 {
-                    value += ", Leg " + i.ToString() + " [" + " Product: " + leg.GetProductID() + ", Side: " + ((BuySellEnum)leg.GetBuySell()).ToString() + ", Trade ratio: " + leg.GetTradeRatio().GetAsString() + ", Price ratio: " + leg.GetPriceRatio().GetAsString() + " ]";
+                    value += ", Leg " + i.ToString() + " [" + " Product: " + leg.GetProductID() + ", Side: " + leg.GetBuySell().ToString() + ", Trade ratio: " + leg.GetTradeRatio().GetAsString() + ", Price ratio: " + leg.GetPriceRatio().GetAsString() + " ]";
                     i++;
                 }
             }
