@@ -61,15 +61,15 @@ namespace Stellar {
 		/// <summary>Copies data from an unmanaged nxGenericProductID.</summary>
 		unsafe internal void _FromNxGenericProductID (nxGenericProductID * genericProductID)
 		{
-			_productType = ((ProductTypeEnum)(int)(genericProductID->productType)) ;
+			_productType = ((ProductTypeEnum)(genericProductID->productType)) ;
 			_name = nxCAPI.StdStringToString(genericProductID->name) ;
 			_series = nxCAPI.StdStringToString(genericProductID->series) ;
 			_strike = new Stellar.DecimalWrapper(genericProductID->strike) ;
-			_callPut = ((CallPutEnum)(int)(genericProductID->callPut)) ;
+			_callPut = ((CallPutEnum)(genericProductID->callPut)) ;
 			_versionNumber = new Stellar.Int32Wrapper(genericProductID->versionNumber) ;
 			_strategyFullName = nxCAPI.StdStringToString(genericProductID->strategyFullName) ;
-			_strategyType = ((StrategyTypeEnum)(int)(genericProductID->strategyType)) ;
-			_strategyLegProductType = ((ProductTypeEnum)(int)(genericProductID->strategyLegProductType)) ;
+			_strategyType = ((StrategyTypeEnum)(genericProductID->strategyType)) ;
+			_strategyLegProductType = ((ProductTypeEnum)(genericProductID->strategyLegProductType)) ;
 			System.GC.KeepAlive(this);
 		}
 

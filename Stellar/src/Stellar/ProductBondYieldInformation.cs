@@ -8,17 +8,17 @@ namespace Stellar {
 		/// <summary>Construct from an unmanaged nxProductBondYieldInformation</summary>
 		unsafe internal ProductBondYieldInformation (nxProductBondYieldInformation * other)
 		{
-			_yieldCalculationType = ((YieldCalculationTypeEnum)(int)(other->yieldCalculationType)) ;
+			_yieldCalculationType = ((YieldCalculationTypeEnum)(other->yieldCalculationType)) ;
 			_effectiveDate = new Stellar.UInt32Wrapper(other->effectiveDate) ;
 			_settlementDate = new Stellar.UInt32Wrapper(other->settlementDate) ;
 			_maturityDate = new Stellar.UInt32Wrapper(other->maturityDate) ;
 			_couponRate = new Stellar.DecimalWrapper(other->couponRate) ;
 			_conversionFactor = new Stellar.DecimalWrapper(other->conversionFactor) ;
-			_frequency = ((BondFrequencyEnum)(int)(other->frequency)) ;
-			_dayConvention = ((BondDayConventionEnum)(int)(other->dayConvention)) ;
+			_frequency = ((BondFrequencyEnum)(other->frequency)) ;
+			_dayConvention = ((BondDayConventionEnum)(other->dayConvention)) ;
 			_faceAmount = new Stellar.DecimalWrapper(other->faceAmount) ;
 			_endOfMonth = (other->endOfMonth!=0) ;
-			_compounding = ((BondCompoundingTypeEnum)(int)(other->compounding)) ;
+			_compounding = ((BondCompoundingTypeEnum)(other->compounding)) ;
 
 		}
 

@@ -171,7 +171,7 @@ namespace Stellar
             _sellVolume = sellVolume;
             // The period accessor's result is reinterpreted as a generic nxEnum pointer so that
             // nxEnum_toInt can return its integer.
-            _period = (TickDataPeriodEnum)nxEnum_toInt((nxEnum*)nxTickData_getPeriod(nativeTickData));
+            _period = (TickDataPeriodEnum)nxEnum_toInt(nxTickData_getPeriod(nativeTickData));
             DateTimeWrapper time = new DateTimeWrapper(nxTickData_getTime(nativeTickData));
             _time = time;
             DateTimeWrapper startTime = new DateTimeWrapper(nxTickData_getStartTime(nativeTickData));

@@ -24,7 +24,7 @@ namespace Stellar
             UInt32Wrapper transactionIDWrapped = new UInt32Wrapper((UInt32)(*(int*)transactionID));
             _transactionID = transactionIDWrapped;
 
-            _tradeTransactionType = (TradeTransactionTypeEnum)nxEnum_toInt((nxEnum*)nxTradeTransaction_getTradeTransactionType(other));
+            _tradeTransactionType = (TradeTransactionTypeEnum)nxEnum_toInt(nxTradeTransaction_getTradeTransactionType(other));
 
             DateTimeWrapper transactionTimestampWrapped = new DateTimeWrapper(nxTradeTransaction_getTransactionTimestamp(other));
             _transactionTimestamp = transactionTimestampWrapped;
