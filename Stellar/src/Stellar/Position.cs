@@ -150,15 +150,14 @@ namespace Stellar {
 		/// <summary>Get average buy price today</summary>
 		public Stellar.Money GetDayAverageBuyPrice ()
 		{
-			int zero = 0;
 			Stellar.Money averagePriceToday = new Stellar.Money ();
 
 			averagePriceToday.SetCurrency( _currency );
 
 			if (_dayLong==0) {
-				averagePriceToday.SetDecimalValue (new Stellar.DecimalWrapper((decimal)zero));
+				averagePriceToday.SetDecimalValue (new Stellar.DecimalWrapper(0m));
 			} else {
-				averagePriceToday.SetDecimalValue(new Stellar.DecimalWrapper((decimal)_dayCost.GetDecimalValue().GetValue() / (decimal)_dayLong));
+				averagePriceToday.SetDecimalValue(new Stellar.DecimalWrapper(_dayCost.GetDecimalValue().GetValue() / (decimal)_dayLong));
 			}
 
 			System.GC.KeepAlive(this);
@@ -169,15 +168,14 @@ namespace Stellar {
 		/// <summary>Get average sell price today</summary>
 		public Stellar.Money GetDayAverageSellPrice ()
 		{
-			int zero = 0;
 			Stellar.Money averagePriceToday = new Stellar.Money ();
 
 			averagePriceToday.SetCurrency( _currency );
 
 			if (_dayShort == 0) {
-				averagePriceToday.SetDecimalValue(new Stellar.DecimalWrapper((decimal)zero));
+				averagePriceToday.SetDecimalValue(new Stellar.DecimalWrapper(0m));
 			} else {
-				averagePriceToday.SetDecimalValue(new Stellar.DecimalWrapper((decimal)(_dayRevenue.GetDecimalValue().GetValue() / (decimal)_dayShort)));
+				averagePriceToday.SetDecimalValue(new Stellar.DecimalWrapper(_dayRevenue.GetDecimalValue().GetValue() / (decimal)_dayShort));
 			}
 			System.GC.KeepAlive(this);
 			return averagePriceToday;
@@ -187,12 +185,11 @@ namespace Stellar {
 		/// <summary>Get average buy price overall</summary>
 		public Stellar.Money GetTotalAverageBuyPrice ()
 		{
-			int zero = 0;
 			Stellar.Money averagePriceOverall = new Stellar.Money ();
 			averagePriceOverall.SetCurrency( _currency );
 
 			if (_totalLong == 0u) {
-				averagePriceOverall.SetDecimalValue(new Stellar.DecimalWrapper((decimal)zero));
+				averagePriceOverall.SetDecimalValue(new Stellar.DecimalWrapper(0m));
 			} else {
 				averagePriceOverall.SetDecimalValue(new Stellar.DecimalWrapper(_totalCost.GetDecimalValue().GetValue() / _totalLong));
 			}
@@ -204,12 +201,11 @@ namespace Stellar {
 		/// <summary>Get average sell price overall</summary>
 		public Stellar.Money GetTotalAverageSellPrice ()
 		{
-			int zero = 0;
 			Stellar.Money averagePriceOverall = new Stellar.Money ();
 			averagePriceOverall.SetCurrency( _currency );
 
 			if (_totalShort == 0u) {
-				averagePriceOverall.SetDecimalValue(new Stellar.DecimalWrapper((decimal)zero));
+				averagePriceOverall.SetDecimalValue(new Stellar.DecimalWrapper(0m));
 			} else {
 				averagePriceOverall.SetDecimalValue(new Stellar.DecimalWrapper(_totalRevenue.GetDecimalValue().GetValue() / _totalShort));
 			}
