@@ -155,27 +155,17 @@ namespace Stellar
         unsafe void _FromNxTickData(nxTickData* nativeTickData)
         {
             _productID = StdStringToManaged(nxTickData_getProductID(nativeTickData));
-            DecimalWrapper open = new DecimalWrapper(nxTickData_getOpen(nativeTickData));
-            _open = open;
-            DecimalWrapper high = new DecimalWrapper(nxTickData_getHigh(nativeTickData));
-            _high = high;
-            DecimalWrapper low = new DecimalWrapper(nxTickData_getLow(nativeTickData));
-            _low = low;
-            DecimalWrapper close = new DecimalWrapper(nxTickData_getClose(nativeTickData));
-            _close = close;
-            UInt32Wrapper volume = new UInt32Wrapper(nxTickData_getVolume(nativeTickData));
-            _volume = volume;
-            UInt32Wrapper buyVolume = new UInt32Wrapper(nxTickData_getBuyVolume(nativeTickData));
-            _buyVolume = buyVolume;
-            UInt32Wrapper sellVolume = new UInt32Wrapper(nxTickData_getSellVolume(nativeTickData));
-            _sellVolume = sellVolume;
-            // The period accessor's result is reinterpreted as a generic nxEnum pointer so that
-            // nxEnum_toInt can return its integer.
+            _open = new DecimalWrapper(nxTickData_getOpen(nativeTickData));
+            _high = new DecimalWrapper(nxTickData_getHigh(nativeTickData));
+            _low = new DecimalWrapper(nxTickData_getLow(nativeTickData));
+            _close = new DecimalWrapper(nxTickData_getClose(nativeTickData));
+            _volume = new UInt32Wrapper(nxTickData_getVolume(nativeTickData));
+            _buyVolume = new UInt32Wrapper(nxTickData_getBuyVolume(nativeTickData));
+            _sellVolume = new UInt32Wrapper(nxTickData_getSellVolume(nativeTickData));
+            // The period accessor returns a generic nxEnum pointer, whose integer nxEnum_toInt returns.
             _period = (TickDataPeriodEnum)nxEnum_toInt(nxTickData_getPeriod(nativeTickData));
-            DateTimeWrapper time = new DateTimeWrapper(nxTickData_getTime(nativeTickData));
-            _time = time;
-            DateTimeWrapper startTime = new DateTimeWrapper(nxTickData_getStartTime(nativeTickData));
-            _startTime = startTime;
+            _time = new DateTimeWrapper(nxTickData_getTime(nativeTickData));
+            _startTime = new DateTimeWrapper(nxTickData_getStartTime(nativeTickData));
             // Keeps this object alive until all native reads are done.
             GC.KeepAlive(this);
         }

@@ -21,13 +21,11 @@ namespace Stellar
             nxUInt32* transactionID = nxTradeTransaction_getTransactionID(other);
             // The ID is read as the raw 32 bits behind the pointer and then cast to UInt32, so the
             // bit pattern is kept. For example, an int of -1 becomes 4294967295.
-            UInt32Wrapper transactionIDWrapped = new UInt32Wrapper((UInt32)(*(int*)transactionID));
-            _transactionID = transactionIDWrapped;
+            _transactionID = new UInt32Wrapper((UInt32)(*(int*)transactionID));
 
             _tradeTransactionType = (TradeTransactionTypeEnum)nxEnum_toInt(nxTradeTransaction_getTradeTransactionType(other));
 
-            DateTimeWrapper transactionTimestampWrapped = new DateTimeWrapper(nxTradeTransaction_getTransactionTimestamp(other));
-            _transactionTimestamp = transactionTimestampWrapped;
+            _transactionTimestamp = new DateTimeWrapper(nxTradeTransaction_getTransactionTimestamp(other));
 
             nxTrade* tradeFromTransaction = nxTradeTransaction_getTrade(other);
             // A transaction may carry no trade. _trade then stays null, and GetDisplayString
@@ -54,8 +52,7 @@ namespace Stellar
             {
                 // With a null source, the ID is set to UInt32.MaxValue (4294967295) and the trade
                 // to null. Type and timestamp keep their default values.
-                UInt32Wrapper defaultTransactionID = new UInt32Wrapper(UInt32.MaxValue);
-                _transactionID = defaultTransactionID;
+                _transactionID = new UInt32Wrapper(UInt32.MaxValue);
                 _trade = null;
             }
         }
