@@ -16,9 +16,9 @@ namespace Stellar
         {
             if (other != null)
             {
-                var bydi = other._bondYield;
-                if (bydi != null) {
-                    _bondYield = new ProductBondYieldInformation(bydi);
+                var otherBondYield = other._bondYield;
+                if (otherBondYield != null) {
+                    _bondYield = new ProductBondYieldInformation(otherBondYield);
                 }
                 _pointValueCalculationMethod = other._pointValueCalculationMethod;
                 _enableClientImpliedPriceCalculations = other._enableClientImpliedPriceCalculations;
