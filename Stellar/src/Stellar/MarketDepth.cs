@@ -84,12 +84,12 @@ namespace Stellar {
 				{	KeyValuePair<decimal, UInt32Wrapper> kvp = (KeyValuePair<decimal, UInt32Wrapper>)myEnumerator.Current;
 				
 					UInt32Wrapper value= kvp.Value;
-					string kss = value.GetAsString () ;
-					kss = kss + "@";
+					string levelString = value.GetAsString () ;
+					levelString = levelString + "@";
 					decimal key = kvp.Key ;
-					kss = kss + key;
-					kss = kss + ", ";
-					askString = kss + askString;
+					levelString = levelString + key;
+					levelString = levelString + ", ";
+					askString = levelString + askString;
 				}
 				displayString = displayString + askString;
 			}
@@ -103,12 +103,12 @@ namespace Stellar {
 				{	KeyValuePair<decimal, UInt32Wrapper> kvp = (KeyValuePair<decimal, UInt32Wrapper>)myEnumerator.Current;
 				
 					UInt32Wrapper value= kvp.Value;
-					string kss = value.GetAsString () ;
-					kss = kss + "@";
+					string levelString = value.GetAsString () ;
+					levelString = levelString + "@";
 					decimal key = kvp.Key ;
-					kss = kss + key;
-					kss = kss + ", ";
-					bidString = kss + bidString;
+					levelString = levelString + key;
+					levelString = levelString + ", ";
+					bidString = levelString + bidString;
 				}
 				displayString = displayString + bidString;
 			}
