@@ -27,10 +27,10 @@ namespace Stellar
         /// <param name="heartbeatNumber">The amount of heartbeats missed since we were last updated.</param>
         private void OnHeartbeatNumberUpdated(UInt32 heartbeatNumber)
         {
-            var temp = _managedCallback;
-            if (temp != null)
+            var managedCallback = _managedCallback;
+            if (managedCallback != null)
             {
-                temp.OnHeartbeatNumberUpdated(new UInt32Wrapper(heartbeatNumber));
+                managedCallback.OnHeartbeatNumberUpdated(new UInt32Wrapper(heartbeatNumber));
                 GC.KeepAlive(this);
             }
         }

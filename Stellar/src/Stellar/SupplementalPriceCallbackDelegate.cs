@@ -40,8 +40,8 @@ namespace Stellar
         {
             if (_managedCallback != null)
             {
-                SupplementalPrice _price = new SupplementalPrice(price);
-                _managedCallback.OnSupplementalPriceUpdate(_price);
+                SupplementalPrice priceManaged = new SupplementalPrice(price);
+                _managedCallback.OnSupplementalPriceUpdate(priceManaged);
             }
         }
 
