@@ -61,7 +61,7 @@ namespace Stellar
         /// A snapshot response carries an error, a tick data list, and a part index and total. An
         /// update carries only the list and the tag data.
         /// </summary>
-        private unsafe delegate void SnapshotDelegate(nxErrorEnum* error, std.TickDataList* trades, IntPtr tagData, int partIndex, int partTotal);
+        private unsafe delegate void SnapshotDelegate(nxErrorEnum* error, std.TickDataList* tickData, IntPtr tagData, int partIndex, int partTotal);
 
         private unsafe delegate void UpdateDelegate(std.TickDataList* tickData, IntPtr tagData);
     }
