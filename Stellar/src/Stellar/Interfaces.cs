@@ -2,8 +2,6 @@ using System.Collections.Generic;
 
 namespace Stellar
 {
-	using nuint = System.UInt32;
-
 	#region INTERFACES
 
 	public interface SupplementalPriceCallback
@@ -25,7 +23,7 @@ namespace Stellar
 	{
 		void OnTickDataUpdate(List<TickData> tickData);
 
-		void OnTickDataSnapshotResponse(ErrorEnum error, List<TickData> tickData, nuint partIndex, nuint partTotal);
+		void OnTickDataSnapshotResponse(ErrorEnum error, List<TickData> tickData, uint partIndex, uint partTotal);
 	}
 
 	public interface TradeCallback
