@@ -16,9 +16,8 @@ namespace Stellar
         {
             if (other != null)
             {
-                var otherBondYield = other._bondYield;
-                if (otherBondYield != null) {
-                    _bondYield = new ProductBondYieldInformation(otherBondYield);
+                if (other._bondYield != null) {
+                    _bondYield = new ProductBondYieldInformation(other._bondYield);
                 }
                 _pointValueCalculationMethod = other._pointValueCalculationMethod;
                 _enableClientImpliedPriceCalculations = other._enableClientImpliedPriceCalculations;

@@ -75,10 +75,9 @@ namespace Stellar {
 		{
 			string displayString = "Product ID: " + _productID;
 			displayString = displayString + "\nAsk: ";
-			System.Collections.Generic.SortedList<decimal, Stellar.UInt32Wrapper> askValues = _askList;
-			if (askValues != null)
+			if (_askList != null)
 			{
-				System.Collections.IEnumerator myEnumerator = askValues.GetEnumerator();
+				System.Collections.IEnumerator myEnumerator = _askList.GetEnumerator();
 				String askString =null;
 				while (myEnumerator.MoveNext())
 				{	KeyValuePair<decimal, UInt32Wrapper> kvp = (KeyValuePair<decimal, UInt32Wrapper>)myEnumerator.Current;
@@ -94,10 +93,9 @@ namespace Stellar {
 				displayString = displayString + askString;
 			}
 			displayString = displayString + "\nBid: ";
-			System.Collections.Generic.SortedList<decimal, Stellar.UInt32Wrapper> bidValues = _bidList;
-			if (bidValues != null)
+			if (_bidList != null)
 			{
-				System.Collections.IEnumerator myEnumerator = bidValues.GetEnumerator();
+				System.Collections.IEnumerator myEnumerator = _bidList.GetEnumerator();
 				String bidString =null;
 				while (myEnumerator.MoveNext())
 				{	KeyValuePair<decimal, UInt32Wrapper> kvp = (KeyValuePair<decimal, UInt32Wrapper>)myEnumerator.Current;

@@ -194,12 +194,11 @@ namespace Stellar
             result = result + ", Product Type: " + _productType;
             result = result + ", ISIN: " + _isin;
 
-            var exchangeDefinitions = _exchangeDefinitions;
-            if (exchangeDefinitions != null)
+            if (_exchangeDefinitions != null)
             {
                 uint count = 0;
 
-                foreach (KeyValuePair<string, ProductExchangeDefinition> kvp in exchangeDefinitions)
+                foreach (KeyValuePair<string, ProductExchangeDefinition> kvp in _exchangeDefinitions)
                 {
                     ProductExchangeDefinition exchangeDefinition = kvp.Value;
                     result = result + ", Exchange defn #";

@@ -60,10 +60,9 @@ namespace Stellar
                 _tradeable = other._tradeable;
                 _priceFormat = other._priceFormat;
                 _originalExchangeProductName = other._originalExchangeProductName;
-                ExtendedProductExchangeDefinition otherXD = other._extendedProductExchangeDefinition;
-                if (otherXD != null)
+                if (other._extendedProductExchangeDefinition != null)
                 {
-                    _extendedProductExchangeDefinition = new ExtendedProductExchangeDefinition(otherXD);
+                    _extendedProductExchangeDefinition = new ExtendedProductExchangeDefinition(other._extendedProductExchangeDefinition);
                 }
             }
             else
@@ -131,10 +130,9 @@ namespace Stellar
         public Money GetComputedPointValue(ProductTypeEnum productType, DecimalWrapper calcPrice)
         {
             DecimalWrapper pointValue = _pointValue.GetDecimalValue();
-            ExtendedProductExchangeDefinition extDef = _extendedProductExchangeDefinition;
-            if (extDef != null)
+            if (_extendedProductExchangeDefinition != null)
             {
-                pointValue = extDef.GetComputedPointValue(pointValue, productType, calcPrice);
+                pointValue = _extendedProductExchangeDefinition.GetComputedPointValue(pointValue, productType, calcPrice);
             }
             Money value = new Money(pointValue, _pointValue.GetCurrency());
             GC.KeepAlive(this);

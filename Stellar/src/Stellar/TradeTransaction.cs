@@ -86,9 +86,8 @@ namespace Stellar
             displayString += " Type:";
             displayString += _tradeTransactionType.ToString();
             displayString += " Trade:";
-            Trade trade = _trade;
-            if (trade != null)
-                displayString += trade.GetDisplayString();
+            if (_trade != null)
+                displayString += _trade.GetDisplayString();
             else
                 displayString += "NULL";
 
