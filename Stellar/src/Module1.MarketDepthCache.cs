@@ -19,7 +19,7 @@ internal partial class Module1
 
 	internal unsafe static std.tt* IncrementTtIterator(std.tt* self)
 	{
-		oku((std.sc*)self);
+		Increment((std.sc*)self);
 		return self;
 	}
 
@@ -180,7 +180,7 @@ internal partial class Module1
 
 	internal unsafe static std.ue* IncrementUeIterator(std.ue* self)
 	{
-		okd((std.sj*)self);
+		Increment((std.sj*)self);
 		return self;
 	}
 
@@ -191,7 +191,7 @@ internal partial class Module1
 
 	internal unsafe static std.uf* IncrementUfIterator(std.uf* self)
 	{
-		ool((std.vr*)self);
+		Increment((std.vr*)self);
 		return self;
 	}
 
@@ -288,7 +288,7 @@ internal partial class Module1
 
 	internal unsafe static std.um* IncrementUmIterator(std.um* self)
 	{
-		okr((std.vt*)self);
+		Increment((std.vt*)self);
 		return self;
 	}
 
@@ -309,7 +309,7 @@ internal partial class Module1
 
 	internal unsafe static std.tv* IncrementTvIterator(std.tv* self)
 	{
-		oku((std.sc*)self);
+		Increment((std.sc*)self);
 		return self;
 	}
 
@@ -558,7 +558,7 @@ internal partial class Module1
 
 	internal unsafe static std.vm* IncrementVmIterator(std.vm* self)
 	{
-		onx((std.su*)self);
+		Increment((std.su*)self);
 		return self;
 	}
 
@@ -574,7 +574,7 @@ internal partial class Module1
 
 	internal unsafe static std.sk* IncrementSkIterator(std.sk* self)
 	{
-		ora((std.sx*)self);
+		Increment((std.sx*)self);
 		return self;
 	}
 
@@ -638,7 +638,7 @@ internal partial class Module1
 
 	internal unsafe static std.uh* IncrementUhIterator(std.uh* self)
 	{
-		ool((std.vr*)self);
+		Increment((std.vr*)self);
 		return self;
 	}
 
@@ -989,7 +989,7 @@ internal partial class Module1
 
 	internal unsafe static std.sh* IncrementShIterator(std.sh* self)
 	{
-		oqs((std.sw*)self);
+		Increment((std.sw*)self);
 		return self;
 	}
 
@@ -1023,7 +1023,7 @@ internal partial class Module1
 
 	internal unsafe static std.wl* IncrementWlIterator(std.wl* self)
 	{
-		oqs((std.sw*)self);
+		Increment((std.sw*)self);
 		return self;
 	}
 
@@ -1119,7 +1119,7 @@ internal partial class Module1
 
 	internal unsafe static std.vk* IncrementVkIterator(std.vk* self)
 	{
-		onx((std.su*)self);
+		Increment((std.su*)self);
 		return self;
 	}
 
@@ -1146,7 +1146,7 @@ internal partial class Module1
 
 	internal unsafe static std.vp* IncrementVpIterator(std.vp* self)
 	{
-		ora((std.sx*)self);
+		Increment((std.sx*)self);
 		return self;
 	}
 

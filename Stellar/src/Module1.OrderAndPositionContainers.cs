@@ -725,7 +725,7 @@ internal partial class Module1
 
 	internal unsafe static std.aew* Increment(std.aew* b)
 	{
-		qtg((std.aeg*)b);
+		Increment((std.aeg*)b);
 		return b;
 	}
 
@@ -842,7 +842,7 @@ internal partial class Module1
 
 	internal unsafe static std.aff* Increment(std.aff* b)
 	{
-		qsu((std.aei*)b);
+		Increment((std.aei*)b);
 		return b;
 	}
 
@@ -887,7 +887,7 @@ internal partial class Module1
 
 	internal unsafe static std.afi* Increment(std.afi* b)
 	{
-		qtb((std.agc*)b);
+		Increment((std.agc*)b);
 		return b;
 	}
 
@@ -947,7 +947,7 @@ internal partial class Module1
 
 	internal unsafe static std.aey* Increment(std.aey* b)
 	{
-		qtg((std.aeg*)b);
+		Increment((std.aeg*)b);
 		return b;
 	}
 
@@ -1099,7 +1099,7 @@ internal partial class Module1
 
 	internal unsafe static std.aga* Increment(std.aga* b)
 	{
-		quw((std.agq*)b);
+		Increment((std.agq*)b);
 		return b;
 	}
 

@@ -106,12 +106,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Advances in place through rzg and returns the same iterator, so the step can be used inside
+	/// Advances in place through Increment(std.ana*) and returns the same iterator, so the step can be used inside
 	/// a larger expression.
 	/// </summary>
 	internal static unsafe std.amf* Increment(std.amf* b)
 	{
-		rzg((std.ana*)b);
+		Increment((std.ana*)b);
 		return b;
 	}
 
@@ -121,12 +121,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Advances in place through sbg and returns the same iterator. Increment(std.amh*) does the same for those
+	/// Advances in place through Increment(std.aki*) and returns the same iterator. Increment(std.amh*) does the same for those
 	/// iterators.
 	/// </summary>
 	internal static unsafe std.akf* Increment(std.akf* b)
 	{
-		sbg((std.aki*)b);
+		Increment((std.aki*)b);
 		return b;
 	}
 
@@ -577,7 +577,7 @@ internal partial class Module1
 
 	internal static unsafe std.amd* Increment(std.amd* b)
 	{
-		rzg((std.ana*)b);
+		Increment((std.ana*)b);
 		return b;
 	}
 
@@ -604,7 +604,7 @@ internal partial class Module1
 
 	internal static unsafe std.amh* Increment(std.amh* b)
 	{
-		sbg((std.aki*)b);
+		Increment((std.aki*)b);
 		return b;
 	}
 

@@ -235,7 +235,7 @@ internal partial class Module1
     }
     internal static unsafe std.azz* Increment(std.azz* iterator)
     {
-        uzd((std.azm*)iterator);
+        Increment((std.azm*)iterator);
         return iterator;
     }
     internal static unsafe std.baa* Dereference(std.azz* iterator)
@@ -345,7 +345,7 @@ internal partial class Module1
     }
     internal static unsafe std.baj* Increment(std.baj* iterator)
     {
-        uyp((std.azo*)iterator);
+        Increment((std.azo*)iterator);
         return iterator;
     }
     internal static unsafe nxProfitAndLossObserver** Dereference(std.baj* this_)
@@ -416,7 +416,7 @@ internal partial class Module1
     }
     internal static unsafe std.bao* Increment(std.bao* iterator)
     {
-        uza((std.bbi*)iterator);
+        Increment((std.bbi*)iterator);
         return iterator;
     }
     internal static unsafe bag** Dereference(std.bao* iterator)
@@ -433,7 +433,7 @@ internal partial class Module1
     }
     internal static unsafe std.bab* Increment(std.bab* iterator)
     {
-        uzd((std.azm*)iterator);
+        Increment((std.azm*)iterator);
         return iterator;
     }
     internal static unsafe std.azm* ConstructIterator(std.azm* iterator, std.bae* _Pnode, std.baf* _Plist)
@@ -568,7 +568,7 @@ internal partial class Module1
     }
     internal static unsafe std.bbg* Increment(std.bbg* iterator)
     {
-        vav((std.bbv*)iterator);
+        Increment((std.bbv*)iterator);
         return iterator;
     }
     internal static unsafe std.bbf* Dereference(std.bbg* iterator)
@@ -833,7 +833,7 @@ internal partial class Module1
     }
     internal static unsafe std.bbe* Increment(std.bbe* iterator)
     {
-        vav((std.bbv*)iterator);
+        Increment((std.bbv*)iterator);
         return iterator;
     }
     internal static unsafe std.bbf* vat(std.bbe* iterator)

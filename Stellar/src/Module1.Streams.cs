@@ -598,7 +598,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe std.rn* IncrementRnIterator(std.rn* b) {
-        nvx((std.rt*)b);
+        Increment((std.rt*)b);
         return b;
     }
 

@@ -295,10 +295,10 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// xsv does the work in place and the same iterator is returned for chaining.
+    /// Increment(std.bnf*) does the work in place and the same iterator is returned for chaining.
     /// </summary>
     internal static unsafe std.bmo* Increment(std.bmo* b) {
-        xsv((std.bnf*) b);
+        Increment((std.bnf*) b);
         return b;
     }
 

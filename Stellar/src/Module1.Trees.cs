@@ -192,25 +192,25 @@ internal unsafe partial class Module1
 		}
 		*(int*)iterator = node;
 	}
-	internal static std.sj* okd(std.sj* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.vt* okr(std.vt* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.sc* oku(std.sc* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.vr* ool(std.vr* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.su* onx(std.su* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.sw* oqs(std.sw* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.sx* ora(std.sx* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.azo* uyp(std.azo* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.bbi* uza(std.bbi* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.azm* uzd(std.azm* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.bbv* vav(std.bbv* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.rt* nvx(std.rt* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.bnf* xsv(std.bnf* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.aei* qsu(std.aei* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.agc* qtb(std.agc* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.aeg* qtg(std.aeg* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.agq* quw(std.agq* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.ana* rzg(std.ana* iterator) { TreeIncrement(iterator); return iterator; }
-	internal static std.aki* sbg(std.aki* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.sj* Increment(std.sj* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.vt* Increment(std.vt* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.sc* Increment(std.sc* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.vr* Increment(std.vr* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.su* Increment(std.su* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.sw* Increment(std.sw* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.sx* Increment(std.sx* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.azo* Increment(std.azo* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.bbi* Increment(std.bbi* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.azm* Increment(std.azm* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.bbv* Increment(std.bbv* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.rt* Increment(std.rt* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.bnf* Increment(std.bnf* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.aei* Increment(std.aei* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.agc* Increment(std.agc* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.aeg* Increment(std.aeg* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.agq* Increment(std.agq* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.ana* Increment(std.ana* iterator) { TreeIncrement(iterator); return iterator; }
+	internal static std.aki* Increment(std.aki* iterator) { TreeIncrement(iterator); return iterator; }
 
 	internal static std.ty* otk(std.tw* tree, std.fd* _Keyval) { return (std.ty*)TreeFindString(tree, _Keyval); }
 	internal static std.wf* ous(std.vy* tree, std.fd* _Keyval) { return (std.wf*)TreeFindString(tree, _Keyval); }
