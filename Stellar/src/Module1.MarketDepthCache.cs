@@ -44,7 +44,7 @@ internal partial class Module1
 
 	internal unsafe static std.tt* FindInTwTree(std.tw* self, std.tt* result, std.fd* _Keyval)
 	{
-		*(int*)result = (int)otk(self, _Keyval);
+		*(int*)result = (int)FindNode(self, _Keyval);
 		return result;
 	}
 
@@ -361,7 +361,7 @@ internal partial class Module1
 	internal unsafe static nxMarketDepthCacheEntry* UiFindEntry(ui* self, std.fd* key)
 	{
 		nxMarketDepthCacheEntry* entry = null;
-		std.wf* node = ous((std.vy*)self, key);
+		std.wf* node = FindNode((std.vy*)self, key);
 		if ((int)node != *(int*)self)
 		{
 			entry = (nxMarketDepthCacheEntry*)(*(int*)((byte*)node + 40));
@@ -718,7 +718,7 @@ internal partial class Module1
 
 	internal unsafe static void CreateTwHead(std.tw* self)
 	{
-		*(int*)self = (int)oul((std.uo*)self);
+		*(int*)self = (int)BuyHead((std.uo*)self);
 	}
 
 	internal unsafe static std.uc* ConstructUcMap(std.uc* self)
@@ -788,7 +788,7 @@ internal partial class Module1
 
 	internal unsafe static std.vk* FindInVyTree(std.vy* self, std.vk* result, std.fd* _Keyval)
 	{
-		*(int*)result = (int)ous(self, _Keyval);
+		*(int*)result = (int)FindNode(self, _Keyval);
 		return result;
 	}
 
@@ -903,7 +903,7 @@ internal partial class Module1
 
 	internal unsafe static std.uf* FindInUtTree(std.ut* self, std.uf* result, std.fd* _Keyval)
 	{
-		*(int*)result = (int)ovg(self, _Keyval);
+		*(int*)result = (int)FindNode(self, _Keyval);
 		return result;
 	}
 
@@ -1052,13 +1052,13 @@ internal partial class Module1
 
 	internal unsafe static std.wl* FindInWmTree(std.wm* self, std.wl* result, std.fd* _Keyval)
 	{
-		*(int*)result = (int)ovn(self, _Keyval);
+		*(int*)result = (int)FindNode(self, _Keyval);
 		return result;
 	}
 
 	internal unsafe static std.sh* FindInWmTree(std.wm* self, std.sh* result, std.fd* _Keyval)
 	{
-		*(int*)result = (int)ovn(self, _Keyval);
+		*(int*)result = (int)FindNode(self, _Keyval);
 		return result;
 	}
 

@@ -750,7 +750,7 @@ internal partial class Module1
 
 	internal unsafe static std.aew* qoq(std.aez* b, std.aew* n, std.fd* _Keyval)
 	{
-		*(int*)n = (int)qxm(b, _Keyval);
+		*(int*)n = (int)FindNode(b, _Keyval);
 		return n;
 	}
 
@@ -1007,7 +1007,7 @@ internal partial class Module1
 	internal unsafe static nxPositionCacheEntry* qrr(afg* b, std.fd* key)
 	{
 		int num = 0;
-		std.agm* ptr = qyl((std.agj*)b, key);
+		std.agm* ptr = FindNode((std.agj*)b, key);
 		std.agm* ptr2 = (std.agm*)(*(int*)b);
 		if (ptr != ptr2)
 		{
@@ -1172,7 +1172,7 @@ internal partial class Module1
 
 	internal unsafe static void qti(std.aez* b)
 	{
-		*(int*)b = (int)qyd((std.afk*)b);
+		*(int*)b = (int)BuyHead((std.afk*)b);
 	}
 
 	internal unsafe static std.afr* qtk(std.afl* b)

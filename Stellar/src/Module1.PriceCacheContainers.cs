@@ -146,7 +146,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Builds an empty tree. The head word and the count word at offset 4 are zeroed first. sbi
-	/// then replaces the head word with the node that sey returns, and the count stays zero.
+	/// then replaces the head word with the node that BuyHead returns, and the count stays zero.
 	/// </summary>
 	internal static unsafe std.alu* rww(std.alu* b)
 	{
@@ -275,12 +275,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Replaces the head word with the result of sds. Nothing that the word held before is released
+	/// Replaces the head word with the result of BuyHead. Nothing that the word held before is released
 	/// here.
 	/// </summary>
 	internal static unsafe void rxn(std.ala* b)
 	{
-		*(int*)b = sds((std.aln*)b);
+		*(int*)b = BuyHead((std.aln*)b);
 	}
 
 	internal static unsafe std.alw* rxp(std.alo* b)
@@ -345,12 +345,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Stores the position that sdx reports for _Keyval into n. What a missing key yields is
-	/// decided by sdx.
+	/// Stores the position that FindNode reports for _Keyval into n. What a missing key yields is
+	/// decided by FindNode.
 	/// </summary>
 	internal static unsafe std.amd* rxx(std.amp* b, std.amd* n, std.fd* _Keyval)
 	{
-		*(int*)n = sdx(b, _Keyval);
+		*(int*)n = FindNode(b, _Keyval);
 		return n;
 	}
 
@@ -429,7 +429,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// _Parg is not read. The two words are zeroed, then saq installs the head returned by seu.
+	/// _Parg is not read. The two words are zeroed, then saq installs the head returned by BuyHead.
 	/// </summary>
 	internal static unsafe std.alp* ryj(std.alp* b, std.amr* _Parg)
 	{
@@ -762,11 +762,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Replaces the head word with the node that seu returns.
+	/// Replaces the head word with the node that BuyHead returns.
 	/// </summary>
 	internal static unsafe void saq(std.alp* b)
 	{
-		*(int*)b = seu((std.amq*)b);
+		*(int*)b = BuyHead((std.amq*)b);
 	}
 
 	internal static unsafe std.anj* sas(std.alq* b)
@@ -886,12 +886,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Replaces the head word with the node that sey returns. rww and rzp zero the count before
+	/// Replaces the head word with the node that BuyHead returns. rww and rzp zero the count before
 	/// calling it.
 	/// </summary>
 	internal static unsafe void sbi(std.ami* b)
 	{
-		*(int*)b = sey((std.anb*)b);
+		*(int*)b = BuyHead((std.anb*)b);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]

@@ -78,12 +78,12 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Stores the vez result as the head pointer in word 0. The std.bbo overload does the same with
-	/// vfb.
+	/// Stores the BuyHead(std.bbp*) result as the head pointer in word 0. The std.bbo overload does the same with
+	/// BuyHead(std.bca*).
 	/// </summary>
 	internal static void AllocateHead(std.bas* tree)
 	{
-		*(int*)tree = (int)vez((std.bbp*)tree);
+		*(int*)tree = (int)BuyHead((std.bbp*)tree);
 	}
 
 	/// <summary>
@@ -207,7 +207,7 @@ internal unsafe partial class Module1
 
 	internal static void AllocateHead(std.bbo* tree)
 	{
-		*(int*)tree = (int)vfb((std.bca*)tree);
+		*(int*)tree = (int)BuyHead((std.bca*)tree);
 	}
 
 	internal static void CheckCompatible(std.bcd* left, std.bcd* right)

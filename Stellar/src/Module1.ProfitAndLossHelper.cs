@@ -256,7 +256,7 @@ internal partial class Module1
     }
     internal static unsafe std.azz* uuj(std.bac* map, std.azz* result, std.fd* keyval)
     {
-        *(int*)result = vdh(map, keyval);
+        *(int*)result = FindNode(map, keyval);
         return result;
     }
     internal static unsafe void uuk(std.bac* map)
@@ -488,7 +488,7 @@ internal partial class Module1
     {
         int entry;
         std.bbr* node;
-        node = (std.bbr*)vej((std.bbo*)map, key);
+        node = (std.bbr*)FindNode((std.bbo*)map, key);
         if ((byte)(((nint)node != *(int*)map) ? 1 : 0) != 0)
         {
             entry = *(int*)((nint)node + 40);
@@ -639,7 +639,7 @@ internal partial class Module1
     }
     internal static unsafe void uzf(std.bac* map)
     {
-        *(int*)map = veb((std.baq*)map);
+        *(int*)map = BuyHead((std.baq*)map);
     }
     internal static unsafe std.op* achi(std.oq* _Valty)
     {
@@ -719,7 +719,7 @@ internal partial class Module1
     }
     internal static unsafe std.bbe* uzt(std.bbo* map, std.bbe* result, std.fd* keyval)
     {
-        *(int*)result = vej(map, keyval);
+        *(int*)result = FindNode(map, keyval);
         return result;
     }
     internal static unsafe void uzu(std.bbo* map)
@@ -873,7 +873,7 @@ internal partial class Module1
     }
     internal static unsafe void vbf(std.bar* list)
     {
-        *(int*)list = veu((std.bbk*)list);
+        *(int*)list = BuyHead((std.bbk*)list);
     }
     internal static unsafe void vbg(std.bbm* vector)
     {

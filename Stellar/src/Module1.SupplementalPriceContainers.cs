@@ -108,11 +108,11 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Stores the head node returned by xwg in the first field; this must run before any tree walk,
+    /// Stores the head node returned by BuyHead in the first field; this must run before any tree walk,
     /// since every traversal starts from that head.
     /// </summary>
     internal static unsafe void xrl(std.blk* b) {
-        *(nint*) b = xwg((std.bma*) b);
+        *(nint*) b = BuyHead((std.bma*) b);
     }
 
     internal static unsafe std.bmh* xrn(std.bmb* b) {
@@ -165,7 +165,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe std.bmo* xrv(std.bmy* b, std.bmo* n, std.fd* @_Keyval) {
-        *(nint*) n = xwl(b, @_Keyval);
+        *(nint*) n = FindNode(b, @_Keyval);
         return n;
     }
 
@@ -409,10 +409,10 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Stores the head node from xwz in the first field, as xrl does for the other tree.
+    /// Stores the head node from BuyHead in the first field, as xrl does for the other tree.
     /// </summary>
     internal static unsafe void xtv(std.bmc* b) {
-        *(nint*) b = xwz((std.bmz*) b);
+        *(nint*) b = BuyHead((std.bmz*) b);
     }
 
     internal static unsafe std.bni* ConstructIterator(std.bni* b, std.bll* @A_0, std.blm* @A_1) {

@@ -212,28 +212,28 @@ internal unsafe partial class Module1
 	internal static std.ana* Increment(std.ana* iterator) { TreeIncrement(iterator); return iterator; }
 	internal static std.aki* Increment(std.aki* iterator) { TreeIncrement(iterator); return iterator; }
 
-	internal static std.ty* otk(std.tw* tree, std.fd* _Keyval) { return (std.ty*)TreeFindString(tree, _Keyval); }
-	internal static std.wf* ous(std.vy* tree, std.fd* _Keyval) { return (std.wf*)TreeFindString(tree, _Keyval); }
-	internal static std.ve* ovg(std.ut* tree, std.fd* _Keyval) { return (std.ve*)TreeFindString(tree, _Keyval); }
-	internal static std.wx* ovn(std.wm* tree, std.fd* _Keyval) { return (std.wx*)TreeFindString(tree, _Keyval); }
-	internal static std.afa* qxm(std.aez* tree, std.fd* _Keyval) { return (std.afa*)TreeFindString(tree, _Keyval); }
-	internal static std.agm* qyl(std.agj* tree, std.fd* _Keyval) { return (std.agm*)TreeFindString(tree, _Keyval); }
-	internal static int sdx(std.amp* tree, std.fd* _Keyval) { return TreeFindString(tree, _Keyval); }
-	internal static int vdh(std.bac* tree, std.fd* _Keyval) { return TreeFindString(tree, _Keyval); }
-	internal static int vej(std.bbo* tree, std.fd* _Keyval) { return TreeFindString(tree, _Keyval); }
-	internal static nint xwl(std.bmy* tree, std.fd* _Keyval) { return TreeFindString(tree, _Keyval); }
+	internal static std.ty* FindNode(std.tw* tree, std.fd* _Keyval) { return (std.ty*)TreeFindString(tree, _Keyval); }
+	internal static std.wf* FindNode(std.vy* tree, std.fd* _Keyval) { return (std.wf*)TreeFindString(tree, _Keyval); }
+	internal static std.ve* FindNode(std.ut* tree, std.fd* _Keyval) { return (std.ve*)TreeFindString(tree, _Keyval); }
+	internal static std.wx* FindNode(std.wm* tree, std.fd* _Keyval) { return (std.wx*)TreeFindString(tree, _Keyval); }
+	internal static std.afa* FindNode(std.aez* tree, std.fd* _Keyval) { return (std.afa*)TreeFindString(tree, _Keyval); }
+	internal static std.agm* FindNode(std.agj* tree, std.fd* _Keyval) { return (std.agm*)TreeFindString(tree, _Keyval); }
+	internal static int FindNode(std.amp* tree, std.fd* _Keyval) { return TreeFindString(tree, _Keyval); }
+	internal static int FindNode(std.bac* tree, std.fd* _Keyval) { return TreeFindString(tree, _Keyval); }
+	internal static int FindNode(std.bbo* tree, std.fd* _Keyval) { return TreeFindString(tree, _Keyval); }
+	internal static nint FindNode(std.bmy* tree, std.fd* _Keyval) { return TreeFindString(tree, _Keyval); }
 
-	internal static std.ty* oul(std.uo* allocator) { return (std.ty*)TreeBuyHead(44u); }
-	internal static std.afa* qyd(std.afk* allocator) { return (std.afa*)TreeBuyHead(44u); }
-	internal static std.baz* vez(std.bbp* allocator) { return (std.baz*)TreeBuyHead(20u); }
-	internal static std.bbr* vfb(std.bca* allocator) { return (std.bbr*)TreeBuyHead(44u); }
-	internal static int sds(std.aln* allocator) { return TreeBuyHead(20u); }
-	internal static int seu(std.amq* allocator) { return TreeBuyHead(20u); }
-	internal static int sey(std.anb* allocator) { return TreeBuyHead(44u); }
-	internal static int veb(std.baq* allocator) { return TreeBuyHead(44u); }
-	internal static int veu(std.bbk* allocator) { return TreeBuyHead(20u); }
-	internal static nint xwg(std.bma* allocator) { return TreeBuyHead(44u); }
-	internal static nint xwz(std.bmz* allocator) { return TreeBuyHead(20u); }
+	internal static std.ty* BuyHead(std.uo* allocator) { return (std.ty*)TreeBuyHead(44u); }
+	internal static std.afa* BuyHead(std.afk* allocator) { return (std.afa*)TreeBuyHead(44u); }
+	internal static std.baz* BuyHead(std.bbp* allocator) { return (std.baz*)TreeBuyHead(20u); }
+	internal static std.bbr* BuyHead(std.bca* allocator) { return (std.bbr*)TreeBuyHead(44u); }
+	internal static int BuyHead(std.aln* allocator) { return TreeBuyHead(20u); }
+	internal static int BuyHead(std.amq* allocator) { return TreeBuyHead(20u); }
+	internal static int BuyHead(std.anb* allocator) { return TreeBuyHead(44u); }
+	internal static int BuyHead(std.baq* allocator) { return TreeBuyHead(44u); }
+	internal static int BuyHead(std.bbk* allocator) { return TreeBuyHead(20u); }
+	internal static nint BuyHead(std.bma* allocator) { return TreeBuyHead(44u); }
+	internal static nint BuyHead(std.bmz* allocator) { return TreeBuyHead(20u); }
 	internal static uint MaxSize(std.bas* tree) { return 214748364u; }
 
 	internal static void opq(std.ur* tree) { *(int*)tree = TreeBuyHead(20u); }
