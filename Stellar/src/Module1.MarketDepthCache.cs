@@ -54,7 +54,7 @@ internal partial class Module1
 		std.ty* node = (std.ty*)(*(int*)((byte*)head + 4));
 		while (*((sbyte*)node + 13) == 0)
 		{
-			otl((std.tz*)self, (std.uo*)self, *(int*)((byte*)node + 8));
+			EraseNodes((std.tz*)self, (std.uo*)self, *(int*)((byte*)node + 8));
 			std.ty* erased = node;
 			node = (std.ty*)(*(int*)node);
 			FreeNode((std.uo*)self, erased);
@@ -73,7 +73,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyTwTree(std.tw* self)
 	{
-		otm((std.tz*)self, (std.uo*)self);
+		EraseHead((std.tz*)self, (std.uo*)self);
 	}
 
 	internal unsafe static void TqProcessKey(tq* self, nxGenericProductID* key)
@@ -355,7 +355,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyUpTree(std.up* self)
 	{
-		otz((std.uz*)self, (std.vv*)self);
+		EraseHead((std.uz*)self, (std.vv*)self);
 	}
 
 	internal unsafe static nxMarketDepthCacheEntry* UiFindEntry(ui* self, std.fd* key)
@@ -373,7 +373,7 @@ internal partial class Module1
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
-		opq((std.ur*)self);
+		AllocateHead((std.ur*)self);
 		return self;
 	}
 
@@ -385,7 +385,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyUrTree(std.ur* self)
 	{
-		oua((std.vd*)self, (std.vz*)self);
+		EraseHead((std.vd*)self, (std.vz*)self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -419,7 +419,7 @@ internal partial class Module1
 		std.ve* node = (std.ve*)(*(int*)((byte*)head + 4));
 		while (*((sbyte*)node + 13) == 0)
 		{
-			oud((std.vf*)self, (std.wb*)self, *(int*)((byte*)node + 8));
+			EraseNodes((std.vf*)self, (std.wb*)self, *(int*)((byte*)node + 8));
 			std.ve* erased = node;
 			node = (std.ve*)(*(int*)node);
 			FreeNode((std.wb*)self, erased);
@@ -438,7 +438,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyUtTree(std.ut* self)
 	{
-		oue((std.vf*)self, (std.wb*)self);
+		EraseHead((std.vf*)self, (std.wb*)self);
 	}
 
 	internal unsafe static std.uq* SetBit(std.uq* self, uint _Pos, [MarshalAs(UnmanagedType.U1)] bool _Val)
@@ -593,7 +593,7 @@ internal partial class Module1
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
-		orc((std.vq*)self);
+		AllocateHead((std.vq*)self);
 		return self;
 	}
 
@@ -603,7 +603,7 @@ internal partial class Module1
 		std.wd* node = (std.wd*)(*(int*)((byte*)head + 4));
 		while (*((sbyte*)node + 13) == 0)
 		{
-			ouh((std.we*)self, (std.wn*)self, *(int*)((byte*)node + 8));
+			EraseNodes((std.we*)self, (std.wn*)self, *(int*)((byte*)node + 8));
 			std.wd* erased = node;
 			node = (std.wd*)(*(int*)node);
 			FreeNode((std.wn*)self, erased);
@@ -622,7 +622,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyVqTree(std.vq* self)
 	{
-		oui((std.we*)self, (std.wn*)self);
+		EraseHead((std.we*)self, (std.wn*)self);
 	}
 
 	internal unsafe static std.sj* ConstructSjIterator(std.sj* self, std.vb* _Pnode, std.vd* _Plist)
@@ -725,7 +725,7 @@ internal partial class Module1
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
-		orh((std.up*)self);
+		AllocateHead((std.up*)self);
 		return self;
 	}
 
@@ -798,7 +798,7 @@ internal partial class Module1
 		std.wf* node = (std.wf*)(*(int*)((byte*)head + 4));
 		while (*((sbyte*)node + 13) == 0)
 		{
-			ouu((std.wg*)self, (std.wt*)self, *(int*)((byte*)node + 8));
+			EraseNodes((std.wg*)self, (std.wt*)self, *(int*)((byte*)node + 8));
 			std.wf* erased = node;
 			node = (std.wf*)(*(int*)node);
 			FreeNode((std.wt*)self, erased);
@@ -823,7 +823,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyVyTree(std.vy* self)
 	{
-		ouv((std.wg*)self, (std.wt*)self);
+		EraseHead((std.wg*)self, (std.wt*)self);
 	}
 
 	internal unsafe static std.vd* UrAsVd(std.ur* self)
@@ -842,7 +842,7 @@ internal partial class Module1
 		std.vb* node = (std.vb*)(*(int*)((byte*)head + 4));
 		while (*((sbyte*)node + 13) == 0)
 		{
-			oux((std.vd*)self, (std.vz*)self, *(int*)((byte*)node + 8));
+			EraseNodes((std.vd*)self, (std.vz*)self, *(int*)((byte*)node + 8));
 			std.vb* erased = node;
 			node = (std.vb*)(*(int*)node);
 			FreeNode((std.vz*)self, erased);
@@ -857,7 +857,7 @@ internal partial class Module1
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
-		opq(self);
+		AllocateHead(self);
 		return self;
 	}
 
@@ -883,7 +883,7 @@ internal partial class Module1
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
-		osa((std.ut*)self);
+		AllocateHead((std.ut*)self);
 		return self;
 	}
 
@@ -934,7 +934,7 @@ internal partial class Module1
 
 	internal unsafe static ui.nxIndexedMapIndexNode* ConstructIndexedMapIndexNode(ui.nxIndexedMapIndexNode* self)
 	{
-		ope((std.va*)self);
+		ConstructEmpty((std.va*)self);
 		return self;
 	}
 
@@ -1046,7 +1046,7 @@ internal partial class Module1
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
-		osk((std.wm*)self);
+		AllocateHead((std.wm*)self);
 		return self;
 	}
 
@@ -1068,7 +1068,7 @@ internal partial class Module1
 		std.wx* node = (std.wx*)(*(int*)((byte*)head + 4));
 		while (*((sbyte*)node + 13) == 0)
 		{
-			ovo((std.wy*)self, (std.xd*)self, *(int*)((byte*)node + 8));
+			EraseNodes((std.wy*)self, (std.xd*)self, *(int*)((byte*)node + 8));
 			std.wx* erased = node;
 			node = (std.wx*)(*(int*)node);
 			FreeNode((std.xd*)self, erased);
@@ -1093,7 +1093,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyWmTree(std.wm* self)
 	{
-		ovp((std.wy*)self, (std.xd*)self);
+		EraseHead((std.wy*)self, (std.xd*)self);
 	}
 
 	internal unsafe static void CheckVjIteratorsCompatible(std.vj* self, std.vj* _Right)

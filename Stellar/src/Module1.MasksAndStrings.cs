@@ -856,8 +856,8 @@ internal partial class Module1
 	{
 		if ((nint)b != (nint)_Right)
 		{
-			mpw(b);
-			mqd(b, _Right);
+			Clear(b);
+			Copy(b, _Right);
 		}
 		return b;
 	}

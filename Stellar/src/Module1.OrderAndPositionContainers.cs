@@ -762,7 +762,7 @@ internal partial class Module1
 		{
 			do
 			{
-				qxn((std.afb*)b, (std.afk*)b, (std.afa*)(*(int*)((byte*)ptr2 + 8)));
+				EraseNodes((std.afb*)b, (std.afk*)b, (std.afa*)(*(int*)((byte*)ptr2 + 8)));
 				std.afa* ptr3 = ptr2;
 				ptr2 = (std.afa*)(*(int*)ptr2);
 				FreeNode((std.afk*)b, ptr3);
@@ -783,7 +783,7 @@ internal partial class Module1
 
 	internal unsafe static void qov(std.aez* b)
 	{
-		qxo((std.afb*)b, (std.afk*)b);
+		EraseHead((std.afb*)b, (std.afk*)b);
 	}
 
 	internal unsafe static void qox(aer* b, nxPosition* key)
@@ -983,7 +983,7 @@ internal partial class Module1
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
-		qvh((std.afl*)b);
+		AllocateHead((std.afl*)b);
 		return b;
 	}
 
@@ -1001,7 +1001,7 @@ internal partial class Module1
 
 	internal unsafe static void qrn(std.afl* b)
 	{
-		qxz((std.afr*)b, (std.agf*)b);
+		EraseHead((std.afr*)b, (std.agf*)b);
 	}
 
 	internal unsafe static nxPositionCacheEntry* qrr(afg* b, std.fd* key)
@@ -1020,7 +1020,7 @@ internal partial class Module1
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
-		qvy((std.afm*)b);
+		AllocateHead((std.afm*)b);
 		return b;
 	}
 
@@ -1032,7 +1032,7 @@ internal partial class Module1
 
 	internal unsafe static void qsb(std.afm* b)
 	{
-		qya((std.afu*)b, (std.agk*)b);
+		EraseHead((std.afu*)b, (std.agk*)b);
 	}
 
 	internal unsafe static std.afi* ConstructIterator(std.afi* b, std.afq* A_0, std.afr* A_1)
@@ -1043,7 +1043,7 @@ internal partial class Module1
 
 	internal unsafe static void qsg(std.afs* b)
 	{
-		qua((std.agj*)b);
+		DestroyTree((std.agj*)b);
 	}
 
 	internal unsafe static std.aff* ConstructIterator(std.aff* b, std.aft* A_0, std.afu* A_1)
@@ -1194,7 +1194,7 @@ internal partial class Module1
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
-		qvh(b);
+		AllocateHead(b);
 		return b;
 	}
 

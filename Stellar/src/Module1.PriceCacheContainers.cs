@@ -7,7 +7,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Forwards the same address to rxa, which passes it as both tree arguments of sdp. No field of
+	/// Forwards the same address to rxa, which passes it as both tree arguments of EraseHead. No field of
 	/// the alu is reset here.
 	/// </summary>
 	internal static unsafe void rwb(std.alu* b)
@@ -27,7 +27,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Forwards the same address to ryb, which hands it to sdz twice, once under each tree type.
+	/// Forwards the same address to ryb, which hands it to EraseHead twice, once under each tree type.
 	/// </summary>
 	internal static unsafe void rwf(std.alx* b)
 	{
@@ -199,7 +199,7 @@ internal partial class Module1
 
 	internal static unsafe void rxa(std.ami* b)
 	{
-		sdp((std.amt*)b, (std.anb*)b);
+		EraseHead((std.amt*)b, (std.anb*)b);
 	}
 
 	internal static unsafe std.ake* ConstructIterator(std.ake* b, std.aly* _Pnode, std.alz* _Plist)
@@ -386,11 +386,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Forwards the same address to sdz as both of its tree arguments.
+	/// Forwards the same address to EraseHead as both of its tree arguments.
 	/// </summary>
 	internal static unsafe void ryb(std.amp* b)
 	{
-		sdz((std.amv*)b, (std.anh*)b);
+		EraseHead((std.amv*)b, (std.anh*)b);
 	}
 
 	internal static unsafe std.alz* ryf(std.alp* b)

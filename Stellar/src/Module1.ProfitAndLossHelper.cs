@@ -287,7 +287,7 @@ internal partial class Module1
     }
     internal static unsafe void uuo(std.bac* map)
     {
-        vdj((std.baf*)map, (std.baq*)map);
+        EraseHead((std.baf*)map, (std.baq*)map);
     }
     internal static unsafe std.om* uup(std.om* vector, std.om* _Right)
     {
@@ -482,7 +482,7 @@ internal partial class Module1
     }
     internal static unsafe void uxi(std.bar* list)
     {
-        vdx((std.bax*)list, (std.bbk*)list);
+        EraseHead((std.bax*)list, (std.bbk*)list);
     }
     internal static unsafe nxProfitAndLossCacheEntry* uxm(bak* map, std.fd* key)
     {
@@ -513,7 +513,7 @@ internal partial class Module1
     }
     internal static unsafe void uxw(std.bas* map)
     {
-        vdy((std.bba*)map, (std.bbp*)map);
+        EraseHead((std.bba*)map, (std.bbp*)map);
     }
     internal static unsafe std.bao* ConstructIterator(std.bao* iterator, std.baw* _Pnode, std.bax* _Plist)
     {
@@ -750,7 +750,7 @@ internal partial class Module1
     }
     internal static unsafe void uzx(std.bbo* map)
     {
-        vel((std.bbs*)map, (std.bca*)map);
+        EraseHead((std.bbs*)map, (std.bca*)map);
     }
     internal static unsafe std.bba* vab(std.bas* map)
     {

@@ -203,7 +203,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void xrz(std.bmy* b) {
-        xwn((std.bnc*) b, (std.bnl*) b);
+        EraseHead((std.bnc*) b, (std.bnl*) b);
     }
 
     internal static unsafe std.bmk* xsd(std.bmc* b) {

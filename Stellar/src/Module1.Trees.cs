@@ -236,46 +236,46 @@ internal unsafe partial class Module1
 	internal static nint BuyHead(std.bmz* allocator) { return TreeBuyHead(20u); }
 	internal static uint MaxSize(std.bas* tree) { return 214748364u; }
 
-	internal static void opq(std.ur* tree) { *(int*)tree = TreeBuyHead(20u); }
-	internal static void orc(std.vq* tree) { *(int*)tree = TreeBuyHead(20u); }
-	internal static void orh(std.up* tree) { *(int*)tree = TreeBuyHead(20u); }
-	internal static void osa(std.ut* tree) { *(int*)tree = TreeBuyHead(44u); }
-	internal static void osk(std.wm* tree) { *(int*)tree = TreeBuyHead(44u); }
+	internal static void AllocateHead(std.ur* tree) { *(int*)tree = TreeBuyHead(20u); }
+	internal static void AllocateHead(std.vq* tree) { *(int*)tree = TreeBuyHead(20u); }
+	internal static void AllocateHead(std.up* tree) { *(int*)tree = TreeBuyHead(20u); }
+	internal static void AllocateHead(std.ut* tree) { *(int*)tree = TreeBuyHead(44u); }
+	internal static void AllocateHead(std.wm* tree) { *(int*)tree = TreeBuyHead(44u); }
 	internal static void vbw(std.bas* tree) { *(int*)tree = TreeBuyHead(20u); }
 	internal static void vcr(std.bbo* tree) { *(int*)tree = TreeBuyHead(44u); }
-	internal static void qvh(std.afl* tree) { *(int*)tree = TreeBuyHead(20u); }
-	internal static void qvy(std.afm* tree) { *(int*)tree = TreeBuyHead(20u); }
-	internal static std.va* ope(std.va* map) { *(int*)map = 0; *(int*)((byte*)map + 4) = 0; *(int*)map = TreeBuyHead(44u); return map; }
+	internal static void AllocateHead(std.afl* tree) { *(int*)tree = TreeBuyHead(20u); }
+	internal static void AllocateHead(std.afm* tree) { *(int*)tree = TreeBuyHead(20u); }
+	internal static std.va* ConstructEmpty(std.va* map) { *(int*)map = 0; *(int*)((byte*)map + 4) = 0; *(int*)map = TreeBuyHead(44u); return map; }
 
-	internal static void otl(std.tz* tree, std.uo* allocator, int rootNode) { TreeEraseNodes(rootNode, 44u); }
-	internal static void oud(std.vf* tree, std.wb* allocator, int rootNode) { TreeEraseNodes(rootNode, 44u); }
-	internal static void ouh(std.we* tree, std.wn* allocator, int rootNode) { TreeEraseNodes(rootNode, 20u); }
-	internal static void ouu(std.wg* tree, std.wt* allocator, int rootNode) { TreeEraseNodes(rootNode, 44u); }
-	internal static void ovo(std.wy* tree, std.xd* allocator, int rootNode) { TreeEraseNodes(rootNode, 44u); }
-	internal static void oux(std.vd* tree, std.vz* allocator, int rootNode) { TreeEraseNodes(rootNode, 20u); }
-	internal static void qxn(std.afb* tree, std.afk* allocator, std.afa* rootNode) { TreeEraseNodes((int)rootNode, 44u); }
+	internal static void EraseNodes(std.tz* tree, std.uo* allocator, int rootNode) { TreeEraseNodes(rootNode, 44u); }
+	internal static void EraseNodes(std.vf* tree, std.wb* allocator, int rootNode) { TreeEraseNodes(rootNode, 44u); }
+	internal static void EraseNodes(std.we* tree, std.wn* allocator, int rootNode) { TreeEraseNodes(rootNode, 20u); }
+	internal static void EraseNodes(std.wg* tree, std.wt* allocator, int rootNode) { TreeEraseNodes(rootNode, 44u); }
+	internal static void EraseNodes(std.wy* tree, std.xd* allocator, int rootNode) { TreeEraseNodes(rootNode, 44u); }
+	internal static void EraseNodes(std.vd* tree, std.vz* allocator, int rootNode) { TreeEraseNodes(rootNode, 20u); }
+	internal static void EraseNodes(std.afb* tree, std.afk* allocator, std.afa* rootNode) { TreeEraseNodes((int)rootNode, 44u); }
 	internal static void vdi(std.baf* tree, std.baq* allocator, int rootNode) { EraseNodes(tree, allocator, (std.bae*)rootNode); }
 	internal static void vek(std.bbs* tree, std.bca* allocator, int rootNode) { EraseNodes(tree, allocator, (std.bbr*)rootNode); }
 	internal static void ven(std.bba* tree, std.bbp* allocator, int rootNode) { EraseNodes(tree, allocator, (std.baz*)rootNode); }
 
-	internal static void otm(std.tz* tree, std.uo* allocator) { TreeDestroy(tree, 44u); }
-	internal static void oue(std.vf* tree, std.wb* allocator) { TreeDestroy(tree, 44u); }
-	internal static void oui(std.we* tree, std.wn* allocator) { TreeDestroy(tree, 20u); }
-	internal static void ouv(std.wg* tree, std.wt* allocator) { TreeDestroy(tree, 44u); }
-	internal static void ovp(std.wy* tree, std.xd* allocator) { TreeDestroy(tree, 44u); }
-	internal static void oua(std.vd* tree, std.vz* allocator) { TreeDestroy(tree, 20u); }
-	internal static void otz(std.uz* tree, std.vv* allocator) { TreeDestroy(tree, 20u); }
-	internal static void qxo(std.afb* tree, std.afk* allocator) { TreeDestroy(tree, 44u); }
-	internal static void qxz(std.afr* tree, std.agf* allocator) { TreeDestroy(tree, 20u); }
-	internal static void qya(std.afu* tree, std.agk* allocator) { TreeDestroy(tree, 20u); }
-	internal static void sdp(std.amt* tree, std.anb* allocator) { TreeDestroy(tree, 44u); }
-	internal static void sdz(std.amv* tree, std.anh* allocator) { TreeDestroy(tree, 44u); }
-	internal static void vdj(std.baf* tree, std.baq* allocator) { TreeDestroy(tree, 44u); }
-	internal static void vel(std.bbs* tree, std.bca* allocator) { TreeDestroy(tree, 44u); }
-	internal static void vdx(std.bax* tree, std.bbk* allocator) { TreeDestroy(tree, 20u); }
-	internal static void vdy(std.bba* tree, std.bbp* allocator) { TreeDestroy(tree, 20u); }
-	internal static void xwn(std.bnc* tree, std.bnl* allocator) { TreeDestroy(tree, 44u); }
-	internal static void qua(std.agj* tree) { TreeDestroy(tree, 44u); }
+	internal static void EraseHead(std.tz* tree, std.uo* allocator) { TreeDestroy(tree, 44u); }
+	internal static void EraseHead(std.vf* tree, std.wb* allocator) { TreeDestroy(tree, 44u); }
+	internal static void EraseHead(std.we* tree, std.wn* allocator) { TreeDestroy(tree, 20u); }
+	internal static void EraseHead(std.wg* tree, std.wt* allocator) { TreeDestroy(tree, 44u); }
+	internal static void EraseHead(std.wy* tree, std.xd* allocator) { TreeDestroy(tree, 44u); }
+	internal static void EraseHead(std.vd* tree, std.vz* allocator) { TreeDestroy(tree, 20u); }
+	internal static void EraseHead(std.uz* tree, std.vv* allocator) { TreeDestroy(tree, 20u); }
+	internal static void EraseHead(std.afb* tree, std.afk* allocator) { TreeDestroy(tree, 44u); }
+	internal static void EraseHead(std.afr* tree, std.agf* allocator) { TreeDestroy(tree, 20u); }
+	internal static void EraseHead(std.afu* tree, std.agk* allocator) { TreeDestroy(tree, 20u); }
+	internal static void EraseHead(std.amt* tree, std.anb* allocator) { TreeDestroy(tree, 44u); }
+	internal static void EraseHead(std.amv* tree, std.anh* allocator) { TreeDestroy(tree, 44u); }
+	internal static void EraseHead(std.baf* tree, std.baq* allocator) { TreeDestroy(tree, 44u); }
+	internal static void EraseHead(std.bbs* tree, std.bca* allocator) { TreeDestroy(tree, 44u); }
+	internal static void EraseHead(std.bax* tree, std.bbk* allocator) { TreeDestroy(tree, 20u); }
+	internal static void EraseHead(std.bba* tree, std.bbp* allocator) { TreeDestroy(tree, 20u); }
+	internal static void EraseHead(std.bnc* tree, std.bnl* allocator) { TreeDestroy(tree, 44u); }
+	internal static void DestroyTree(std.agj* tree) { TreeDestroy(tree, 44u); }
 
 	internal static void FreeNode(std.uo* allocator, std.ty* node) { TreeFreeNode((int)node, 44u); }
 	internal static void FreeNode(std.vz* allocator, std.vb* node) { TreeFreeNode((int)node, 20u); }
@@ -296,8 +296,8 @@ internal unsafe partial class Module1
 	internal static void ydd(std.bmv* allocator, std.bmg* node) { xzl(allocator, node); }
 
 	/// <summary>
-	/// Assignment of the std.mg tree (string keys): mpw empties it and mqd copies _Right's nodes in.
+	/// Assignment of the std.mg tree (string keys): Clear empties it and Copy copies _Right's nodes in.
 	/// </summary>
-	internal static void mpw(std.mg* tree) { TreeClear(tree, 44u); }
-	internal static void mqd(std.mg* tree, std.mg* _Right) { TreeCopy(tree, _Right, 44u); }
+	internal static void Clear(std.mg* tree) { TreeClear(tree, 44u); }
+	internal static void Copy(std.mg* tree, std.mg* _Right) { TreeCopy(tree, _Right, 44u); }
 }
