@@ -4,7 +4,7 @@ internal partial class Module1
 {
 	internal unsafe static void* DeleteMarketDepthCache(nxMarketDepthCache* self, uint flags)
 	{
-		abgx(self);
+		Destroy(self);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)self, 144u);
@@ -409,7 +409,7 @@ internal partial class Module1
 		uint count = (uint)((*(int*)((byte*)self + 64) - *(int*)((byte*)self + 60)) >> 2);
 		for (uint index = 0u; index < count; index++)
 		{
-			oly(self, index, needLock, flushReason);
+			FlushSlot(self, index, needLock, flushReason);
 		}
 	}
 

@@ -9,7 +9,7 @@
  *   a slot keeps its pending keys in a string-keyed tree at 12, as the price throttler's slot shows
  *   (rzq, rww, rwx).
  * - nxPositionCache and its cache base aer are both 120 bytes (qmo, qmm), so the position cache adds
- *   no member and its destructor (abov) is the base's; nxMarketDepthCache (144 bytes) likewise ends in its
+ *   no member and its destructor (Destroy(nxPositionCache*)) is the base's; nxMarketDepthCache (144 bytes) likewise ends in its
  *   120-byte base tq. The files show no member these cache bases or nxProfitAndLossHelper own (their
  *   entries go through the entry destructors above), so their destructors only reset the header
  *   word, as a C++ destructor resets its table pointer, and the helper clears its options.
@@ -24,7 +24,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Releases the entry's market depth copy at 28.
 	/// </summary>
-	internal static void oez(to* self)
+	internal static void Destroy(to* self)
 	{
 		int depth = *(int*)((byte*)self + 28);
 		if (depth != 0)
@@ -38,7 +38,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Releases the entry's position copy at 28.
 	/// </summary>
-	internal static void qpr(aeq* self)
+	internal static void Destroy(aeq* self)
 	{
 		int position = *(int*)((byte*)self + 28);
 		if (position != 0)
@@ -52,7 +52,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Deletes the entry's mutex, when TpInitializeLock made one, then runs the entry destructor.
 	/// </summary>
-	internal static void oep(tp* self)
+	internal static void Destroy(tp* self)
 	{
 		nxMutex* mutex = (nxMutex*)(*(int*)((byte*)self + 32));
 		if (mutex != null)
@@ -60,13 +60,13 @@ internal unsafe partial class Module1
 			DeleteMutex(mutex, 1u);
 			*(int*)((byte*)self + 32) = 0;
 		}
-		oez((to*)self);
+		Destroy((to*)self);
 	}
 
 	/// <summary>
 	/// Destroys every slot (its pending-key tree, then the slot) and the slot vector.
 	/// </summary>
-	internal static void ofo(ti* self)
+	internal static void Destroy(ti* self)
 	{
 		uint count = TiSlotCount(self);
 		int slots = *(int*)((byte*)self + 60);
@@ -87,7 +87,7 @@ internal unsafe partial class Module1
 	/// Flushes slot index: its pending keys are dropped, under the throttler flush lock when the
 	/// caller does not already hold it. Every reason flushes the same way.
 	/// </summary>
-	internal static void oly(ti* self, uint index, [MarshalAs(UnmanagedType.U1)] bool needLock, ti.nxUpdateFlushReason flushReason)
+	internal static void FlushSlot(ti* self, uint index, [MarshalAs(UnmanagedType.U1)] bool needLock, ti.nxUpdateFlushReason flushReason)
 	{
 		int slot = *(int*)(*(int*)((byte*)self + 60) + (int)index * 4);
 		if (slot == 0)
@@ -107,26 +107,26 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void oej(tq* self)
+	internal static void Destroy(tq* self)
 	{
 		*(int*)self = 0;
 	}
 
-	internal static void qph(aer* self)
+	internal static void Destroy(aer* self)
 	{
 		*(int*)self = 0;
 	}
 
-	internal static void abgx(nxMarketDepthCache* self)
+	internal static void Destroy(nxMarketDepthCache* self)
 	{
-		oej((tq*)self);
+		Destroy((tq*)self);
 	}
 
 	/// <summary>
 	/// Clears the options that SetEnableUserPositions and SetUseRateLimitedPriceUpdates set (365,
 	/// 366) and resets the header word; the callback at 384 is destroyed by the caller (uts).
 	/// </summary>
-	internal static void abxq(nxProfitAndLossHelper* self)
+	internal static void Destroy(nxProfitAndLossHelper* self)
 	{
 		*((byte*)self + 365) = 0;
 		*((byte*)self + 366) = 0;

@@ -12,7 +12,7 @@ internal partial class Module1
 	internal unsafe static void* memmove(void* p0, void* p1, uint p2) { Buffer.MemoryCopy(p1, p0, p2, p2); return p0; }
 
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static void abov(nxPositionCache* p0) { qph((aer*)p0); }
+	internal unsafe static void Destroy(nxPositionCache* p0) { Destroy((aer*)p0); }
 
 	internal unsafe static std.yt** pot(std.yt** _Arg)
 	{
@@ -627,7 +627,7 @@ internal partial class Module1
 
 	internal unsafe static void* qmg(aeq* b, uint A_0)
 	{
-		qpr(b);
+		Destroy(b);
 		if ((A_0 & 1u) != 0)
 		{
 			delete(b, 32u);
@@ -642,7 +642,7 @@ internal partial class Module1
 
 	internal unsafe static void* qmm(aer* b, uint A_0)
 	{
-		qph(b);
+		Destroy(b);
 		if ((A_0 & 1u) != 0)
 		{
 			delete(b, 120u);
@@ -652,7 +652,7 @@ internal partial class Module1
 
 	internal unsafe static void* qmo(nxPositionCache* b, uint A_0)
 	{
-		abov(b);
+		Destroy(b);
 		if ((A_0 & 1u) != 0)
 		{
 			delete(b, 120u);

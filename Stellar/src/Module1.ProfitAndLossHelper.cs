@@ -177,7 +177,7 @@ internal partial class Module1
     }
     internal static unsafe void uts(nxProfitAndLossHelper* helper)
     {
-        abxq(helper);
+        Destroy(helper);
         DestroyCallback((nxCallback*)((nint)helper + 384));
     }
     internal static unsafe std.fd* GetSendSubject(nxLightBroadcastMessageHeader* header)
@@ -207,28 +207,28 @@ internal partial class Module1
         switch (calcPriceType)
         {
             case Stellar.ProfitAndLossCalculationPriceType.LAST_DEFAULT:
-                abxs(priceType, (nxEnumValue)8401);
+                ProfitAndLossCalculationPriceTypeEnumConstruct(priceType, (nxEnumValue)8401);
                 break;
             case Stellar.ProfitAndLossCalculationPriceType.SETTLEMENT:
-                abxs(priceType, (nxEnumValue)8402);
+                ProfitAndLossCalculationPriceTypeEnumConstruct(priceType, (nxEnumValue)8402);
                 break;
             case Stellar.ProfitAndLossCalculationPriceType.PREV_SETTLEMENT:
-                abxs(priceType, (nxEnumValue)8403);
+                ProfitAndLossCalculationPriceTypeEnumConstruct(priceType, (nxEnumValue)8403);
                 break;
             case Stellar.ProfitAndLossCalculationPriceType.MID_PRICE:
-                abxs(priceType, (nxEnumValue)8405);
+                ProfitAndLossCalculationPriceTypeEnumConstruct(priceType, (nxEnumValue)8405);
                 break;
             case Stellar.ProfitAndLossCalculationPriceType.LAST_WITH_MID_PRICE:
-                abxs(priceType, (nxEnumValue)8406);
+                ProfitAndLossCalculationPriceTypeEnumConstruct(priceType, (nxEnumValue)8406);
                 break;
             case Stellar.ProfitAndLossCalculationPriceType.THEO_1:
-                abxs(priceType, (nxEnumValue)8407);
+                ProfitAndLossCalculationPriceTypeEnumConstruct(priceType, (nxEnumValue)8407);
                 break;
             case Stellar.ProfitAndLossCalculationPriceType.THEO_2:
-                abxs(priceType, (nxEnumValue)8408);
+                ProfitAndLossCalculationPriceTypeEnumConstruct(priceType, (nxEnumValue)8408);
                 break;
             default:
-                abxs(priceType, (nxEnumValue)8401);
+                ProfitAndLossCalculationPriceTypeEnumConstruct(priceType, (nxEnumValue)8401);
                 break;
         }
         return priceType;

@@ -733,7 +733,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void* DeleteTi(ti* b, uint flags) {
-        ofo(b);
+        Destroy(b);
         if ((flags & 1) != 0) {
             delete((void*)b, 76u);
         }
@@ -749,7 +749,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void* DeleteTo(to* b, uint flags) {
-        oez(b);
+        Destroy(b);
         if ((flags & 1) != 0) {
             delete((void*)b, 32u);
         }
@@ -757,7 +757,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void* DeleteTp(tp* b, uint flags) {
-        oep(b);
+        Destroy(b);
         if ((flags & 1) != 0) {
             delete((void*)b, 36u);
         }
@@ -769,7 +769,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void* DeleteTq(tq* b, uint flags) {
-        oej(b);
+        Destroy(b);
         if ((flags & 1) != 0) {
             delete((void*)b, 120u);
         }

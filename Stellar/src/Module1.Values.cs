@@ -46,7 +46,7 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal static nxProfitAndLossCalculationPriceTypeEnum* abxs(nxProfitAndLossCalculationPriceTypeEnum* self, nxEnumValue value)
+	internal static nxProfitAndLossCalculationPriceTypeEnum* ProfitAndLossCalculationPriceTypeEnumConstruct(nxProfitAndLossCalculationPriceTypeEnum* self, nxEnumValue value)
 	{
 		_LogicalValueEnum((nxEnum*)self, (uint)value);
 		return self;
