@@ -468,7 +468,7 @@ internal partial class Module1
 			end++;
 		}
 		int length = (int)(end - _Ptr);
-		return ngx(self, _Ptr, (uint)length);
+		return StringAppend(self, _Ptr, (uint)length);
 	}
 
 	internal unsafe static void DestroyUxMap(std.ux* self)

@@ -414,7 +414,7 @@ internal partial class Module1
 		if ((nint)b != (nint)_Right)
 		{
 			uint num = (uint)(*(int*)((IntPtr)((nint)_Right + 16)));
-			sbyte* ptr = acge((std._String_val*)_Right);
+			sbyte* ptr = StringPointer((std._String_val*)_Right);
 			StringAssignChars(b, ptr, num);
 		}
 		return b;
@@ -433,7 +433,7 @@ internal partial class Module1
 		if ((nint)b != (nint)_Right)
 		{
 			StringTidyDeallocate(b);
-			mmp(b, _Right);
+			StringTakeContents(b, _Right);
 		}
 		return b;
 	}
@@ -517,7 +517,7 @@ internal partial class Module1
 			return b;
 		}
 		std.bw.__l2.ec tag = default(std.bw.__l2.ec);
-		return mny(b, _Count, tag, _Ptr);
+		return StringReallocateForAssign(b, _Count, tag, _Ptr);
 	}
 
 	internal unsafe static void StringTidyInit(std.fd* b)

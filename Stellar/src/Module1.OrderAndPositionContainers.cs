@@ -133,7 +133,7 @@ internal partial class Module1
 
 	internal unsafe static std.fd* ppw(std.fd* _Location, std.fd* b)
 	{
-		return mmf(_Location, b);
+		return StringConstructCopy(_Location, b);
 	}
 
 	internal unsafe static std.yt** ppx(std.yt** _Val)

@@ -739,13 +739,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Searches str for '*' starting at position 0 using ngv. Only a result of uint.MaxValue counts
+	/// Searches str for '*' starting at position 0 using StringFind. Only a result of uint.MaxValue counts
 	/// as no match, so an asterisk at any position, including position 0, gives true.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool saj(std.fd* str)
 	{
-		if (ngv(str, (sbyte)'*', 0u) == uint.MaxValue)
+		if (StringFind(str, (sbyte)'*', 0u) == uint.MaxValue)
 		{
 			return false;
 		}

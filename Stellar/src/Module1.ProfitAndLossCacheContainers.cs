@@ -63,9 +63,9 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ContainsWildcard(std.fd* text)
 	{
-		// True unless ngv returns uint.MaxValue when asked for '*' starting at position 0. Only
+		// True unless StringFind returns uint.MaxValue when asked for '*' starting at position 0. Only
 		// that exact result means no wildcard.
-		return ngv(text, (sbyte)'*', 0u) != uint.MaxValue;
+		return StringFind(text, (sbyte)'*', 0u) != uint.MaxValue;
 	}
 
 	internal static std.bbp* GetAllocator(std.bcb* pair)
@@ -833,10 +833,10 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsDuplicateKey(std.bac* tree, std.bae* bound, std.fd* keyValue)
 	{
-		// True only when bound is a real node (byte 13 zero) and oyx, given keyValue and the key
+		// True only when bound is a real node (byte 13 zero) and Less, given keyValue and the key
 		// stored at offset 16 of bound, returns false. A head node at bound therefore never counts
 		// as a duplicate.
-		return *(sbyte*)((byte*)bound + 13) == 0 && !oyx((std.mi*)tree, keyValue, (std.fd*)((byte*)bound + 16));
+		return *(sbyte*)((byte*)bound + 13) == 0 && !Less((std.mi*)tree, keyValue, (std.fd*)((byte*)bound + 16));
 	}
 
 	/// <summary>
@@ -972,7 +972,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsDuplicateKey(std.bbo* tree, std.bbr* bound, std.fd* keyValue)
 	{
-		return *(sbyte*)((byte*)bound + 13) == 0 && !oyx((std.mi*)tree, keyValue, (std.fd*)((byte*)bound + 16));
+		return *(sbyte*)((byte*)bound + 13) == 0 && !Less((std.mi*)tree, keyValue, (std.fd*)((byte*)bound + 16));
 	}
 
 	internal static std.bbr* Exchange(std.bbr** value, std.bbr** newValue)

@@ -100,7 +100,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe sbyte* StringAt(std.fd* b, uint _Off) {
-        return acge((std._String_val*)b) + _Off;
+        return StringPointer((std._String_val*)b) + _Off;
     }
 
     internal static unsafe int CompareChars(sbyte* _First1, sbyte* _First2, uint _Count) {
@@ -256,22 +256,22 @@ internal partial class Module1 {
     }
 
     internal static unsafe void Write(nxCompressedOutStream* b, void* s, uint n) {
-        nml((BinaryOutStream*)b, s, n);
+        Write((BinaryOutStream*)b, s, n);
     }
 
     internal static unsafe void SetInitialId(nxCompressedOutStream* b, std.fd* id) {
-        nkq((nxCompressedString*)((byte*)b + 16), id);
+        Compress((nxCompressedString*)((byte*)b + 16), id);
     }
 
     internal static unsafe void WriteId(nxCompressedOutStream* b, std.fd* id) {
         nxCompressedString* _Id = (nxCompressedString*)((byte*)b + 16);
-        nkq(_Id, id);
+        Compress(_Id, id);
         WriteCompressedString(b, _Id);
     }
 
     internal static unsafe void WriteExchange(nxCompressedOutStream* b, std.fd* exchange) {
         nxCompressedString* _Exchange = (nxCompressedString*)((byte*)b + 68);
-        nkq(_Exchange, exchange);
+        Compress(_Exchange, exchange);
         WriteCompressedString(b, _Exchange);
     }
 
@@ -298,7 +298,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe nxCompressedOutStream* CompressedOutStreamAssign(nxCompressedOutStream* b, nxCompressedOutStream* other) {
-        nmp((BinaryOutStream*)b, (BinaryOutStream*)other);
+        Assign((BinaryOutStream*)b, (BinaryOutStream*)other);
         CompressedStringAssign((nxCompressedString*)((byte*)b + 16), (nxCompressedString*)((byte*)other + 16));
         CompressedStringAssign((nxCompressedString*)((byte*)b + 68), (nxCompressedString*)((byte*)other + 68));
         *((byte*)b + 120) = *((byte*)other + 120);
@@ -313,7 +313,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe nxCompressedOutStream* achl(nxCompressedOutStream* b, nxCompressedOutStream* other) {
-        nmp((BinaryOutStream*)b, (BinaryOutStream*)other);
+        Assign((BinaryOutStream*)b, (BinaryOutStream*)other);
         achm((nxCompressedString*)((byte*)b + 16), (nxCompressedString*)((byte*)other + 16));
         achm((nxCompressedString*)((byte*)b + 68), (nxCompressedString*)((byte*)other + 68));
         *((byte*)b + 120) = *((byte*)other + 120);
@@ -352,18 +352,18 @@ internal partial class Module1 {
 
     internal static unsafe std.fd* ReadId(nxCompressedInStream* b) {
         nxCompressedString* _Id = (nxCompressedString*)((byte*)b + 24);
-        nlz(b, _Id);
+        ReadCompressedString(b, _Id);
         return (std.fd*)_Id;
     }
 
     internal static unsafe std.fd* ReadExchange(nxCompressedInStream* b) {
         nxCompressedString* _Exchange = (nxCompressedString*)((byte*)b + 76);
-        nlz(b, _Exchange);
+        ReadCompressedString(b, _Exchange);
         return (std.fd*)_Exchange;
     }
 
     internal static unsafe void SetInitialId(nxCompressedInStream* b, std.fd* initial) {
-        nkq((nxCompressedString*)((byte*)b + 24), initial);
+        Compress((nxCompressedString*)((byte*)b + 24), initial);
     }
 
     internal static unsafe void* GetCurrent(nxCompressedInStream* b) {
@@ -375,7 +375,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void Read(nxCompressedInStream* b, void* s, uint n) {
-        nme((BinaryInStream*)b, s, n);
+        Read((BinaryInStream*)b, s, n);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -442,8 +442,8 @@ internal partial class Module1 {
 
     internal static unsafe std.fd* StringAppend(std.fd* b, std.fd* _Right) {
         uint _Right_size = *(uint*)((byte*)_Right + 16);
-        sbyte* _Right_ptr = acge((std._String_val*)_Right);
-        return ngx(b, _Right_ptr, _Right_size);
+        sbyte* _Right_ptr = StringPointer((std._String_val*)_Right);
+        return StringAppend(b, _Right_ptr, _Right_size);
     }
 
     internal static unsafe uint GetRemaining(BinaryInStream* b) {
@@ -484,7 +484,7 @@ internal partial class Module1 {
             *(uint*)((byte*)b + 16) = _New_size;
             *((byte*)mlz((std._String_val*)b) + _New_size) = 0;
         } else {
-            ngx(b, _New_size - _Old_size, _Ch);
+            StringAppend(b, _New_size - _Old_size, _Ch);
         }
     }
 
@@ -506,7 +506,7 @@ internal partial class Module1 {
     internal static unsafe BinaryInStream* Read(BinaryInStream* b, uint* x) {
         if (*((byte*)b + 20) == 0) {
             uint _Position = GetPosition(b);
-            nnp(x, b);
+            ReadVariableUInt(x, b);
             if (*((byte*)b + 20) != 0) {
                 SetPosition(b, _Position);
             }
@@ -537,7 +537,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe sbyte* StringCStr(std.fd* b) {
-        return acge((std._String_val*)b);
+        return StringPointer((std._String_val*)b);
     }
 
     internal static unsafe void Serialise(nxVariableBinarySerialiser* b, uint x, BinaryOutStream* os) {
@@ -548,30 +548,30 @@ internal partial class Module1 {
         uint _Length = *(uint*)((byte*)s + 16);
         WriteVariableUInt(_Length, os);
         if (_Length > 0) {
-            sbyte* _Chars = acge((std._String_val*)s);
-            nml(os, (void*)_Chars, _Length);
+            sbyte* _Chars = StringPointer((std._String_val*)s);
+            Write(os, (void*)_Chars, _Length);
         }
     }
 
     internal static unsafe void Deserialise(nxVariableBinarySerialiser* b, uint* x, BinaryInStream* @is) {
-        nnp(x, @is);
+        ReadVariableUInt(x, @is);
     }
 
     internal static unsafe void StringReserve(std.fd* b, uint _Newcap) {
         if (*(uint*)((byte*)b + 20) < _Newcap) {
             uint _Old_size = *(uint*)((byte*)b + 16);
             std.cd.__l2.pz _Fill = default(std.cd.__l2.pz);
-            nnq(b, _Newcap - _Old_size, _Fill);
+            StringReallocateGrowBy(b, _Newcap - _Old_size, _Fill);
             *(uint*)((byte*)b + 16) = _Old_size;
         }
     }
 
     internal static unsafe void WriteVariableUInt(uint x, BinaryOutStream* os) {
         while (x > 127) {
-            nns(os, (byte)(x | 128));
+            WriteByte(os, (byte)(x | 128));
             x = x >> 7;
         }
-        nns(os, (byte)x);
+        WriteByte(os, (byte)x);
     }
 
     internal static unsafe void* @new(uint __unnamed000, void* _Where, ay.__clr_placement_new_t __unnamed002) {

@@ -14,7 +14,7 @@ using System.Runtime.InteropServices;
 
 internal unsafe partial class Module1
 {
-	internal static sbyte* acge(std._String_val* b)
+	internal static sbyte* StringPointer(std._String_val* b)
 	{
 		return (uint)(*(int*)((byte*)b + 20)) > 15u ? (sbyte*)(*(int*)b) : (sbyte*)b;
 	}
@@ -27,7 +27,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Builds a copy of b in the raw storage at _Location.
 	/// </summary>
-	internal static std.fd* mmf(std.fd* _Location, std.fd* b)
+	internal static std.fd* StringConstructCopy(std.fd* _Location, std.fd* b)
 	{
 		StringTidyInit(_Location);
 		StringAssign(_Location, b);
@@ -38,7 +38,7 @@ internal unsafe partial class Module1
 	/// Takes over _Right's buffer, size and capacity (b was tidied by the caller) and leaves _Right
 	/// empty.
 	/// </summary>
-	internal static void mmp(std.fd* b, std.fd* _Right)
+	internal static void StringTakeContents(std.fd* b, std.fd* _Right)
 	{
 		for (int offset = 0; offset < 24; offset += 4)
 		{
@@ -66,7 +66,7 @@ internal unsafe partial class Module1
 	/// Assignment that does not fit the current capacity: a new buffer takes the _Count characters
 	/// at _Ptr before the old buffer is released, so _Ptr may point into it.
 	/// </summary>
-	internal static std.fd* mny(std.fd* b, uint _Count, std.bw.__l2.ec tag, sbyte* _Ptr)
+	internal static std.fd* StringReallocateForAssign(std.fd* b, uint _Count, std.bw.__l2.ec tag, sbyte* _Ptr)
 	{
 		uint maxSize = StringMaxSize(b);
 		if (_Count > maxSize)
@@ -132,7 +132,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Appends _Count characters from _Ptr.
 	/// </summary>
-	internal static std.fd* ngx(std.fd* b, sbyte* _Ptr, uint _Count)
+	internal static std.fd* StringAppend(std.fd* b, sbyte* _Ptr, uint _Count)
 	{
 		uint oldSize = (uint)(*(int*)((byte*)b + 16));
 		if (_Count <= (uint)(*(int*)((byte*)b + 20)) - oldSize)
@@ -149,7 +149,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Appends _Count copies of _Ch.
 	/// </summary>
-	internal static std.fd* ngx(std.fd* b, uint _Count, sbyte _Ch)
+	internal static std.fd* StringAppend(std.fd* b, uint _Count, sbyte _Ch)
 	{
 		uint oldSize = (uint)(*(int*)((byte*)b + 16));
 		if (_Count <= (uint)(*(int*)((byte*)b + 20)) - oldSize)
@@ -170,7 +170,7 @@ internal unsafe partial class Module1
 	/// Grows the capacity for a reserve: the size grows by growBy over zeroed characters and StringReserve
 	/// sets it back.
 	/// </summary>
-	internal static std.fd* nnq(std.fd* b, uint growBy, std.cd.__l2.pz fill)
+	internal static std.fd* StringReallocateGrowBy(std.fd* b, uint growBy, std.cd.__l2.pz fill)
 	{
 		return StringReallocateGrowBy(b, growBy, null, 0);
 	}
@@ -178,12 +178,12 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Position of the first _Ch at or after _Off, or uint.MaxValue (npos).
 	/// </summary>
-	internal static uint ngv(std.fd* b, sbyte _Ch, uint _Off)
+	internal static uint StringFind(std.fd* b, sbyte _Ch, uint _Off)
 	{
 		uint size = (uint)(*(int*)((byte*)b + 16));
 		if (_Off < size)
 		{
-			sbyte* ptr = acge((std._String_val*)b);
+			sbyte* ptr = StringPointer((std._String_val*)b);
 			sbyte* found = FindChar(ptr + _Off, size - _Off, &_Ch);
 			if (found != null)
 			{
@@ -198,11 +198,11 @@ internal unsafe partial class Module1
 	/// shorter string first.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool oyx(std.mi* compare, std.fd* _Left, std.fd* _Right)
+	internal static bool Less(std.mi* compare, std.fd* _Left, std.fd* _Right)
 	{
 		uint leftSize = (uint)(*(int*)((byte*)_Left + 16));
 		uint rightSize = (uint)(*(int*)((byte*)_Right + 16));
-		int result = CompareChars(acge((std._String_val*)_Left), acge((std._String_val*)_Right), leftSize < rightSize ? leftSize : rightSize);
+		int result = CompareChars(StringPointer((std._String_val*)_Left), StringPointer((std._String_val*)_Right), leftSize < rightSize ? leftSize : rightSize);
 		return result != 0 ? result < 0 : leftSize < rightSize;
 	}
 
@@ -211,7 +211,7 @@ internal unsafe partial class Module1
 	/// handed keeps a GCHandle of a managed TextWriter in its first word. A stream without one takes
 	/// nothing, as a stream whose sentry fails.
 	/// </summary>
-	internal static std.gb* xyp(std.gb* _Ostr, sbyte* _Data, uint _Count)
+	internal static std.gb* WriteChars(std.gb* _Ostr, sbyte* _Data, uint _Count)
 	{
 		int handle = *(int*)_Ostr;
 		TextWriter writer = handle != 0 ? GCHandle.FromIntPtr((IntPtr)handle).Target as TextWriter : null;
@@ -225,7 +225,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Reads n bytes into s; a short stream sets its error flag (through ReadBytes) and s is left as is.
 	/// </summary>
-	internal static void nme(BinaryInStream* b, void* s, uint n)
+	internal static void Read(BinaryInStream* b, void* s, uint n)
 	{
 		void* source = ReadBytes(b, n);
 		if (source != null)
@@ -237,7 +237,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Writes n bytes from s at the current position, growing the buffer through Reserve.
 	/// </summary>
-	internal static void nml(BinaryOutStream* b, void* s, uint n)
+	internal static void Write(BinaryOutStream* b, void* s, uint n)
 	{
 		if (n != 0u)
 		{
@@ -247,21 +247,21 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void nns(BinaryOutStream* b, byte value)
+	internal static void WriteByte(BinaryOutStream* b, byte value)
 	{
-		nml(b, &value, 1u);
+		Write(b, &value, 1u);
 	}
 
 	/// <summary>
 	/// Copies the bytes other has written into b's own buffer; b's position ends after them.
 	/// </summary>
-	internal static BinaryOutStream* nmp(BinaryOutStream* b, BinaryOutStream* other)
+	internal static BinaryOutStream* Assign(BinaryOutStream* b, BinaryOutStream* other)
 	{
 		if (b != other)
 		{
 			uint used = GetSize(other);
 			Rewind(b);
-			nml(b, *(void**)((byte*)other + 4), used);
+			Write(b, *(void**)((byte*)other + 4), used);
 		}
 		return b;
 	}
@@ -270,7 +270,7 @@ internal unsafe partial class Module1
 	/// Reads an unsigned value written by WriteVariableUInt. A stream that runs out keeps its error flag set and x
 	/// is left as it was.
 	/// </summary>
-	internal static void nnp(uint* x, BinaryInStream* @is)
+	internal static void ReadVariableUInt(uint* x, BinaryInStream* @is)
 	{
 		uint value = 0u;
 		int shift = 0;
@@ -302,7 +302,7 @@ internal unsafe partial class Module1
 	internal static void Deserialise(nxVariableBinarySerialiser* b, std.fd* s, BinaryInStream* @is)
 	{
 		uint length = 0u;
-		nnp(&length, @is);
+		ReadVariableUInt(&length, @is);
 		if (*((byte*)@is + 20) == 0)
 		{
 			sbyte* chars = (sbyte*)ReadBytes(@is, length);
@@ -318,13 +318,13 @@ internal unsafe partial class Module1
 	/// to offset 24 and the rest of id to the string at 28 (what WriteCompressedString writes); id becomes the
 	/// previous value.
 	/// </summary>
-	internal static void nkq(nxCompressedString* b, std.fd* id)
+	internal static void Compress(nxCompressedString* b, std.fd* id)
 	{
 		std.fd* previous = (std.fd*)b;
 		uint previousSize = (uint)(*(int*)((byte*)previous + 16));
 		uint idSize = (uint)(*(int*)((byte*)id + 16));
-		sbyte* previousChars = acge((std._String_val*)previous);
-		sbyte* idChars = acge((std._String_val*)id);
+		sbyte* previousChars = StringPointer((std._String_val*)previous);
+		sbyte* idChars = StringPointer((std._String_val*)id);
 		uint common = 0u;
 		while (common < previousSize && common < idSize && previousChars[common] == idChars[common])
 		{
@@ -340,10 +340,10 @@ internal unsafe partial class Module1
 	/// the previous value followed by the suffix read. A prefix longer than the previous value
 	/// marks the stream as failed.
 	/// </summary>
-	internal static void nlz(nxCompressedInStream* b, nxCompressedString* s)
+	internal static void ReadCompressedString(nxCompressedInStream* b, nxCompressedString* s)
 	{
 		uint prefix = 0u;
-		nnp(&prefix, (BinaryInStream*)b);
+		ReadVariableUInt(&prefix, (BinaryInStream*)b);
 		std.fd* suffix = (std.fd*)((byte*)s + 28);
 		Deserialise((nxVariableBinarySerialiser*)b, suffix, (BinaryInStream*)b);
 		if (*((byte*)b + 20) != 0)

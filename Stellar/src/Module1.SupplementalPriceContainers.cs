@@ -388,12 +388,12 @@ internal partial class Module1 {
 
     /// <summary>
     /// Looks for character code 42 in the string starting at position 0; only a uint.MaxValue
-    /// result from ngv makes this return false.
+    /// result from StringFind makes this return false.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool xto(std.fd* @str) {
         int result;
-        if (ngv(@str, 42, 0U) == uint.MaxValue)
+        if (StringFind(@str, 42, 0U) == uint.MaxValue)
             result = 0;
         else
             result = 1;
@@ -523,12 +523,12 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Writes the string by passing its character pointer from acge and the length held at offset
-    /// 16 to xyp, which returns the stream.
+    /// Writes the string by passing its character pointer from StringPointer and the length held at offset
+    /// 16 to WriteChars, which returns the stream.
     /// </summary>
     internal static unsafe std.gb* xvd(std.gb* @_Ostr, std.fd* @_Str) {
-        var ptr = acge((std._String_val*) @_Str);
-        return xyp(@_Ostr, ptr, *(uint*) ((long) @_Str + 16L));
+        var ptr = StringPointer((std._String_val*) @_Str);
+        return WriteChars(@_Ostr, ptr, *(uint*) ((long) @_Str + 16L));
     }
 
     internal static unsafe std.blf* xvf(std.blf* b, nxSupplementalPrice* @_Ptr) {
@@ -1004,13 +1004,13 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// True only when the bound is a real node and oyx returns false for the search key compared
+    /// True only when the bound is a real node and Less returns false for the search key compared
     /// with the node's key at offset 16; a nil bound always gives false.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool xyx(std.blk* b, std.bll* @_Bound, std.fd* @_Keyval) {
         int result;
-        if (*((sbyte*) @_Bound + 13) == 0 && !oyx((std.mi*) b, @_Keyval, (std.fd*) ((long) @_Bound + 16L)))
+        if (*((sbyte*) @_Bound + 13) == 0 && !Less((std.mi*) b, @_Keyval, (std.fd*) ((long) @_Bound + 16L)))
             result = 1;
         else
             result = 0;
@@ -1101,13 +1101,13 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same bound test as xyx for the other tree: real node, and oyx false for the key against the
+    /// Same bound test as xyx for the other tree: real node, and Less false for the key against the
     /// node's key.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool xzp(std.bmy* b, std.bnb* @_Bound, std.fd* @_Keyval) {
         int result;
-        if (*((sbyte*) @_Bound + 13) == 0 && !oyx((std.mi*) b, @_Keyval, (std.fd*) ((long) @_Bound + 16L)))
+        if (*((sbyte*) @_Bound + 13) == 0 && !Less((std.mi*) b, @_Keyval, (std.fd*) ((long) @_Bound + 16L)))
             result = 1;
         else
             result = 0;

@@ -2,7 +2,7 @@
  * The red-black tree helpers that Module1 calls and no file holds, in the layout the files use: a
  * tree is its head node in word 0 and its count in word 4; a node keeps left at 0, parent at 4,
  * right at 8, its colour at 12 (1 black, as the head is) and its nil flag at 13, and its value from
- * 16. Trees keyed by a string (found through oyx, or built with the std.mi comparer) are maps from a
+ * 16. Trees keyed by a string (found through Less, or built with the std.mi comparer) are maps from a
  * string to a pointer, 44-byte nodes with the string at 16 and the pointer at 40 (UiFindEntry, qrr
  * and uxm read it there); the other trees hold one pointer, 20-byte nodes. Node memory goes through
  * mox and mob like the twins EraseNodes, FreeNode, xzc and xzl. Each named helper below is one of
@@ -92,7 +92,7 @@ internal unsafe partial class Module1
 		*(byte*)(copy + 13) = 0;
 		if (nodeSize == 44u)
 		{
-			mmf((std.fd*)(copy + 16), (std.fd*)(node + 16));
+			StringConstructCopy((std.fd*)(copy + 16), (std.fd*)(node + 16));
 			*(int*)(copy + 40) = *(int*)(node + 40);
 		}
 		else
@@ -134,7 +134,7 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// Finds the node whose string key equals keyValue, or the head when there is none: the lower
-	/// bound by oyx, then a check that the key is not less than the bound's.
+	/// bound by Less, then a check that the key is not less than the bound's.
 	/// </summary>
 	internal static int TreeFindString(void* tree, std.fd* keyValue)
 	{
@@ -143,7 +143,7 @@ internal unsafe partial class Module1
 		int node = *(int*)(head + 4);
 		while (*(sbyte*)(node + 13) == 0)
 		{
-			if (oyx((std.mi*)tree, (std.fd*)(node + 16), keyValue))
+			if (Less((std.mi*)tree, (std.fd*)(node + 16), keyValue))
 			{
 				node = *(int*)(node + 8);
 			}
@@ -153,7 +153,7 @@ internal unsafe partial class Module1
 				node = *(int*)node;
 			}
 		}
-		if (bound == head || oyx((std.mi*)tree, keyValue, (std.fd*)(bound + 16)))
+		if (bound == head || Less((std.mi*)tree, keyValue, (std.fd*)(bound + 16)))
 		{
 			return head;
 		}

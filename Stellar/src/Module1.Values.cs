@@ -77,7 +77,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static nxErrorEnum* SetToStringImpl(nxErrorEnum* result, std.fd* str, double* value, sbyte decimalPoint)
 	{
-		string text = new string(acge((std._String_val*)str), 0, *(int*)((byte*)str + 16)).Trim();
+		string text = new string(StringPointer((std._String_val*)str), 0, *(int*)((byte*)str + 16)).Trim();
 		*(int*)result = 0;
 		*(int*)((byte*)result + 4) = 0;
 		if (text.Length == 0)

@@ -115,7 +115,7 @@ internal unsafe partial class Module1
 			}
 			else
 			{
-				mmf(target, source);
+				StringConstructCopy(target, source);
 			}
 		}
 		for (uint index = count; index < size; index++)
