@@ -1069,7 +1069,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Appends n to the price-pointer list. If last (offset 4) differs from end of capacity (offset
-	/// 8), sms places n at last, last moves one slot, and the old last is returned. For example,
+	/// 8), ConstructInPlace places n at last, last moves one slot, and the old last is returned. For example,
 	/// with first 0x1000, last 0x1008 and end 0x1010, the element lands at 0x1008 and last becomes
 	/// 0x100C. A full list is passed to EmplaceReallocate with the current last as an int.
 	/// </summary>
@@ -1080,7 +1080,7 @@ internal partial class Module1
 		if ((int)num != *(int*)((nint)b + 8))
 		{
 			nxPrice*** ptr2 = (nxPrice***)ptr;
-			sms(*ptr2, n);
+			ConstructInPlace(*ptr2, n);
 			nxPrice** result = *ptr2;
 			*ptr2 = result + 1;
 			return result;
@@ -1089,7 +1089,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same append for cache-entry pointers: smy handles the case with room left, and EmplaceReallocate handles a
+	/// Same append for cache-entry pointers: ConstructInPlace handles the case with room left, and EmplaceReallocate handles a
 	/// full list.
 	/// </summary>
 	internal static unsafe nxPriceCacheEntry** sdd(std.alk* b, nxPriceCacheEntry** n)
@@ -1099,7 +1099,7 @@ internal partial class Module1
 		if ((int)num != *(int*)((nint)b + 8))
 		{
 			nxPriceCacheEntry*** ptr2 = (nxPriceCacheEntry***)ptr;
-			smy(*ptr2, n);
+			ConstructInPlace(*ptr2, n);
 			nxPriceCacheEntry** result = *ptr2;
 			*ptr2 = result + 1;
 			return result;
@@ -1149,7 +1149,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Append for slot pointers: sni writes into free room at last, and EmplaceReallocate takes over when last
+	/// Append for slot pointers: ConstructInPlace writes into free room at last, and EmplaceReallocate takes over when last
 	/// has reached end.
 	/// </summary>
 	internal static unsafe ako.nxThrottledDataSlot** sdn(std.alq* b, ako.nxThrottledDataSlot** n)
@@ -1159,7 +1159,7 @@ internal partial class Module1
 		if ((int)num != *(int*)((nint)b + 8))
 		{
 			ako.nxThrottledDataSlot*** ptr2 = (ako.nxThrottledDataSlot***)ptr;
-			sni(*ptr2, n);
+			ConstructInPlace(*ptr2, n);
 			ako.nxThrottledDataSlot** result = *ptr2;
 			*ptr2 = result + 1;
 			return result;
@@ -1279,7 +1279,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Append for container pointers: snt writes at last when there is room, otherwise EmplaceReallocate receives
+	/// Append for container pointers: ConstructInPlace writes at last when there is room, otherwise EmplaceReallocate receives
 	/// the list, the last address and n.
 	/// </summary>
 	internal static unsafe nxPriceUpdateThrottlerPriceContainer** sei(std.amw* b, nxPriceUpdateThrottlerPriceContainer** n)
@@ -1289,7 +1289,7 @@ internal partial class Module1
 		if ((int)num != *(int*)((nint)b + 8))
 		{
 			nxPriceUpdateThrottlerPriceContainer*** ptr2 = (nxPriceUpdateThrottlerPriceContainer***)ptr;
-			snt(*ptr2, n);
+			ConstructInPlace(*ptr2, n);
 			nxPriceUpdateThrottlerPriceContainer** result = *ptr2;
 			*ptr2 = result + 1;
 			return result;

@@ -275,7 +275,7 @@ internal unsafe partial class Module1
 
 	/// <summary>
 	/// If last differs from capacity end there is room, and the entry is built in place at last
-	/// with vlb. For example, first 2000, last 2008 and end 2016 build the entry at 2008, move last
+	/// with ConstructInPlace. For example, first 2000, last 2008 and end 2016 build the entry at 2008, move last
 	/// to 2012 and return 2008. A full vector goes to EmplaceReallocate with the current last as the insert
 	/// position.
 	/// </summary>
@@ -285,7 +285,7 @@ internal unsafe partial class Module1
 		uint lastValue = (uint)(*last);
 		if ((int)lastValue != *(int*)((byte*)vector + 8))
 		{
-			vlb((nxProfitAndLossCacheEntry**)(*last), entry);
+			ConstructInPlace((nxProfitAndLossCacheEntry**)(*last), entry);
 			int position = *last;
 			*last = position + 4;
 			return (nxProfitAndLossCacheEntry**)position;
@@ -923,7 +923,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static nxProfitAndLossCacheEntry** EmplaceBackUnchecked(std.ban* vector, nxProfitAndLossCacheEntry** entry)
 	{
-		vlb((nxProfitAndLossCacheEntry**)(*(int*)((byte*)vector + 4)), entry);
+		ConstructInPlace((nxProfitAndLossCacheEntry**)(*(int*)((byte*)vector + 4)), entry);
 		int last = *(int*)((byte*)vector + 4);
 		int position = last;
 		*(int*)((byte*)vector + 4) = last + 4;

@@ -295,7 +295,7 @@ internal partial class Module1
         if (vector != _Right)
         {
             first = *(int*)_Right;
-            vdm(vector, first, (uint)((*(int*)((nint)_Right + 4) - first) / 24));
+            AssignCountedRange(vector, first, (uint)((*(int*)((nint)_Right + 4) - first) / 24));
         }
         return vector;
     }

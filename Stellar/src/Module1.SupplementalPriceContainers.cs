@@ -548,7 +548,7 @@ internal partial class Module1 {
         var ptr = (nxSupplementalPrice***) ((long) b + (long) 4);
         var num = (uint) (*(nint*) ptr);
         if ((int) num != *(nint*) ((long) b + 8L)) {
-            yce(*ptr, n);
+            ConstructInPlace(*ptr, n);
             var num2 = *ptr;
             var result = num2;
             *ptr = num2 + 1;
@@ -604,14 +604,14 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same append logic as xvi for cache-entry pointers, building in place with ycw and falling
+    /// Same append logic as xvi for cache-entry pointers, building in place with ConstructInPlace and falling
     /// back to EmplaceReallocate when full.
     /// </summary>
     internal static unsafe nxSupplementalPriceCacheEntry** xvs(std.blu* b, nxSupplementalPriceCacheEntry** n) {
         var ptr = (nxSupplementalPriceCacheEntry***) ((long) b + (long) 4);
         var num = (uint) (*(nint*) ptr);
         if ((int) num != *(nint*) ((long) b + 8L)) {
-            ycw(*ptr, n);
+            ConstructInPlace(*ptr, n);
             var num2 = *ptr;
             var result = num2;
             *ptr = num2 + 1;
@@ -996,7 +996,7 @@ internal partial class Module1 {
     /// callers must already know there is room.
     /// </summary>
     internal static unsafe nxSupplementalPrice** xyu(std.bff* b, nxSupplementalPrice** n) {
-        yce((nxSupplementalPrice**) *(nint*) ((long) b + (long) 4), n);
+        ConstructInPlace((nxSupplementalPrice**) *(nint*) ((long) b + (long) 4), n);
         var num = *(nint*) ((long) b + (long) 4);
         var num2 = num;
         *(nint*) ((long) b + (long) 4) = num + 4;
@@ -1061,7 +1061,7 @@ internal partial class Module1 {
     /// Same unchecked append as xyu for cache-entry pointers.
     /// </summary>
     internal static unsafe nxSupplementalPriceCacheEntry** xzh(std.blu* b, nxSupplementalPriceCacheEntry** n) {
-        ycw((nxSupplementalPriceCacheEntry**) *(nint*) ((long) b + (long) 4), n);
+        ConstructInPlace((nxSupplementalPriceCacheEntry**) *(nint*) ((long) b + (long) 4), n);
         var num = *(nint*) ((long) b + (long) 4);
         var num2 = num;
         *(nint*) ((long) b + (long) 4) = num + 4;

@@ -82,7 +82,7 @@ internal unsafe partial class Module1
 	/// are assigned, missing ones built as copies and surplus ones destroyed; a count past the
 	/// capacity destroys everything and buys a new buffer first.
 	/// </summary>
-	internal static void vdm(std.om* vector, int first, uint count)
+	internal static void AssignCountedRange(std.om* vector, int first, uint count)
 	{
 		int myFirst = *(int*)vector;
 		uint size = (uint)((*(int*)((byte*)vector + 4) - myFirst) / 24);
@@ -141,13 +141,13 @@ internal unsafe partial class Module1
 	internal static nxSupplementalPriceCacheEntry** EmplaceReallocate(std.blu* vector, int _Whereptr, nxSupplementalPriceCacheEntry** _Val) { return (nxSupplementalPriceCacheEntry**)PointerVectorEmplaceReallocate(vector, _Whereptr, _Val); }
 	internal static nxProfitAndLossCacheEntry** EmplaceReallocate(std.ban* vector, nxProfitAndLossCacheEntry** _Whereptr, nxProfitAndLossCacheEntry** _Val) { return (nxProfitAndLossCacheEntry**)PointerVectorEmplaceReallocate(vector, (int)_Whereptr, _Val); }
 
-	internal static void sms(nxPrice** _Location, nxPrice** _Val) { *(int*)_Location = *(int*)_Val; }
-	internal static void smy(nxPriceCacheEntry** _Location, nxPriceCacheEntry** _Val) { *(int*)_Location = *(int*)_Val; }
-	internal static void sni(ako.nxThrottledDataSlot** _Location, ako.nxThrottledDataSlot** _Val) { *(int*)_Location = *(int*)_Val; }
-	internal static void snt(nxPriceUpdateThrottlerPriceContainer** _Location, nxPriceUpdateThrottlerPriceContainer** _Val) { *(int*)_Location = *(int*)_Val; }
-	internal static void yce(nxSupplementalPrice** _Location, nxSupplementalPrice** _Val) { *(int*)_Location = *(int*)_Val; }
-	internal static void ycw(nxSupplementalPriceCacheEntry** _Location, nxSupplementalPriceCacheEntry** _Val) { *(int*)_Location = *(int*)_Val; }
-	internal static void vlb(nxProfitAndLossCacheEntry** _Location, nxProfitAndLossCacheEntry** _Val) { *(int*)_Location = *(int*)_Val; }
+	internal static void ConstructInPlace(nxPrice** _Location, nxPrice** _Val) { *(int*)_Location = *(int*)_Val; }
+	internal static void ConstructInPlace(nxPriceCacheEntry** _Location, nxPriceCacheEntry** _Val) { *(int*)_Location = *(int*)_Val; }
+	internal static void ConstructInPlace(ako.nxThrottledDataSlot** _Location, ako.nxThrottledDataSlot** _Val) { *(int*)_Location = *(int*)_Val; }
+	internal static void ConstructInPlace(nxPriceUpdateThrottlerPriceContainer** _Location, nxPriceUpdateThrottlerPriceContainer** _Val) { *(int*)_Location = *(int*)_Val; }
+	internal static void ConstructInPlace(nxSupplementalPrice** _Location, nxSupplementalPrice** _Val) { *(int*)_Location = *(int*)_Val; }
+	internal static void ConstructInPlace(nxSupplementalPriceCacheEntry** _Location, nxSupplementalPriceCacheEntry** _Val) { *(int*)_Location = *(int*)_Val; }
+	internal static void ConstructInPlace(nxProfitAndLossCacheEntry** _Location, nxProfitAndLossCacheEntry** _Val) { *(int*)_Location = *(int*)_Val; }
 
 	internal static void Tidy(std.vx* vector) { PointerVectorTidy(vector); }
 	internal static void Tidy(std.vw* vector) { PointerVectorTidy(vector); }
