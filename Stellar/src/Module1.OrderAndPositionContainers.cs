@@ -744,7 +744,7 @@ internal partial class Module1
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
-		qti((std.aez*)b);
+		AllocateHead((std.aez*)b);
 		return b;
 	}
 
@@ -975,7 +975,7 @@ internal partial class Module1
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;
-		qti(b);
+		AllocateHead(b);
 		return b;
 	}
 
@@ -1170,7 +1170,7 @@ internal partial class Module1
 		return (std.afk*)b;
 	}
 
-	internal unsafe static void qti(std.aez* b)
+	internal unsafe static void AllocateHead(std.aez* b)
 	{
 		*(int*)b = (int)BuyHead((std.afk*)b);
 	}

@@ -145,14 +145,14 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Builds an empty tree. The head word and the count word at offset 4 are zeroed first. sbi
+	/// Builds an empty tree. The head word and the count word at offset 4 are zeroed first. AllocateHead
 	/// then replaces the head word with the node that BuyHead returns, and the count stays zero.
 	/// </summary>
 	internal static unsafe std.alu* rww(std.alu* b)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
-		sbi((std.ami*)b);
+		AllocateHead((std.ami*)b);
 		return b;
 	}
 
@@ -278,7 +278,7 @@ internal partial class Module1
 	/// Replaces the head word with the result of BuyHead. Nothing that the word held before is released
 	/// here.
 	/// </summary>
-	internal static unsafe void rxn(std.ala* b)
+	internal static unsafe void AllocateHead(std.ala* b)
 	{
 		*(int*)b = BuyHead((std.aln*)b);
 	}
@@ -429,13 +429,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// _Parg is not read. The two words are zeroed, then saq installs the head returned by BuyHead.
+	/// _Parg is not read. The two words are zeroed, then AllocateHead installs the head returned by BuyHead.
 	/// </summary>
 	internal static unsafe std.alp* ryj(std.alp* b, std.amr* _Parg)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
-		saq(b);
+		AllocateHead(b);
 		return b;
 	}
 
@@ -636,13 +636,13 @@ internal partial class Module1
 	internal static unsafe bool rzo(std.ami* b) => ((byte)((*(int*)((nint)b + 4) == 0) ? 1u : 0u) != 0) ? true : false;
 
 	/// <summary>
-	/// _Parg is not read. The tree is zeroed, and then sbi sets its head.
+	/// _Parg is not read. The tree is zeroed, and then AllocateHead sets its head.
 	/// </summary>
 	internal static unsafe std.ami* rzp(std.ami* b, std.mi* _Parg)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
-		sbi(b);
+		AllocateHead(b);
 		return b;
 	}
 
@@ -764,7 +764,7 @@ internal partial class Module1
 	/// <summary>
 	/// Replaces the head word with the node that BuyHead returns.
 	/// </summary>
-	internal static unsafe void saq(std.alp* b)
+	internal static unsafe void AllocateHead(std.alp* b)
 	{
 		*(int*)b = BuyHead((std.amq*)b);
 	}
@@ -889,7 +889,7 @@ internal partial class Module1
 	/// Replaces the head word with the node that BuyHead returns. rww and rzp zero the count before
 	/// calling it.
 	/// </summary>
-	internal static unsafe void sbi(std.ami* b)
+	internal static unsafe void AllocateHead(std.ami* b)
 	{
 		*(int*)b = BuyHead((std.anb*)b);
 	}

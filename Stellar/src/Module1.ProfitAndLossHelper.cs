@@ -251,7 +251,7 @@ internal partial class Module1
     {
         *(int*)map = 0;
         *(int*)((nint)map + 4) = 0;
-        uzf((std.bac*)map);
+        AllocateHead((std.bac*)map);
         return map;
     }
     internal static unsafe std.azz* uuj(std.bac* map, std.azz* result, std.fd* keyval)
@@ -456,7 +456,7 @@ internal partial class Module1
     {
         *(int*)map = 0;
         *(int*)((nint)map + 4) = 0;
-        uzf(map);
+        AllocateHead(map);
         return map;
     }
     internal static unsafe std.op* achh(std.om* _Valty)
@@ -467,7 +467,7 @@ internal partial class Module1
     {
         *(int*)list = 0;
         *(int*)((nint)list + 4) = 0;
-        vbf((std.bar*)list);
+        AllocateHead((std.bar*)list);
         return list;
     }
     [return: MarshalAs(UnmanagedType.U1)]
@@ -637,7 +637,7 @@ internal partial class Module1
     {
         return (std.baq*)map;
     }
-    internal static unsafe void uzf(std.bac* map)
+    internal static unsafe void AllocateHead(std.bac* map)
     {
         *(int*)map = BuyHead((std.baq*)map);
     }
@@ -661,7 +661,7 @@ internal partial class Module1
     {
         *(int*)list = 0;
         *(int*)((nint)list + 4) = 0;
-        vbf(list);
+        AllocateHead(list);
         return list;
     }
     internal static unsafe void uzk(std.bbm* vector)
@@ -871,7 +871,7 @@ internal partial class Module1
     {
         return (std.bbk*)list;
     }
-    internal static unsafe void vbf(std.bar* list)
+    internal static unsafe void AllocateHead(std.bar* list)
     {
         *(int*)list = BuyHead((std.bbk*)list);
     }

@@ -111,7 +111,7 @@ internal partial class Module1 {
     /// Stores the head node returned by BuyHead in the first field; this must run before any tree walk,
     /// since every traversal starts from that head.
     /// </summary>
-    internal static unsafe void xrl(std.blk* b) {
+    internal static unsafe void AllocateHead(std.blk* b) {
         *(nint*) b = BuyHead((std.bma*) b);
     }
 
@@ -236,13 +236,13 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Zeroes the head and size fields, then has xtv create the head node, so the tree is valid and
+    /// Zeroes the head and size fields, then has AllocateHead create the head node, so the tree is valid and
     /// empty on return.
     /// </summary>
     internal static unsafe std.bmc* xsh(std.bmc* b, std.bna* @_Parg) {
         *(nint*) b = 0;
         *(nint*) ((long) b + (long) 4) = 0;
-        xtv(b);
+        AllocateHead(b);
         return b;
     }
 
@@ -409,9 +409,9 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Stores the head node from BuyHead in the first field, as xrl does for the other tree.
+    /// Stores the head node from BuyHead in the first field, as AllocateHead(std.blk*) does for the other tree.
     /// </summary>
-    internal static unsafe void xtv(std.bmc* b) {
+    internal static unsafe void AllocateHead(std.bmc* b) {
         *(nint*) b = BuyHead((std.bmz*) b);
     }
 
@@ -954,7 +954,7 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Zeroes the head and size fields; the head stays null until xrl runs.
+    /// Zeroes the head and size fields; the head stays null until AllocateHead(std.blk*) runs.
     /// </summary>
     internal static unsafe std.bmu* xyn(std.bmu* b, std._Zero_then_variadic_args_t @__unnamed_) {
         *(nint*) b = 0;
