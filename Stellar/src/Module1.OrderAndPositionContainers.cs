@@ -672,7 +672,7 @@ internal partial class Module1
 
 	internal unsafe static void qob(std.aes* b)
 	{
-		qov((std.aez*)b);
+		DestroyTree((std.aez*)b);
 	}
 
 	internal unsafe static std.aet* Increment(std.aet* b)
@@ -781,7 +781,7 @@ internal partial class Module1
 		return n;
 	}
 
-	internal unsafe static void qov(std.aez* b)
+	internal unsafe static void DestroyTree(std.aez* b)
 	{
 		EraseHead((std.afb*)b, (std.afk*)b);
 	}
@@ -820,12 +820,12 @@ internal partial class Module1
 
 	internal unsafe static void qqc(std.afd* b)
 	{
-		qrn((std.afl*)b);
+		DestroyTree((std.afl*)b);
 	}
 
 	internal unsafe static void qqd(std.afe* b)
 	{
-		qsb((std.afm*)b);
+		DestroyTree((std.afm*)b);
 	}
 
 	internal unsafe static std.aey* ConstructIterator(std.aey* b, std.afa* A_0, std.afb* A_1)
@@ -999,7 +999,7 @@ internal partial class Module1
 		return n;
 	}
 
-	internal unsafe static void qrn(std.afl* b)
+	internal unsafe static void DestroyTree(std.afl* b)
 	{
 		EraseHead((std.afr*)b, (std.agf*)b);
 	}
@@ -1030,7 +1030,7 @@ internal partial class Module1
 		return n;
 	}
 
-	internal unsafe static void qsb(std.afm* b)
+	internal unsafe static void DestroyTree(std.afm* b)
 	{
 		EraseHead((std.afu*)b, (std.agk*)b);
 	}

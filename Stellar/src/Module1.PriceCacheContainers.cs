@@ -7,12 +7,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Forwards the same address to rxa, which passes it as both tree arguments of EraseHead. No field of
+	/// Forwards the same address to DestroyTree, which passes it as both tree arguments of EraseHead. No field of
 	/// the alu is reset here.
 	/// </summary>
 	internal static unsafe void rwb(std.alu* b)
 	{
-		rxa((std.ami*)b);
+		DestroyTree((std.ami*)b);
 	}
 
 	/// <summary>
@@ -27,11 +27,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Forwards the same address to ryb, which hands it to EraseHead twice, once under each tree type.
+	/// Forwards the same address to DestroyTree, which hands it to EraseHead twice, once under each tree type.
 	/// </summary>
 	internal static unsafe void rwf(std.alx* b)
 	{
-		ryb((std.amp*)b);
+		DestroyTree((std.amp*)b);
 	}
 
 	internal static unsafe std.ali* ConstructIterator(std.ali* b, std.aly* A_0, std.alz* A_1)
@@ -197,7 +197,7 @@ internal partial class Module1
 		return n;
 	}
 
-	internal static unsafe void rxa(std.ami* b)
+	internal static unsafe void DestroyTree(std.ami* b)
 	{
 		EraseHead((std.amt*)b, (std.anb*)b);
 	}
@@ -388,7 +388,7 @@ internal partial class Module1
 	/// <summary>
 	/// Forwards the same address to EraseHead as both of its tree arguments.
 	/// </summary>
-	internal static unsafe void ryb(std.amp* b)
+	internal static unsafe void DestroyTree(std.amp* b)
 	{
 		EraseHead((std.amv*)b, (std.anh*)b);
 	}

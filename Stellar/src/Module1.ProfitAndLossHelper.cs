@@ -198,7 +198,7 @@ internal partial class Module1
     }
     internal static unsafe void uub(std.azy* map)
     {
-        uuo((std.bac*)map);
+        DestroyTree((std.bac*)map);
     }
     internal static unsafe nxProfitAndLossCalculationPriceTypeEnum* uud(
         nxProfitAndLossCalculationPriceTypeEnum* priceType, Stellar.ProfitAndLossCalculationPriceType calcPriceType
@@ -285,7 +285,7 @@ internal partial class Module1
         *(int*)result = *(int*)map;
         return result;
     }
-    internal static unsafe void uuo(std.bac* map)
+    internal static unsafe void DestroyTree(std.bac* map)
     {
         EraseHead((std.baf*)map, (std.baq*)map);
     }
@@ -327,11 +327,11 @@ internal partial class Module1
     }
     internal static unsafe void uvw(std.bah* list)
     {
-        uxi((std.bar*)list);
+        DestroyTree((std.bar*)list);
     }
     internal static unsafe void uvx(std.bai* map)
     {
-        uxw((std.bas*)map);
+        DestroyTree((std.bas*)map);
     }
     internal static unsafe std.bab* ConstructIterator(std.bab* iterator, std.bae* node, std.baf* list)
     {
@@ -480,7 +480,7 @@ internal partial class Module1
         *(int*)result = *(int*)list;
         return result;
     }
-    internal static unsafe void uxi(std.bar* list)
+    internal static unsafe void DestroyTree(std.bar* list)
     {
         EraseHead((std.bax*)list, (std.bbk*)list);
     }
@@ -511,7 +511,7 @@ internal partial class Module1
         *(int*)result = *(int*)map;
         return result;
     }
-    internal static unsafe void uxw(std.bas* map)
+    internal static unsafe void DestroyTree(std.bas* map)
     {
         EraseHead((std.bba*)map, (std.bbp*)map);
     }
@@ -522,7 +522,7 @@ internal partial class Module1
     }
     internal static unsafe void uyb(std.bay* map)
     {
-        uzx((std.bbo*)map);
+        DestroyTree((std.bbo*)map);
     }
     internal static unsafe std.baj* ConstructIterator(std.baj* iterator, std.baz* _Pnode, std.bba* _Plist)
     {
@@ -748,7 +748,7 @@ internal partial class Module1
         *(int*)result = *(int*)map;
         return result;
     }
-    internal static unsafe void uzx(std.bbo* map)
+    internal static unsafe void DestroyTree(std.bbo* map)
     {
         EraseHead((std.bbs*)map, (std.bca*)map);
     }

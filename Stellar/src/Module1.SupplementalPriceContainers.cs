@@ -202,7 +202,7 @@ internal partial class Module1 {
         return n;
     }
 
-    internal static unsafe void xrz(std.bmy* b) {
+    internal static unsafe void DestroyTree(std.bmy* b) {
         EraseHead((std.bnc*) b, (std.bnl*) b);
     }
 
