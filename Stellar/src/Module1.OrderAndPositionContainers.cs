@@ -285,7 +285,7 @@ internal partial class Module1
 
 	internal unsafe static void qbg(std.na* b)
 	{
-		qbi(b);
+		Tidy(b);
 	}
 
 	internal unsafe static std.na* ConstructEmpty(std.na* b)
@@ -296,7 +296,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static void qbi(std.na* b)
+	internal unsafe static void Tidy(std.na* b)
 	{
 		uint num = (uint)(*(int*)b);
 		if (num != 0)
@@ -712,7 +712,7 @@ internal partial class Module1
 
 	internal unsafe static void qoj(std.aev* b)
 	{
-		qqz(b);
+		Tidy(b);
 	}
 
 	internal unsafe static std.aev* ConstructEmpty(std.aev* b)
@@ -864,7 +864,7 @@ internal partial class Module1
 
 	internal unsafe static void qqn(std.afh* b)
 	{
-		qsx(b);
+		Tidy(b);
 	}
 
 	internal unsafe static std.afh* ConstructEmpty(std.afh* b)
@@ -922,7 +922,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static void qqz(std.aev* b)
+	internal unsafe static void Tidy(std.aev* b)
 	{
 		uint num = (uint)(*(int*)b);
 		if (num != 0)
@@ -1114,7 +1114,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static void qsx(std.afh* b)
+	internal unsafe static void Tidy(std.afh* b)
 	{
 		uint num = (uint)(*(int*)b);
 		if (num != 0)

@@ -214,7 +214,7 @@ internal partial class Module1
 	/// first 0x1000 and end 0x1010 give 16 bytes. Zeroing all three words afterwards leaves the
 	/// list empty and makes a second call do nothing.
 	/// </summary>
-	internal static unsafe void rxe(std.alk* b)
+	internal static unsafe void Tidy(std.alk* b)
 	{
 		uint num = (uint)(*(int*)b);
 		if (num != 0)
@@ -300,7 +300,7 @@ internal partial class Module1
 
 	internal static unsafe void rxr(std.amn* b)
 	{
-		sab(b);
+		Tidy(b);
 	}
 
 	/// <summary>
@@ -341,7 +341,7 @@ internal partial class Module1
 
 	internal static unsafe void rxw(std.amo* b)
 	{
-		sad(b);
+		Tidy(b);
 	}
 
 	/// <summary>
@@ -440,10 +440,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Releases a list of slot pointers the same way rxe does: only when first is nonzero, with all
+	/// Releases a list of slot pointers the same way Tidy(std.alk*) does: only when first is nonzero, with all
 	/// three words zeroed afterwards.
 	/// </summary>
-	internal static unsafe void ryk(std.alq* b)
+	internal static unsafe void Tidy(std.alq* b)
 	{
 		uint num = (uint)(*(int*)b);
 		if (num != 0)
@@ -498,11 +498,11 @@ internal partial class Module1
 
 	internal static unsafe void rys(std.amw* b)
 	{
-		sbd(b);
+		Tidy(b);
 	}
 
 	/// <summary>
-	/// Zeroes first, last and end. This is the state in which sbd skips its release and IsEmpty reports
+	/// Zeroes first, last and end. This is the state in which Tidy skips its release and IsEmpty reports
 	/// empty.
 	/// </summary>
 	internal static unsafe std.amw* ConstructEmpty(std.amw* b)
@@ -686,9 +686,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same release as rxe, for lists of unique-index pointers.
+	/// Same release as Tidy(std.alk*), for lists of unique-index pointers.
 	/// </summary>
-	internal static unsafe void sab(std.amn* b)
+	internal static unsafe void Tidy(std.amn* b)
 	{
 		uint num = (uint)(*(int*)b);
 		if (num != 0)
@@ -709,7 +709,7 @@ internal partial class Module1
 	/// Release for the index-pointer list. Zeroing all three words lets IsEmpty report it empty
 	/// afterwards.
 	/// </summary>
-	internal static unsafe void sad(std.amo* b)
+	internal static unsafe void Tidy(std.amo* b)
 	{
 		uint num = (uint)(*(int*)b);
 		if (num != 0)
@@ -806,7 +806,7 @@ internal partial class Module1
 
 	internal static unsafe void sax(std.akn* b)
 	{
-		sbz(b);
+		Tidy(b);
 	}
 
 	/// <summary>
@@ -850,7 +850,7 @@ internal partial class Module1
 	/// Releases the container list only when its first word is nonzero, then zeroes all three words
 	/// so that later calls see an empty list.
 	/// </summary>
-	internal static unsafe void sbd(std.amw* b)
+	internal static unsafe void Tidy(std.amw* b)
 	{
 		uint num = (uint)(*(int*)b);
 		if (num != 0)
@@ -971,7 +971,7 @@ internal partial class Module1
 	/// <summary>
 	/// Release for the price-pointer list, called through sax.
 	/// </summary>
-	internal static unsafe void sbz(std.akn* b)
+	internal static unsafe void Tidy(std.akn* b)
 	{
 		uint num = (uint)(*(int*)b);
 		if (num != 0)
@@ -1298,7 +1298,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Zeroes first, last and end, the state that sbd and sbz treat as holding no buffer.
+	/// Zeroes first, last and end, the state that Tidy(std.amw*) and Tidy(std.akn*) treat as holding no buffer.
 	/// </summary>
 	internal static unsafe std.aoe* ConstructEmpty(std.aoe* b, std._Zero_then_variadic_args_t A_0)
 	{

@@ -397,7 +397,7 @@ internal partial class Module1
     }
     internal static unsafe void uwo(std.ban* this_)
     {
-        uyw(this_);
+        Tidy(this_);
     }
     internal static unsafe std.ban* ConstructEmpty(std.ban* vector)
     {
@@ -597,7 +597,7 @@ internal partial class Module1
         *(int*)iterator = (int)_Parg;
         return iterator;
     }
-    internal static unsafe void uyw(std.ban* this_)
+    internal static unsafe void Tidy(std.ban* this_)
     {
         void* first;
         first = (void*)(*(int*)this_);
@@ -666,7 +666,7 @@ internal partial class Module1
     }
     internal static unsafe void uzk(std.bbm* vector)
     {
-        vbg(vector);
+        Tidy(vector);
     }
     internal static unsafe std.bbm* ConstructEmpty(std.bbm* vector)
     {
@@ -875,7 +875,7 @@ internal partial class Module1
     {
         *(int*)list = BuyHead((std.bbk*)list);
     }
-    internal static unsafe void vbg(std.bbm* vector)
+    internal static unsafe void Tidy(std.bbm* vector)
     {
         void* first;
         first = (void*)(*(int*)vector);

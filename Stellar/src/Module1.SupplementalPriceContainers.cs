@@ -28,7 +28,7 @@ internal partial class Module1 {
     /// Releases a vector's buffer and resets it to empty; the zeroed first pointer makes a second
     /// call do nothing.
     /// </summary>
-    internal static unsafe void xqy(std.blu* b) {
+    internal static unsafe void Tidy(std.blu* b) {
         var num = (uint) (*(nint*) b);
         if (num != 0U) {
             // The byte count is end minus first, rounded down to whole 4-byte slots: first 0x1000
@@ -128,7 +128,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void xrp(std.bmw* b) {
-        xtg(b);
+        Tidy(b);
     }
 
     /// <summary>
@@ -161,7 +161,7 @@ internal partial class Module1 {
     }
 
     internal static unsafe void xru(std.bmx* b) {
-        xti(b);
+        Tidy(b);
     }
 
     internal static unsafe std.bmo* xrv(std.bmy* b, std.bmo* n, std.fd* @_Keyval) {
@@ -346,9 +346,9 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same buffer release as xqy, applied to the unique-index vector.
+    /// Same buffer release as Tidy(std.blu*), applied to the unique-index vector.
     /// </summary>
-    internal static unsafe void xtg(std.bmw* b) {
+    internal static unsafe void Tidy(std.bmw* b) {
         var num = (uint) (*(nint*) b);
         if (num != 0U) {
             mob(num, (uint) (*(nint*) ((long) b + 8L) - num) / 4U * 4U);
@@ -365,7 +365,7 @@ internal partial class Module1 {
     /// <summary>
     /// Same release again for the index vector, reached through xru.
     /// </summary>
-    internal static unsafe void xti(std.bmx* b) {
+    internal static unsafe void Tidy(std.bmx* b) {
         var num = (uint) (*(nint*) b);
         if (num != 0U) {
             mob(num, (uint) (*(nint*) ((long) b + 8L) - num) / 4U * 4U);
@@ -563,7 +563,7 @@ internal partial class Module1 {
 
     /// <summary>
     /// Puts the vector in the empty, unallocated state: first, last and end are all null, which
-    /// xqy-style release treats as nothing to free.
+    /// a release like Tidy(std.blu*) treats as nothing to free.
     /// </summary>
     internal static unsafe std.bnh* ConstructEmpty(std.bnh* b, std._Zero_then_variadic_args_t @__unnamed_) {
         *(nint*) b = 0;
