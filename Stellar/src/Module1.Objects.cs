@@ -8,7 +8,7 @@
  * - The update throttler (ti, 76 bytes) owns its slots, a vector of slot pointers at 60 (TiSlotCount);
  *   a slot keeps its pending keys in a string-keyed tree at 12, as the price throttler's slot shows
  *   (rzq, rww, rwx).
- * - nxPositionCache and its cache base aer are both 120 bytes (qmo, qmm), so the position cache adds
+ * - nxPositionCache and its cache base aer are both 120 bytes (DeletePositionCache, DeleteAer), so the position cache adds
  *   no member and its destructor (Destroy(nxPositionCache*)) is the base's; nxMarketDepthCache (144 bytes) likewise ends in its
  *   120-byte base tq. The files show no member these cache bases or nxProfitAndLossHelper own (their
  *   entries go through the entry destructors above), so their destructors only reset the header

@@ -625,7 +625,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static void* qmg(aeq* b, uint A_0)
+	internal unsafe static void* DeleteAeq(aeq* b, uint A_0)
 	{
 		Destroy(b);
 		if ((A_0 & 1u) != 0)
@@ -640,7 +640,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static void* qmm(aer* b, uint A_0)
+	internal unsafe static void* DeleteAer(aer* b, uint A_0)
 	{
 		Destroy(b);
 		if ((A_0 & 1u) != 0)
@@ -650,7 +650,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static void* qmo(nxPositionCache* b, uint A_0)
+	internal unsafe static void* DeletePositionCache(nxPositionCache* b, uint A_0)
 	{
 		Destroy(b);
 		if ((A_0 & 1u) != 0)
