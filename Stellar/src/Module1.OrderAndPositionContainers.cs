@@ -620,7 +620,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static nxPositionCacheEntry* qmf(nxPositionCacheEntry* b, nxPositionCacheEntry* other)
+	internal unsafe static nxPositionCacheEntry* PositionCacheEntryAssign(nxPositionCacheEntry* b, nxPositionCacheEntry* other)
 	{
 		return b;
 	}
@@ -635,7 +635,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static nxPositionCache* qml(nxPositionCache* b, nxPositionCache* other)
+	internal unsafe static nxPositionCache* PositionCacheAssign(nxPositionCache* b, nxPositionCache* other)
 	{
 		return b;
 	}
