@@ -244,9 +244,9 @@ internal partial class Module1
         return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)((long)((ulong)other + (ulong)4L));
     }
 
-    internal static unsafe fd* GetValue(nxStringValue* b)
+    internal static unsafe basic_string<sbyte>* GetValue(nxStringValue* b)
     {
-        return (fd*)b;
+        return (basic_string<sbyte>*)b;
     }
 
     internal static unsafe nxValueStatusEnum* GetStatus(nxStringValue* b)
@@ -256,7 +256,7 @@ internal partial class Module1
 
     internal static unsafe nxStringValue* StringValueAssign(nxStringValue* b, nxStringValue* other)
     {
-        StringAssign((fd*)b, (fd*)other);
+        StringAssign((basic_string<sbyte>*)b, (basic_string<sbyte>*)other);
         ValueStatusEnumAssign((nxValueStatusEnum*)((long)((ulong)b + (ulong)24L)), (nxValueStatusEnum*)((long)((ulong)other + (ulong)24L)));
         return b;
     }

@@ -42,7 +42,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.tt* FindInTwTree(std.tw* self, std.tt* result, std.fd* _Keyval)
+	internal unsafe static std.tt* FindInTwTree(std.tw* self, std.tt* result, std.basic_string<sbyte>* _Keyval)
 	{
 		*(int*)result = (int)FindNode(self, _Keyval);
 		return result;
@@ -358,7 +358,7 @@ internal partial class Module1
 		EraseHead((std.uz*)self, (std.vv*)self);
 	}
 
-	internal unsafe static nxMarketDepthCacheEntry* UiFindEntry(ui* self, std.fd* key)
+	internal unsafe static nxMarketDepthCacheEntry* UiFindEntry(ui* self, std.basic_string<sbyte>* key)
 	{
 		nxMarketDepthCacheEntry* entry = null;
 		std.wf* node = FindNode((std.vy*)self, key);
@@ -460,7 +460,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.fd* StringAppend(std.fd* self, sbyte* _Ptr)
+	internal unsafe static std.basic_string<sbyte>* StringAppend(std.basic_string<sbyte>* self, sbyte* _Ptr)
 	{
 		sbyte* end = _Ptr;
 		while (*end != 0)
@@ -786,7 +786,7 @@ internal partial class Module1
 		Tidy(self);
 	}
 
-	internal unsafe static std.vk* FindInVyTree(std.vy* self, std.vk* result, std.fd* _Keyval)
+	internal unsafe static std.vk* FindInVyTree(std.vy* self, std.vk* result, std.basic_string<sbyte>* _Keyval)
 	{
 		*(int*)result = (int)FindNode(self, _Keyval);
 		return result;
@@ -901,7 +901,7 @@ internal partial class Module1
 		return (std.wb*)self;
 	}
 
-	internal unsafe static std.uf* FindInUtTree(std.ut* self, std.uf* result, std.fd* _Keyval)
+	internal unsafe static std.uf* FindInUtTree(std.ut* self, std.uf* result, std.basic_string<sbyte>* _Keyval)
 	{
 		*(int*)result = (int)FindNode(self, _Keyval);
 		return result;
@@ -1050,13 +1050,13 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.wl* FindInWmTree(std.wm* self, std.wl* result, std.fd* _Keyval)
+	internal unsafe static std.wl* FindInWmTree(std.wm* self, std.wl* result, std.basic_string<sbyte>* _Keyval)
 	{
 		*(int*)result = (int)FindNode(self, _Keyval);
 		return result;
 	}
 
-	internal unsafe static std.sh* FindInWmTree(std.wm* self, std.sh* result, std.fd* _Keyval)
+	internal unsafe static std.sh* FindInWmTree(std.wm* self, std.sh* result, std.basic_string<sbyte>* _Keyval)
 	{
 		*(int*)result = (int)FindNode(self, _Keyval);
 		return result;

@@ -395,7 +395,7 @@ internal partial class Module1
 		return ((uint)(*(int*)((IntPtr)((nint)b + 20)))) > 15u;
 	}
 
-	internal unsafe static std.fd* StringAssign(std.fd* b, sbyte* _Ptr)
+	internal unsafe static std.basic_string<sbyte>* StringAssign(std.basic_string<sbyte>* b, sbyte* _Ptr)
 	{
 		sbyte* ptr = _Ptr;
 		if (*_Ptr != 0) {
@@ -409,7 +409,7 @@ internal partial class Module1
 		return StringAssignChars(b, _Ptr, num);
 	}
 
-	internal unsafe static std.fd* StringAssign(std.fd* b, std.fd* _Right)
+	internal unsafe static std.basic_string<sbyte>* StringAssign(std.basic_string<sbyte>* b, std.basic_string<sbyte>* _Right)
 	{
 		if ((nint)b != (nint)_Right)
 		{
@@ -428,7 +428,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static std.fd* acgf(std.fd* b, std.fd* _Right)
+	internal unsafe static std.basic_string<sbyte>* acgf(std.basic_string<sbyte>* b, std.basic_string<sbyte>* _Right)
 	{
 		if ((nint)b != (nint)_Right)
 		{
@@ -470,17 +470,17 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.hr* mml(std.fd* b)
+	internal unsafe static std.hr* mml(std.basic_string<sbyte>* b)
 	{
 		return (std.hr*)b;
 	}
 
-	internal unsafe static std.hr* acgh(std.fd* b)
+	internal unsafe static std.hr* acgh(std.basic_string<sbyte>* b)
 	{
 		return (std.hr*)b;
 	}
 
-	internal unsafe static void StringTidyDeallocate(std.fd* b)
+	internal unsafe static void StringTidyDeallocate(std.basic_string<sbyte>* b)
 	{
 		uint num = (uint)(*(int*)((IntPtr)((nint)b + 20)));
 		if (num > 15u) {
@@ -493,7 +493,7 @@ internal partial class Module1
 		*(sbyte*)b = 0;
 	}
 
-	internal unsafe static std.fd* StringAssignChars(std.fd* b, sbyte* _Ptr)
+	internal unsafe static std.basic_string<sbyte>* StringAssignChars(std.basic_string<sbyte>* b, sbyte* _Ptr)
 	{
 		sbyte* ptr = _Ptr;
 		if (*_Ptr != 0) {
@@ -507,7 +507,7 @@ internal partial class Module1
 		return StringAssignChars(b, _Ptr, _Count);
 	}
 
-	internal unsafe static std.fd* StringAssignChars(std.fd* b, sbyte* _Ptr, uint _Count)
+	internal unsafe static std.basic_string<sbyte>* StringAssignChars(std.basic_string<sbyte>* b, sbyte* _Ptr, uint _Count)
 	{
 		if (_Count <= (uint)(*(int*)((IntPtr)((nint)b + 20)))) {
 			sbyte* ptr = mlz((std._String_val*)b);
@@ -520,7 +520,7 @@ internal partial class Module1
 		return StringReallocateForAssign(b, _Count, tag, _Ptr);
 	}
 
-	internal unsafe static void StringTidyInit(std.fd* b)
+	internal unsafe static void StringTidyInit(std.basic_string<sbyte>* b)
 	{
 		*(int*)((IntPtr)((nint)b + 16)) = 0;
 		*(int*)((IntPtr)((nint)b + 20)) = 15;
@@ -579,7 +579,7 @@ internal partial class Module1
 		return (std.hr*)b;
 	}
 
-	internal unsafe static void mna(std.fd* b, std.fd* _Right)
+	internal unsafe static void mna(std.basic_string<sbyte>* b, std.basic_string<sbyte>* _Right)
 	{
 	}
 
@@ -650,7 +650,7 @@ internal partial class Module1
 		return _Len;
 	}
 
-	internal unsafe static std.fd* mno(std.fd* _Val)
+	internal unsafe static std.basic_string<sbyte>* mno(std.basic_string<sbyte>* _Val)
 	{
 		return _Val;
 	}
@@ -659,7 +659,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static std.fd* mnq(std.fd* _Val)
+	internal unsafe static std.basic_string<sbyte>* mnq(std.basic_string<sbyte>* _Val)
 	{
 		return _Val;
 	}
@@ -709,7 +709,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static uint StringMaxSize(std.fd* b)
+	internal unsafe static uint StringMaxSize(std.basic_string<sbyte>* b)
 	{
 		return 2147483647u;
 	}

@@ -69,7 +69,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.abl* ppk(std.abl* b, std.fd* _Arg)
+	internal unsafe static std.abl* ppk(std.abl* b, std.basic_string<sbyte>* _Arg)
 	{
 		*(int*)b = (int)_Arg;
 		return b;
@@ -131,7 +131,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static std.fd* ppw(std.fd* _Location, std.fd* b)
+	internal unsafe static std.basic_string<sbyte>* ppw(std.basic_string<sbyte>* _Location, std.basic_string<sbyte>* b)
 	{
 		return StringConstructCopy(_Location, b);
 	}
@@ -147,9 +147,9 @@ internal partial class Module1
 		return _Location;
 	}
 
-	internal unsafe static std.fd* pqa(std.zy* _Tuple)
+	internal unsafe static std.basic_string<sbyte>* pqa(std.zy* _Tuple)
 	{
-		return (std.fd*)(*(int*)_Tuple);
+		return (std.basic_string<sbyte>*)(*(int*)_Tuple);
 	}
 
 	internal unsafe static nxMarketDepth** pqe(nxMarketDepth** _Location, nxMarketDepth** b)
@@ -748,7 +748,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.aew* qoq(std.aez* b, std.aew* n, std.fd* _Keyval)
+	internal unsafe static std.aew* qoq(std.aez* b, std.aew* n, std.basic_string<sbyte>* _Keyval)
 	{
 		*(int*)n = (int)FindNode(b, _Keyval);
 		return n;
@@ -1004,7 +1004,7 @@ internal partial class Module1
 		EraseHead((std.afr*)b, (std.agf*)b);
 	}
 
-	internal unsafe static nxPositionCacheEntry* qrr(afg* b, std.fd* key)
+	internal unsafe static nxPositionCacheEntry* qrr(afg* b, std.basic_string<sbyte>* key)
 	{
 		int num = 0;
 		std.agm* ptr = FindNode((std.agj*)b, key);

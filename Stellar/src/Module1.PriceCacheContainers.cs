@@ -348,7 +348,7 @@ internal partial class Module1
 	/// Stores the position that FindNode reports for _Keyval into n. What a missing key yields is
 	/// decided by FindNode.
 	/// </summary>
-	internal static unsafe std.amd* rxx(std.amp* b, std.amd* n, std.fd* _Keyval)
+	internal static unsafe std.amd* rxx(std.amp* b, std.amd* n, std.basic_string<sbyte>* _Keyval)
 	{
 		*(int*)n = FindNode(b, _Keyval);
 		return n;
@@ -743,7 +743,7 @@ internal partial class Module1
 	/// as no match, so an asterisk at any position, including position 0, gives true.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool saj(std.fd* str)
+	internal static unsafe bool saj(std.basic_string<sbyte>* str)
 	{
 		if (StringFind(str, (sbyte)'*', 0u) == uint.MaxValue)
 		{

@@ -3,7 +3,7 @@
  * end at 8. Tree headers hold a head node in word 0 and a count in word 4, and iterators and node
  * holders are one or two words. Allocation goes through mox after a count limit check that calls
  * lsa. Every block goes back through mob with the same byte size it was made with: 44 or 20 per
- * tree node, 24 per std.fd element and 4 per pointer slot. Many helpers only reinterpret an
+ * tree node, 24 per std.basic_string<sbyte> element and 4 per pointer slot. Many helpers only reinterpret an
  * address, because the allocator, comparer and tree value all sit at offset 0 of the same object.
  */
 using System.Runtime.InteropServices;
@@ -61,7 +61,7 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool ContainsWildcard(std.fd* text)
+	internal static bool ContainsWildcard(std.basic_string<sbyte>* text)
 	{
 		// True unless StringFind returns uint.MaxValue when asked for '*' starting at position 0. Only
 		// that exact result means no wildcard.
@@ -688,7 +688,7 @@ internal unsafe partial class Module1
 			lsa();
 		}
 		int size = (int)newCapacity * 24;
-		std.fd* buffer = (std.fd*)mox((uint)size);
+		std.basic_string<sbyte>* buffer = (std.basic_string<sbyte>*)mox((uint)size);
 		*(int*)vector = (int)buffer;
 		*(int*)((byte*)vector + 4) = (int)buffer;
 		*(int*)((byte*)vector + 8) = (int)((byte*)buffer + size);
@@ -815,9 +815,9 @@ internal unsafe partial class Module1
 		return pair;
 	}
 
-	internal static std.fd* GetKey(std.baa* value)
+	internal static std.basic_string<sbyte>* GetKey(std.baa* value)
 	{
-		return (std.fd*)value;
+		return (std.basic_string<sbyte>*)value;
 	}
 
 	/// <summary>
@@ -831,12 +831,12 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsDuplicateKey(std.bac* tree, std.bae* bound, std.fd* keyValue)
+	internal static bool IsDuplicateKey(std.bac* tree, std.bae* bound, std.basic_string<sbyte>* keyValue)
 	{
 		// True only when bound is a real node (byte 13 zero) and Less, given keyValue and the key
 		// stored at offset 16 of bound, returns false. A head node at bound therefore never counts
 		// as a duplicate.
-		return *(sbyte*)((byte*)bound + 13) == 0 && !Less((std.mi*)tree, keyValue, (std.fd*)((byte*)bound + 16));
+		return *(sbyte*)((byte*)bound + 13) == 0 && !Less((std.mi*)tree, keyValue, (std.basic_string<sbyte>*)((byte*)bound + 16));
 	}
 
 	/// <summary>
@@ -873,14 +873,14 @@ internal unsafe partial class Module1
 		mob((void*)node, 44u);
 	}
 
-	internal static std.fd** Forward(std.fd** value)
+	internal static std.basic_string<sbyte>** Forward(std.basic_string<sbyte>** value)
 	{
 		return value;
 	}
 
-	internal static std.fd* Unwrap(std.fd** iterator)
+	internal static std.basic_string<sbyte>* Unwrap(std.basic_string<sbyte>** iterator)
 	{
-		return (std.fd*)(*(int*)iterator);
+		return (std.basic_string<sbyte>*)(*(int*)iterator);
 	}
 
 	/// <summary>
@@ -889,15 +889,15 @@ internal unsafe partial class Module1
 	/// its matching source to StringAssign. The return value is one past the last element written: count 2
 	/// returns destination + 48, and count 0 returns destination unchanged.
 	/// </summary>
-	internal static std.fd* CopyStrings(std.fd* first, uint count, std.fd* destination)
+	internal static std.basic_string<sbyte>* CopyStrings(std.basic_string<sbyte>* first, uint count, std.basic_string<sbyte>* destination)
 	{
 		if (count != 0u)
 		{
 			int offset = (int)((byte*)first - (byte*)destination);
 			do
 			{
-				StringAssign(destination, (std.fd*)((byte*)destination + offset));
-				destination = (std.fd*)((byte*)destination + 24);
+				StringAssign(destination, (std.basic_string<sbyte>*)((byte*)destination + offset));
+				destination = (std.basic_string<sbyte>*)((byte*)destination + 24);
 				count = count - 1u;
 			}
 			while (count != 0u);
@@ -970,9 +970,9 @@ internal unsafe partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsDuplicateKey(std.bbo* tree, std.bbr* bound, std.fd* keyValue)
+	internal static bool IsDuplicateKey(std.bbo* tree, std.bbr* bound, std.basic_string<sbyte>* keyValue)
 	{
-		return *(sbyte*)((byte*)bound + 13) == 0 && !Less((std.mi*)tree, keyValue, (std.fd*)((byte*)bound + 16));
+		return *(sbyte*)((byte*)bound + 13) == 0 && !Less((std.mi*)tree, keyValue, (std.basic_string<sbyte>*)((byte*)bound + 16));
 	}
 
 	internal static std.bbr* Exchange(std.bbr** value, std.bbr** newValue)
@@ -1082,14 +1082,14 @@ internal unsafe partial class Module1
 	/// Reads the element count through the pointer, then applies the same 24-byte limit and sizing
 	/// as the by-value overload.
 	/// </summary>
-	internal static std.fd* Allocate(std.op* allocator, uint* count)
+	internal static std.basic_string<sbyte>* Allocate(std.op* allocator, uint* count)
 	{
 		uint size = *count;
 		if (size > 178956970u)
 		{
 			lsa();
 		}
-		return (std.fd*)mox(size * 24u);
+		return (std.basic_string<sbyte>*)mox(size * 24u);
 	}
 
 	/// <summary>
@@ -1121,18 +1121,18 @@ internal unsafe partial class Module1
 	/// Moves first up to last, so the tracked range becomes empty and its end is returned. The
 	/// allocator in word 8 is left as it was.
 	/// </summary>
-	internal static std.fd* ReleaseStrings(std.bec* backout)
+	internal static std.basic_string<sbyte>* ReleaseStrings(std.bec* backout)
 	{
 		int last = *(int*)((byte*)backout + 4);
 		*(int*)backout = last;
-		return (std.fd*)last;
+		return (std.basic_string<sbyte>*)last;
 	}
 
 	/// <summary>
 	/// Starts with first and last both at destination, so nothing is tracked until last is
 	/// advanced. The allocator is kept in word 8.
 	/// </summary>
-	internal static std.bec* ConstructStringBackout(std.bec* backout, std.fd* destination, std.op* allocator)
+	internal static std.bec* ConstructStringBackout(std.bec* backout, std.basic_string<sbyte>* destination, std.op* allocator)
 	{
 		*(int*)backout = (int)destination;
 		*(int*)((byte*)backout + 4) = (int)destination;
@@ -1278,13 +1278,13 @@ internal unsafe partial class Module1
 		return allocator;
 	}
 
-	internal static std.fd* Allocate(std.op* allocator, uint count)
+	internal static std.basic_string<sbyte>* Allocate(std.op* allocator, uint count)
 	{
 		if (count > 178956970u)
 		{
 			lsa();
 		}
-		return (std.fd*)mox(count * 24u);
+		return (std.basic_string<sbyte>*)mox(count * 24u);
 	}
 
 	internal static void DestroyNodeHolder(std.bee* holder)

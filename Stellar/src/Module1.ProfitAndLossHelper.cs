@@ -180,13 +180,13 @@ internal partial class Module1
         Destroy(helper);
         DestroyCallback((nxCallback*)((nint)helper + 384));
     }
-    internal static unsafe std.fd* GetSendSubject(nxLightBroadcastMessageHeader* header)
+    internal static unsafe std.basic_string<sbyte>* GetSendSubject(nxLightBroadcastMessageHeader* header)
     {
-        return (std.fd*)header;
+        return (std.basic_string<sbyte>*)header;
     }
-    internal static unsafe void SetSendSubject(nxLightBroadcastMessageHeader* header, std.fd* sendSubject)
+    internal static unsafe void SetSendSubject(nxLightBroadcastMessageHeader* header, std.basic_string<sbyte>* sendSubject)
     {
-        StringAssign((std.fd*)header, sendSubject);
+        StringAssign((std.basic_string<sbyte>*)header, sendSubject);
     }
     internal static unsafe nxMessageChannelEnum* GetMessageChannel(nxLightBroadcastMessageHeader* header)
     {
@@ -254,7 +254,7 @@ internal partial class Module1
         AllocateHead((std.bac*)map);
         return map;
     }
-    internal static unsafe std.azz* uuj(std.bac* map, std.azz* result, std.fd* keyval)
+    internal static unsafe std.azz* uuj(std.bac* map, std.azz* result, std.basic_string<sbyte>* keyval)
     {
         *(int*)result = FindNode(map, keyval);
         return result;
@@ -484,7 +484,7 @@ internal partial class Module1
     {
         EraseHead((std.bax*)list, (std.bbk*)list);
     }
-    internal static unsafe nxProfitAndLossCacheEntry* uxm(bak* map, std.fd* key)
+    internal static unsafe nxProfitAndLossCacheEntry* uxm(bak* map, std.basic_string<sbyte>* key)
     {
         int entry;
         std.bbr* node;
@@ -717,7 +717,7 @@ internal partial class Module1
         vcr((std.bbo*)map);
         return map;
     }
-    internal static unsafe std.bbe* uzt(std.bbo* map, std.bbe* result, std.fd* keyval)
+    internal static unsafe std.bbe* uzt(std.bbo* map, std.bbe* result, std.basic_string<sbyte>* keyval)
     {
         *(int*)result = FindNode(map, keyval);
         return result;

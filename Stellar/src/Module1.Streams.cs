@@ -99,7 +99,7 @@ internal partial class Module1 {
         return _Found;
     }
 
-    internal static unsafe sbyte* StringAt(std.fd* b, uint _Off) {
+    internal static unsafe sbyte* StringAt(std.basic_string<sbyte>* b, uint _Off) {
         return StringPointer((std._String_val*)b) + _Off;
     }
 
@@ -167,7 +167,7 @@ internal partial class Module1 {
         return uint.MaxValue;
     }
 
-    internal static unsafe std.fd* nhy(std.fd* _Ptr) {
+    internal static unsafe std.basic_string<sbyte>* nhy(std.basic_string<sbyte>* _Ptr) {
         return _Ptr;
     }
 
@@ -235,12 +235,12 @@ internal partial class Module1 {
         return _Where;
     }
 
-    internal static unsafe std.fd* GetValue(nxCompressedString* b) {
-        return (std.fd*)b;
+    internal static unsafe std.basic_string<sbyte>* GetValue(nxCompressedString* b) {
+        return (std.basic_string<sbyte>*)b;
     }
 
-    internal static unsafe std.fd* GetSuffix(nxCompressedString* b) {
-        return (std.fd*)((byte*)b + 28);
+    internal static unsafe std.basic_string<sbyte>* GetSuffix(nxCompressedString* b) {
+        return (std.basic_string<sbyte>*)((byte*)b + 28);
     }
 
     internal static unsafe uint GetPrefixLength(nxCompressedString* b) {
@@ -259,17 +259,17 @@ internal partial class Module1 {
         Write((BinaryOutStream*)b, s, n);
     }
 
-    internal static unsafe void SetInitialId(nxCompressedOutStream* b, std.fd* id) {
+    internal static unsafe void SetInitialId(nxCompressedOutStream* b, std.basic_string<sbyte>* id) {
         Compress((nxCompressedString*)((byte*)b + 16), id);
     }
 
-    internal static unsafe void WriteId(nxCompressedOutStream* b, std.fd* id) {
+    internal static unsafe void WriteId(nxCompressedOutStream* b, std.basic_string<sbyte>* id) {
         nxCompressedString* _Id = (nxCompressedString*)((byte*)b + 16);
         Compress(_Id, id);
         WriteCompressedString(b, _Id);
     }
 
-    internal static unsafe void WriteExchange(nxCompressedOutStream* b, std.fd* exchange) {
+    internal static unsafe void WriteExchange(nxCompressedOutStream* b, std.basic_string<sbyte>* exchange) {
         nxCompressedString* _Exchange = (nxCompressedString*)((byte*)b + 68);
         Compress(_Exchange, exchange);
         WriteCompressedString(b, _Exchange);
@@ -294,7 +294,7 @@ internal partial class Module1 {
 
     internal static unsafe void WriteCompressedString(nxCompressedOutStream* b, nxCompressedString* value) {
         WriteVariableUInt(*(uint*)((byte*)value + 24), (BinaryOutStream*)b);
-        Serialise((nxVariableBinarySerialiser*)b, (std.fd*)((byte*)value + 28), (BinaryOutStream*)b);
+        Serialise((nxVariableBinarySerialiser*)b, (std.basic_string<sbyte>*)((byte*)value + 28), (BinaryOutStream*)b);
     }
 
     internal static unsafe nxCompressedOutStream* CompressedOutStreamAssign(nxCompressedOutStream* b, nxCompressedOutStream* other) {
@@ -306,9 +306,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe nxCompressedString* CompressedStringAssign(nxCompressedString* b, nxCompressedString* other) {
-        StringAssign((std.fd*)b, (std.fd*)other);
+        StringAssign((std.basic_string<sbyte>*)b, (std.basic_string<sbyte>*)other);
         *(int*)((byte*)b + 24) = *(int*)((byte*)other + 24);
-        StringAssign((std.fd*)((byte*)b + 28), (std.fd*)((byte*)other + 28));
+        StringAssign((std.basic_string<sbyte>*)((byte*)b + 28), (std.basic_string<sbyte>*)((byte*)other + 28));
         return b;
     }
 
@@ -321,9 +321,9 @@ internal partial class Module1 {
     }
 
     internal static unsafe nxCompressedString* achm(nxCompressedString* b, nxCompressedString* other) {
-        acgf((std.fd*)b, (std.fd*)other);
+        acgf((std.basic_string<sbyte>*)b, (std.basic_string<sbyte>*)other);
         *(int*)((byte*)b + 24) = *(int*)((byte*)other + 24);
-        acgf((std.fd*)((byte*)b + 28), (std.fd*)((byte*)other + 28));
+        acgf((std.basic_string<sbyte>*)((byte*)b + 28), (std.basic_string<sbyte>*)((byte*)other + 28));
         return b;
     }
 
@@ -350,19 +350,19 @@ internal partial class Module1 {
         return *((byte*)b + 129) != 0;
     }
 
-    internal static unsafe std.fd* ReadId(nxCompressedInStream* b) {
+    internal static unsafe std.basic_string<sbyte>* ReadId(nxCompressedInStream* b) {
         nxCompressedString* _Id = (nxCompressedString*)((byte*)b + 24);
         ReadCompressedString(b, _Id);
-        return (std.fd*)_Id;
+        return (std.basic_string<sbyte>*)_Id;
     }
 
-    internal static unsafe std.fd* ReadExchange(nxCompressedInStream* b) {
+    internal static unsafe std.basic_string<sbyte>* ReadExchange(nxCompressedInStream* b) {
         nxCompressedString* _Exchange = (nxCompressedString*)((byte*)b + 76);
         ReadCompressedString(b, _Exchange);
-        return (std.fd*)_Exchange;
+        return (std.basic_string<sbyte>*)_Exchange;
     }
 
-    internal static unsafe void SetInitialId(nxCompressedInStream* b, std.fd* initial) {
+    internal static unsafe void SetInitialId(nxCompressedInStream* b, std.basic_string<sbyte>* initial) {
         Compress((nxCompressedString*)((byte*)b + 24), initial);
     }
 
@@ -440,7 +440,7 @@ internal partial class Module1 {
         return (uint)(*(byte**)((byte*)b + 8) - *(byte**)((byte*)b + 4));
     }
 
-    internal static unsafe std.fd* StringAppend(std.fd* b, std.fd* _Right) {
+    internal static unsafe std.basic_string<sbyte>* StringAppend(std.basic_string<sbyte>* b, std.basic_string<sbyte>* _Right) {
         uint _Right_size = *(uint*)((byte*)_Right + 16);
         sbyte* _Right_ptr = StringPointer((std._String_val*)_Right);
         return StringAppend(b, _Right_ptr, _Right_size);
@@ -478,7 +478,7 @@ internal partial class Module1 {
         *(byte**)((byte*)b + 12) = _Begin + cap;
     }
 
-    internal static unsafe void StringResize(std.fd* b, uint _New_size, sbyte _Ch) {
+    internal static unsafe void StringResize(std.basic_string<sbyte>* b, uint _New_size, sbyte _Ch) {
         uint _Old_size = *(uint*)((byte*)b + 16);
         if (_New_size <= _Old_size) {
             *(uint*)((byte*)b + 16) = _New_size;
@@ -488,7 +488,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe void StringSetSize(std.fd* b, uint _New_size) {
+    internal static unsafe void StringSetSize(std.basic_string<sbyte>* b, uint _New_size) {
         *(uint*)((byte*)b + 16) = _New_size;
         *((byte*)mlz((std._String_val*)b) + _New_size) = 0;
     }
@@ -498,7 +498,7 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe BinaryOutStream* Write(BinaryOutStream* b, std.fd* x) {
+    internal static unsafe BinaryOutStream* Write(BinaryOutStream* b, std.basic_string<sbyte>* x) {
         Serialise((nxVariableBinarySerialiser*)b, x, b);
         return b;
     }
@@ -514,7 +514,7 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe BinaryInStream* Read(BinaryInStream* b, std.fd* x) {
+    internal static unsafe BinaryInStream* Read(BinaryInStream* b, std.basic_string<sbyte>* x) {
         if (*((byte*)b + 20) == 0) {
             uint _Position = GetPosition(b);
             Deserialise((nxVariableBinarySerialiser*)b, x, b);
@@ -536,7 +536,7 @@ internal partial class Module1 {
         }
     }
 
-    internal static unsafe sbyte* StringCStr(std.fd* b) {
+    internal static unsafe sbyte* StringCStr(std.basic_string<sbyte>* b) {
         return StringPointer((std._String_val*)b);
     }
 
@@ -544,7 +544,7 @@ internal partial class Module1 {
         WriteVariableUInt(x, os);
     }
 
-    internal static unsafe void Serialise(nxVariableBinarySerialiser* b, std.fd* s, BinaryOutStream* os) {
+    internal static unsafe void Serialise(nxVariableBinarySerialiser* b, std.basic_string<sbyte>* s, BinaryOutStream* os) {
         uint _Length = *(uint*)((byte*)s + 16);
         WriteVariableUInt(_Length, os);
         if (_Length > 0) {
@@ -557,7 +557,7 @@ internal partial class Module1 {
         ReadVariableUInt(x, @is);
     }
 
-    internal static unsafe void StringReserve(std.fd* b, uint _Newcap) {
+    internal static unsafe void StringReserve(std.basic_string<sbyte>* b, uint _Newcap) {
         if (*(uint*)((byte*)b + 20) < _Newcap) {
             uint _Old_size = *(uint*)((byte*)b + 16);
             std.cd.__l2.pz _Fill = default(std.cd.__l2.pz);
@@ -581,7 +581,7 @@ internal partial class Module1 {
     internal static unsafe nxIntraDayProductDefinitionUpdate* IntraDayProductDefinitionUpdateAssign(nxIntraDayProductDefinitionUpdate* b, nxIntraDayProductDefinitionUpdate* other) {
         Assign((nxObject*)b, (nxObject*)other);
         Assign((nxTradingPeriodEnum*)((byte*)b + 20), (nxTradingPeriodEnum*)((byte*)other + 20));
-        StringAssign((std.fd*)((byte*)b + 28), (std.fd*)((byte*)other + 28));
+        StringAssign((std.basic_string<sbyte>*)((byte*)b + 28), (std.basic_string<sbyte>*)((byte*)other + 28));
         *(int*)((byte*)b + 56) = *(int*)((byte*)other + 56);
         *(int*)((byte*)b + 60) = *(int*)((byte*)other + 60);
         *(int*)((byte*)b + 68) = *(int*)((byte*)other + 68);

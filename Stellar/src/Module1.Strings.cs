@@ -1,5 +1,5 @@
 /*
- * The std::string helpers and the serialisation streams that Module1 calls. A string (std.fd, seen
+ * The std::string helpers and the serialisation streams that Module1 calls. A string (std.basic_string<sbyte>, seen
  * as std._String_val for its buffer) is 24 bytes: a 16-byte buffer at 0 that holds the characters inline
  * while the capacity at 20 is 15 or less and a pointer to them otherwise, and the size at 16. Heap
  * buffers hold capacity + 1 bytes and go through mox and mob. An output stream (BinaryOutStream) keeps begin,
@@ -27,7 +27,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Builds a copy of b in the raw storage at _Location.
 	/// </summary>
-	internal static std.fd* StringConstructCopy(std.fd* _Location, std.fd* b)
+	internal static std.basic_string<sbyte>* StringConstructCopy(std.basic_string<sbyte>* _Location, std.basic_string<sbyte>* b)
 	{
 		StringTidyInit(_Location);
 		StringAssign(_Location, b);
@@ -38,7 +38,7 @@ internal unsafe partial class Module1
 	/// Takes over _Right's buffer, size and capacity (b was tidied by the caller) and leaves _Right
 	/// empty.
 	/// </summary>
-	internal static void StringTakeContents(std.fd* b, std.fd* _Right)
+	internal static void StringTakeContents(std.basic_string<sbyte>* b, std.basic_string<sbyte>* _Right)
 	{
 		for (int offset = 0; offset < 24; offset += 4)
 		{
@@ -66,7 +66,7 @@ internal unsafe partial class Module1
 	/// Assignment that does not fit the current capacity: a new buffer takes the _Count characters
 	/// at _Ptr before the old buffer is released, so _Ptr may point into it.
 	/// </summary>
-	internal static std.fd* StringReallocateForAssign(std.fd* b, uint _Count, std.bw.__l2.ec tag, sbyte* _Ptr)
+	internal static std.basic_string<sbyte>* StringReallocateForAssign(std.basic_string<sbyte>* b, uint _Count, std.bw.__l2.ec tag, sbyte* _Ptr)
 	{
 		uint maxSize = StringMaxSize(b);
 		if (_Count > maxSize)
@@ -93,7 +93,7 @@ internal unsafe partial class Module1
 	/// growBy characters at extra, or growBy copies of fill when extra is null, and a terminator.
 	/// The old buffer is released last, so extra may point into it.
 	/// </summary>
-	internal static std.fd* StringReallocateGrowBy(std.fd* b, uint growBy, sbyte* extra, sbyte fill)
+	internal static std.basic_string<sbyte>* StringReallocateGrowBy(std.basic_string<sbyte>* b, uint growBy, sbyte* extra, sbyte fill)
 	{
 		uint maxSize = StringMaxSize(b);
 		uint oldSize = (uint)(*(int*)((byte*)b + 16));
@@ -132,7 +132,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Appends _Count characters from _Ptr.
 	/// </summary>
-	internal static std.fd* StringAppend(std.fd* b, sbyte* _Ptr, uint _Count)
+	internal static std.basic_string<sbyte>* StringAppend(std.basic_string<sbyte>* b, sbyte* _Ptr, uint _Count)
 	{
 		uint oldSize = (uint)(*(int*)((byte*)b + 16));
 		if (_Count <= (uint)(*(int*)((byte*)b + 20)) - oldSize)
@@ -149,7 +149,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Appends _Count copies of _Ch.
 	/// </summary>
-	internal static std.fd* StringAppend(std.fd* b, uint _Count, sbyte _Ch)
+	internal static std.basic_string<sbyte>* StringAppend(std.basic_string<sbyte>* b, uint _Count, sbyte _Ch)
 	{
 		uint oldSize = (uint)(*(int*)((byte*)b + 16));
 		if (_Count <= (uint)(*(int*)((byte*)b + 20)) - oldSize)
@@ -170,7 +170,7 @@ internal unsafe partial class Module1
 	/// Grows the capacity for a reserve: the size grows by growBy over zeroed characters and StringReserve
 	/// sets it back.
 	/// </summary>
-	internal static std.fd* StringReallocateGrowBy(std.fd* b, uint growBy, std.cd.__l2.pz fill)
+	internal static std.basic_string<sbyte>* StringReallocateGrowBy(std.basic_string<sbyte>* b, uint growBy, std.cd.__l2.pz fill)
 	{
 		return StringReallocateGrowBy(b, growBy, null, 0);
 	}
@@ -178,7 +178,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Position of the first _Ch at or after _Off, or uint.MaxValue (npos).
 	/// </summary>
-	internal static uint StringFind(std.fd* b, sbyte _Ch, uint _Off)
+	internal static uint StringFind(std.basic_string<sbyte>* b, sbyte _Ch, uint _Off)
 	{
 		uint size = (uint)(*(int*)((byte*)b + 16));
 		if (_Off < size)
@@ -198,7 +198,7 @@ internal unsafe partial class Module1
 	/// shorter string first.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool Less(std.mi* compare, std.fd* _Left, std.fd* _Right)
+	internal static bool Less(std.mi* compare, std.basic_string<sbyte>* _Left, std.basic_string<sbyte>* _Right)
 	{
 		uint leftSize = (uint)(*(int*)((byte*)_Left + 16));
 		uint rightSize = (uint)(*(int*)((byte*)_Right + 16));
@@ -299,7 +299,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Reads a string written by Serialise: its length, then its characters.
 	/// </summary>
-	internal static void Deserialise(nxVariableBinarySerialiser* b, std.fd* s, BinaryInStream* @is)
+	internal static void Deserialise(nxVariableBinarySerialiser* b, std.basic_string<sbyte>* s, BinaryInStream* @is)
 	{
 		uint length = 0u;
 		ReadVariableUInt(&length, @is);
@@ -318,9 +318,9 @@ internal unsafe partial class Module1
 	/// to offset 24 and the rest of id to the string at 28 (what WriteCompressedString writes); id becomes the
 	/// previous value.
 	/// </summary>
-	internal static void Compress(nxCompressedString* b, std.fd* id)
+	internal static void Compress(nxCompressedString* b, std.basic_string<sbyte>* id)
 	{
-		std.fd* previous = (std.fd*)b;
+		std.basic_string<sbyte>* previous = (std.basic_string<sbyte>*)b;
 		uint previousSize = (uint)(*(int*)((byte*)previous + 16));
 		uint idSize = (uint)(*(int*)((byte*)id + 16));
 		sbyte* previousChars = StringPointer((std._String_val*)previous);
@@ -331,7 +331,7 @@ internal unsafe partial class Module1
 			common++;
 		}
 		*(int*)((byte*)b + 24) = (int)common;
-		StringAssignChars((std.fd*)((byte*)b + 28), idChars + common, idSize - common);
+		StringAssignChars((std.basic_string<sbyte>*)((byte*)b + 28), idChars + common, idSize - common);
 		StringAssign(previous, id);
 	}
 
@@ -344,7 +344,7 @@ internal unsafe partial class Module1
 	{
 		uint prefix = 0u;
 		ReadVariableUInt(&prefix, (BinaryInStream*)b);
-		std.fd* suffix = (std.fd*)((byte*)s + 28);
+		std.basic_string<sbyte>* suffix = (std.basic_string<sbyte>*)((byte*)s + 28);
 		Deserialise((nxVariableBinarySerialiser*)b, suffix, (BinaryInStream*)b);
 		if (*((byte*)b + 20) != 0)
 		{
@@ -356,7 +356,7 @@ internal unsafe partial class Module1
 			return;
 		}
 		*(int*)((byte*)s + 24) = (int)prefix;
-		StringSetSize((std.fd*)s, prefix);
-		StringAppend((std.fd*)s, suffix);
+		StringSetSize((std.basic_string<sbyte>*)s, prefix);
+		StringAppend((std.basic_string<sbyte>*)s, suffix);
 	}
 }

@@ -164,7 +164,7 @@ internal partial class Module1 {
         Tidy(b);
     }
 
-    internal static unsafe std.bmo* xrv(std.bmy* b, std.bmo* n, std.fd* @_Keyval) {
+    internal static unsafe std.bmo* xrv(std.bmy* b, std.bmo* n, std.basic_string<sbyte>* @_Keyval) {
         *(nint*) n = FindNode(b, @_Keyval);
         return n;
     }
@@ -391,7 +391,7 @@ internal partial class Module1 {
     /// result from StringFind makes this return false.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xto(std.fd* @str) {
+    internal static unsafe bool xto(std.basic_string<sbyte>* @str) {
         int result;
         if (StringFind(@str, 42, 0U) == uint.MaxValue)
             result = 0;
@@ -526,7 +526,7 @@ internal partial class Module1 {
     /// Writes the string by passing its character pointer from StringPointer and the length held at offset
     /// 16 to WriteChars, which returns the stream.
     /// </summary>
-    internal static unsafe std.gb* xvd(std.gb* @_Ostr, std.fd* @_Str) {
+    internal static unsafe std.gb* xvd(std.gb* @_Ostr, std.basic_string<sbyte>* @_Str) {
         var ptr = StringPointer((std._String_val*) @_Str);
         return WriteChars(@_Ostr, ptr, *(uint*) ((long) @_Str + 16L));
     }
@@ -974,8 +974,8 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe std.fd* xyr(std.blh* @_Val) {
-        return (std.fd*) @_Val;
+    internal static unsafe std.basic_string<sbyte>* xyr(std.blh* @_Val) {
+        return (std.basic_string<sbyte>*) @_Val;
     }
 
     /// <summary>
@@ -1008,9 +1008,9 @@ internal partial class Module1 {
     /// with the node's key at offset 16; a nil bound always gives false.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xyx(std.blk* b, std.bll* @_Bound, std.fd* @_Keyval) {
+    internal static unsafe bool xyx(std.blk* b, std.bll* @_Bound, std.basic_string<sbyte>* @_Keyval) {
         int result;
-        if (*((sbyte*) @_Bound + 13) == 0 && !Less((std.mi*) b, @_Keyval, (std.fd*) ((long) @_Bound + 16L)))
+        if (*((sbyte*) @_Bound + 13) == 0 && !Less((std.mi*) b, @_Keyval, (std.basic_string<sbyte>*) ((long) @_Bound + 16L)))
             result = 1;
         else
             result = 0;
@@ -1105,9 +1105,9 @@ internal partial class Module1 {
     /// node's key.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xzp(std.bmy* b, std.bnb* @_Bound, std.fd* @_Keyval) {
+    internal static unsafe bool xzp(std.bmy* b, std.bnb* @_Bound, std.basic_string<sbyte>* @_Keyval) {
         int result;
-        if (*((sbyte*) @_Bound + 13) == 0 && !Less((std.mi*) b, @_Keyval, (std.fd*) ((long) @_Bound + 16L)))
+        if (*((sbyte*) @_Bound + 13) == 0 && !Less((std.mi*) b, @_Keyval, (std.basic_string<sbyte>*) ((long) @_Bound + 16L)))
             result = 1;
         else
             result = 0;

@@ -33,7 +33,7 @@ internal unsafe partial class Module1
 	{
 		if (nodeSize == 44u)
 		{
-			StringTidyDeallocate((std.fd*)(node + 16));
+			StringTidyDeallocate((std.basic_string<sbyte>*)(node + 16));
 		}
 		mob((void*)node, nodeSize);
 	}
@@ -92,7 +92,7 @@ internal unsafe partial class Module1
 		*(byte*)(copy + 13) = 0;
 		if (nodeSize == 44u)
 		{
-			StringConstructCopy((std.fd*)(copy + 16), (std.fd*)(node + 16));
+			StringConstructCopy((std.basic_string<sbyte>*)(copy + 16), (std.basic_string<sbyte>*)(node + 16));
 			*(int*)(copy + 40) = *(int*)(node + 40);
 		}
 		else
@@ -136,14 +136,14 @@ internal unsafe partial class Module1
 	/// Finds the node whose string key equals keyValue, or the head when there is none: the lower
 	/// bound by Less, then a check that the key is not less than the bound's.
 	/// </summary>
-	internal static int TreeFindString(void* tree, std.fd* keyValue)
+	internal static int TreeFindString(void* tree, std.basic_string<sbyte>* keyValue)
 	{
 		int head = *(int*)tree;
 		int bound = head;
 		int node = *(int*)(head + 4);
 		while (*(sbyte*)(node + 13) == 0)
 		{
-			if (Less((std.mi*)tree, (std.fd*)(node + 16), keyValue))
+			if (Less((std.mi*)tree, (std.basic_string<sbyte>*)(node + 16), keyValue))
 			{
 				node = *(int*)(node + 8);
 			}
@@ -153,7 +153,7 @@ internal unsafe partial class Module1
 				node = *(int*)node;
 			}
 		}
-		if (bound == head || Less((std.mi*)tree, keyValue, (std.fd*)(bound + 16)))
+		if (bound == head || Less((std.mi*)tree, keyValue, (std.basic_string<sbyte>*)(bound + 16)))
 		{
 			return head;
 		}
@@ -212,16 +212,16 @@ internal unsafe partial class Module1
 	internal static std.ana* Increment(std.ana* iterator) { TreeIncrement(iterator); return iterator; }
 	internal static std.aki* Increment(std.aki* iterator) { TreeIncrement(iterator); return iterator; }
 
-	internal static std.ty* FindNode(std.tw* tree, std.fd* _Keyval) { return (std.ty*)TreeFindString(tree, _Keyval); }
-	internal static std.wf* FindNode(std.vy* tree, std.fd* _Keyval) { return (std.wf*)TreeFindString(tree, _Keyval); }
-	internal static std.ve* FindNode(std.ut* tree, std.fd* _Keyval) { return (std.ve*)TreeFindString(tree, _Keyval); }
-	internal static std.wx* FindNode(std.wm* tree, std.fd* _Keyval) { return (std.wx*)TreeFindString(tree, _Keyval); }
-	internal static std.afa* FindNode(std.aez* tree, std.fd* _Keyval) { return (std.afa*)TreeFindString(tree, _Keyval); }
-	internal static std.agm* FindNode(std.agj* tree, std.fd* _Keyval) { return (std.agm*)TreeFindString(tree, _Keyval); }
-	internal static int FindNode(std.amp* tree, std.fd* _Keyval) { return TreeFindString(tree, _Keyval); }
-	internal static int FindNode(std.bac* tree, std.fd* _Keyval) { return TreeFindString(tree, _Keyval); }
-	internal static int FindNode(std.bbo* tree, std.fd* _Keyval) { return TreeFindString(tree, _Keyval); }
-	internal static nint FindNode(std.bmy* tree, std.fd* _Keyval) { return TreeFindString(tree, _Keyval); }
+	internal static std.ty* FindNode(std.tw* tree, std.basic_string<sbyte>* _Keyval) { return (std.ty*)TreeFindString(tree, _Keyval); }
+	internal static std.wf* FindNode(std.vy* tree, std.basic_string<sbyte>* _Keyval) { return (std.wf*)TreeFindString(tree, _Keyval); }
+	internal static std.ve* FindNode(std.ut* tree, std.basic_string<sbyte>* _Keyval) { return (std.ve*)TreeFindString(tree, _Keyval); }
+	internal static std.wx* FindNode(std.wm* tree, std.basic_string<sbyte>* _Keyval) { return (std.wx*)TreeFindString(tree, _Keyval); }
+	internal static std.afa* FindNode(std.aez* tree, std.basic_string<sbyte>* _Keyval) { return (std.afa*)TreeFindString(tree, _Keyval); }
+	internal static std.agm* FindNode(std.agj* tree, std.basic_string<sbyte>* _Keyval) { return (std.agm*)TreeFindString(tree, _Keyval); }
+	internal static int FindNode(std.amp* tree, std.basic_string<sbyte>* _Keyval) { return TreeFindString(tree, _Keyval); }
+	internal static int FindNode(std.bac* tree, std.basic_string<sbyte>* _Keyval) { return TreeFindString(tree, _Keyval); }
+	internal static int FindNode(std.bbo* tree, std.basic_string<sbyte>* _Keyval) { return TreeFindString(tree, _Keyval); }
+	internal static nint FindNode(std.bmy* tree, std.basic_string<sbyte>* _Keyval) { return TreeFindString(tree, _Keyval); }
 
 	internal static std.ty* BuyHead(std.uo* allocator) { return (std.ty*)TreeBuyHead(44u); }
 	internal static std.afa* BuyHead(std.afk* allocator) { return (std.afa*)TreeBuyHead(44u); }
@@ -287,10 +287,10 @@ internal unsafe partial class Module1
 	internal static void FreeNode(std.aln* allocator, std.ald* node) { TreeFreeNode((int)node, 20u); }
 	internal static void FreeNode(std.anb* allocator, std.ams* node) { TreeFreeNode((int)node, 44u); }
 	internal static void FreeNode(std.anh* allocator, std.amu* node) { TreeFreeNode((int)node, 44u); }
-	internal static void vet(std.baq* allocator, std.bae* node) { StringTidyDeallocate((std.fd*)((byte*)node + 16)); FreeNode(allocator, node); }
-	internal static void via(std.bca* allocator, std.bbr* node) { StringTidyDeallocate((std.fd*)((byte*)node + 16)); FreeNode(allocator, node); }
-	internal static void xwv(std.bma* allocator, std.bll* node) { StringTidyDeallocate((std.fd*)((byte*)node + 16)); xzc(allocator, node); }
-	internal static void xzr(std.bnl* allocator, std.bnb* node) { StringTidyDeallocate((std.fd*)((byte*)node + 16)); xzs(allocator, node); }
+	internal static void vet(std.baq* allocator, std.bae* node) { StringTidyDeallocate((std.basic_string<sbyte>*)((byte*)node + 16)); FreeNode(allocator, node); }
+	internal static void via(std.bca* allocator, std.bbr* node) { StringTidyDeallocate((std.basic_string<sbyte>*)((byte*)node + 16)); FreeNode(allocator, node); }
+	internal static void xwv(std.bma* allocator, std.bll* node) { StringTidyDeallocate((std.basic_string<sbyte>*)((byte*)node + 16)); xzc(allocator, node); }
+	internal static void xzr(std.bnl* allocator, std.bnb* node) { StringTidyDeallocate((std.basic_string<sbyte>*)((byte*)node + 16)); xzs(allocator, node); }
 	internal static void vfc(std.bbp* allocator, std.baz* node) { FreeNode(allocator, node); }
 	internal static void vli(std.bbk* allocator, std.baw* node) { FreeNode(allocator, node); }
 	internal static void ydd(std.bmv* allocator, std.bmg* node) { xzl(allocator, node); }

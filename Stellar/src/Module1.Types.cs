@@ -561,7 +561,7 @@ namespace std
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct exception_ptr { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct fc { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, UnsafeValueType] internal struct fd { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass, UnsafeValueType] internal struct basic_string<TChar> { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct ft { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct fu { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct fv { private int data; }

@@ -75,7 +75,7 @@ internal unsafe partial class Module1
 	/// 4503599627370494 marker); text that is not a number leaves value alone and reports
 	/// NX_ERR_INVALID_PARAMETER, on which SetToString marks the wrapper as no change.
 	/// </summary>
-	internal static nxErrorEnum* SetToStringImpl(nxErrorEnum* result, std.fd* str, double* value, sbyte decimalPoint)
+	internal static nxErrorEnum* SetToStringImpl(nxErrorEnum* result, std.basic_string<sbyte>* str, double* value, sbyte decimalPoint)
 	{
 		string text = new string(StringPointer((std._String_val*)str), 0, *(int*)((byte*)str + 16)).Trim();
 		*(int*)result = 0;

@@ -95,7 +95,7 @@ internal unsafe partial class Module1
 			uint newCapacity = CalculateGrowth(vector, count);
 			for (uint index = 0u; index < size; index++)
 			{
-				StringTidyDeallocate((std.fd*)(myFirst + (int)index * 24));
+				StringTidyDeallocate((std.basic_string<sbyte>*)(myFirst + (int)index * 24));
 			}
 			if (myFirst != 0)
 			{
@@ -107,8 +107,8 @@ internal unsafe partial class Module1
 		}
 		for (uint index = 0u; index < count; index++)
 		{
-			std.fd* target = (std.fd*)(myFirst + (int)index * 24);
-			std.fd* source = (std.fd*)(first + (int)index * 24);
+			std.basic_string<sbyte>* target = (std.basic_string<sbyte>*)(myFirst + (int)index * 24);
+			std.basic_string<sbyte>* source = (std.basic_string<sbyte>*)(first + (int)index * 24);
 			if (index < size)
 			{
 				StringAssign(target, source);
@@ -120,7 +120,7 @@ internal unsafe partial class Module1
 		}
 		for (uint index = count; index < size; index++)
 		{
-			StringTidyDeallocate((std.fd*)(myFirst + (int)index * 24));
+			StringTidyDeallocate((std.basic_string<sbyte>*)(myFirst + (int)index * 24));
 		}
 		*(int*)((byte*)vector + 4) = myFirst + (int)count * 24;
 	}

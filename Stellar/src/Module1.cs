@@ -449,7 +449,7 @@ internal unsafe partial class Module1
 		*(double*)self = *(double*)self / other;
 		return self;
 	}
-	internal static nxErrorEnum *SetToString(nxDoubleValueWrapper *self, nxErrorEnum *result, std.fd *str)
+	internal static nxErrorEnum *SetToString(nxDoubleValueWrapper *self, nxErrorEnum *result, std.basic_string<sbyte> *str)
 	{
 		SetToStringImpl(result, str, (double *)self, 46);
 		if (*(int*)((int)result + 4) != 0)
