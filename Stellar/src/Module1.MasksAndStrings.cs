@@ -732,7 +732,7 @@ internal partial class Module1
 	internal unsafe static sbyte* AllocateForCapacity(std.hr* _Al, uint* _Capacity)
 	{
 		*(int*)_Capacity = *(int*)_Capacity + 1;
-		void* ptr = mox((uint)(*(int*)_Capacity));
+		void* ptr = Allocate((uint)(*(int*)_Capacity));
 		*(int*)_Capacity = *(int*)_Capacity - 1;
 		return (sbyte*)ptr;
 	}
@@ -765,7 +765,7 @@ internal partial class Module1
 
 	internal unsafe static sbyte* mos(std.hr* _Al, uint* _Count)
 	{
-		return (sbyte*)mox((uint)(*(int*)_Count));
+		return (sbyte*)Allocate((uint)(*(int*)_Count));
 	}
 
 	internal unsafe static sbyte** mou(sbyte** _Arg)
@@ -781,10 +781,10 @@ internal partial class Module1
 
 	internal unsafe static sbyte* AllocatorAllocate(std.hr* b, uint _Count)
 	{
-		return (sbyte*)mox(_Count);
+		return (sbyte*)Allocate(_Count);
 	}
 
-	internal unsafe static void* mox(uint _Bytes)
+	internal unsafe static void* Allocate(uint _Bytes)
 	{
 		if (_Bytes == 0u) {
 			return default(void*);
@@ -804,7 +804,7 @@ internal partial class Module1
 	{
 		uint num = _Bytes + 35u;
 		if (num <= _Bytes) {
-			lsa();
+			ThrowBadArrayNewLength();
 		}
 		uint num2 = (uint)@new(num);
 		if (num2 != 0) {

@@ -45,7 +45,7 @@ internal partial class Module1
 	{
 		if (_Count > 1073741823)
 		{
-			lsa();
+			ThrowBadArrayNewLength();
 		}
 		return _Count << 2;
 	}
@@ -59,7 +59,7 @@ internal partial class Module1
 	{
 		if (_Count > 107374182)
 		{
-			lsa();
+			ThrowBadArrayNewLength();
 		}
 		return _Count * 40;
 	}
@@ -502,9 +502,9 @@ internal partial class Module1
 		uint num = (uint)(*(int*)_Count);
 		if (num > 1073741823)
 		{
-			lsa();
+			ThrowBadArrayNewLength();
 		}
-		return (nxOrder**)mox(num << 2);
+		return (nxOrder**)Allocate(num << 2);
 	}
 
 	internal unsafe static nxOrder** qcm(nxOrder** _Ptr)
@@ -561,9 +561,9 @@ internal partial class Module1
 	{
 		if (_Count > 1073741823)
 		{
-			lsa();
+			ThrowBadArrayNewLength();
 		}
-		return (nxOrder**)mox(_Count << 2);
+		return (nxOrder**)Allocate(_Count << 2);
 	}
 
 	internal unsafe static nxOrder** qcw(nxOrder** _Val)

@@ -1,8 +1,8 @@
 /*
  * Manages raw 32-bit layouts by hand. Vectors are three words: first at 0, last at 4 and capacity
  * end at 8. Tree headers hold a head node in word 0 and a count in word 4, and iterators and node
- * holders are one or two words. Allocation goes through mox after a count limit check that calls
- * lsa. Every block goes back through mob with the same byte size it was made with: 44 or 20 per
+ * holders are one or two words. Allocation goes through Allocate after a count limit check that calls
+ * ThrowBadArrayNewLength. Every block goes back through mob with the same byte size it was made with: 44 or 20 per
  * tree node, 24 per std.basic_string<sbyte> element and 4 per pointer slot. Many helpers only reinterpret an
  * address, because the allocator, comparer and tree value all sit at offset 0 of the same object.
  */
@@ -525,9 +525,9 @@ internal unsafe partial class Module1
 		// 44 would pass 4294967295.
 		if (count > 97612893u)
 		{
-			lsa();
+			ThrowBadArrayNewLength();
 		}
-		return (std.bae*)mox(count * 44u);
+		return (std.bae*)Allocate(count * 44u);
 	}
 
 	internal static std.baw* Allocate(std.bbk* allocator, uint count)
@@ -536,9 +536,9 @@ internal unsafe partial class Module1
 		// still fits in 32 bits.
 		if (count > 214748364u)
 		{
-			lsa();
+			ThrowBadArrayNewLength();
 		}
-		return (std.baw*)mox(count * 20u);
+		return (std.baw*)Allocate(count * 20u);
 	}
 
 	internal static std.bdd* ConstructEmpty(std.bdd* vector)
@@ -584,9 +584,9 @@ internal unsafe partial class Module1
 	{
 		if (count > 97612893u)
 		{
-			lsa();
+			ThrowBadArrayNewLength();
 		}
-		return (std.bbr*)mox(count * 44u);
+		return (std.bbr*)Allocate(count * 44u);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -612,9 +612,9 @@ internal unsafe partial class Module1
 	{
 		if (count > 214748364u)
 		{
-			lsa();
+			ThrowBadArrayNewLength();
 		}
-		return (std.baz*)mox(count * 20u);
+		return (std.baz*)Allocate(count * 20u);
 	}
 
 	internal static nxProfitAndLossObserver** Forward(nxProfitAndLossObserver** value)
@@ -685,10 +685,10 @@ internal unsafe partial class Module1
 	{
 		if (newCapacity > 178956970u)
 		{
-			lsa();
+			ThrowBadArrayNewLength();
 		}
 		int size = (int)newCapacity * 24;
-		std.basic_string<sbyte>* buffer = (std.basic_string<sbyte>*)mox((uint)size);
+		std.basic_string<sbyte>* buffer = (std.basic_string<sbyte>*)Allocate((uint)size);
 		*(int*)vector = (int)buffer;
 		*(int*)((byte*)vector + 4) = (int)buffer;
 		*(int*)((byte*)vector + 8) = (int)((byte*)buffer + size);
@@ -1087,9 +1087,9 @@ internal unsafe partial class Module1
 		uint size = *count;
 		if (size > 178956970u)
 		{
-			lsa();
+			ThrowBadArrayNewLength();
 		}
-		return (std.basic_string<sbyte>*)mox(size * 24u);
+		return (std.basic_string<sbyte>*)Allocate(size * 24u);
 	}
 
 	/// <summary>
@@ -1282,9 +1282,9 @@ internal unsafe partial class Module1
 	{
 		if (count > 178956970u)
 		{
-			lsa();
+			ThrowBadArrayNewLength();
 		}
-		return (std.basic_string<sbyte>*)mox(count * 24u);
+		return (std.basic_string<sbyte>*)Allocate(count * 24u);
 	}
 
 	internal static void DestroyNodeHolder(std.bee* holder)
@@ -1312,7 +1312,7 @@ internal unsafe partial class Module1
 	internal static void AllocateNodeHolder(std.bdi* holder)
 	{
 		*(int*)((byte*)holder + 4) = 0;
-		*(int*)((byte*)holder + 4) = (int)mox(44u);
+		*(int*)((byte*)holder + 4) = (int)Allocate(44u);
 	}
 
 	/// <summary>
@@ -1329,7 +1329,7 @@ internal unsafe partial class Module1
 	internal static void AllocateNodeHolder(std.bdk* holder)
 	{
 		*(int*)((byte*)holder + 4) = 0;
-		*(int*)((byte*)holder + 4) = (int)mox(44u);
+		*(int*)((byte*)holder + 4) = (int)Allocate(44u);
 	}
 
 	internal static std.bdk* ConstructNodeHolder(std.bdk* holder, std.baq* allocator)

@@ -47,7 +47,7 @@ internal unsafe partial class Module1
 	}
 
 	/// <summary>
-	/// Releases a block that mox handed out for _Bytes bytes. A big block's real address sits in the
+	/// Releases a block that Allocate handed out for _Bytes bytes. A big block's real address sits in the
 	/// word below it and must lie 4 to 35 bytes lower; anything else is a corrupted block.
 	/// </summary>
 	internal static void mob(void* _Ptr, uint _Bytes)
@@ -77,7 +77,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// An allocation count whose byte size does not fit in 32 bits (bad_array_new_length).
 	/// </summary>
-	internal static void lsa()
+	internal static void ThrowBadArrayNewLength()
 	{
 		throw new OutOfMemoryException("bad array new length");
 	}

@@ -2,7 +2,7 @@
  * The std::string helpers and the serialisation streams that Module1 calls. A string (std.basic_string<sbyte>, seen
  * as std._String_val for its buffer) is 24 bytes: a 16-byte buffer at 0 that holds the characters inline
  * while the capacity at 20 is 15 or less and a pointer to them otherwise, and the size at 16. Heap
- * buffers hold capacity + 1 bytes and go through mox and mob. An output stream (BinaryOutStream) keeps begin,
+ * buffers hold capacity + 1 bytes and go through Allocate and mob. An output stream (BinaryOutStream) keeps begin,
  * current and end at 4, 8 and 12 over a realloc'd buffer; an input stream (BinaryInStream) keeps them at the same
  * offsets, the buffer it owns at 16 and its error flag at 20. Unsigned values travel as 7-bit groups,
  * low group first, with the top bit set on every byte but the last (WriteVariableUInt); strings as their length
@@ -75,7 +75,7 @@ internal unsafe partial class Module1
 		}
 		uint oldCapacity = (uint)(*(int*)((byte*)b + 20));
 		uint newCapacity = StringCalculateGrowth(_Count, oldCapacity, maxSize);
-		sbyte* newPtr = (sbyte*)mox(newCapacity + 1u);
+		sbyte* newPtr = (sbyte*)Allocate(newCapacity + 1u);
 		MoveChars(newPtr, _Ptr, _Count);
 		newPtr[_Count] = 0;
 		if (oldCapacity > 15u)
@@ -104,7 +104,7 @@ internal unsafe partial class Module1
 		uint newSize = oldSize + growBy;
 		uint oldCapacity = (uint)(*(int*)((byte*)b + 20));
 		uint newCapacity = StringCalculateGrowth(newSize, oldCapacity, maxSize);
-		sbyte* newPtr = (sbyte*)mox(newCapacity + 1u);
+		sbyte* newPtr = (sbyte*)Allocate(newCapacity + 1u);
 		sbyte* oldPtr = mlz((std._String_val*)b);
 		MoveChars(newPtr, oldPtr, oldSize);
 		if (extra != null)

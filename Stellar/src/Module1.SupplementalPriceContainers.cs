@@ -4,7 +4,7 @@
  * writing each layout through fixed offsets. Vectors keep first, last and end pointers at offsets
  * 0, 4 and 8, and iterators are a single pointer stepped 4 bytes at a time. Tree nodes use slot 0
  * for the left child, slot 2 for the right child, the byte at offset 13 as the nil flag and offset
- * 16 for the stored value. Node memory comes from mox in 44-byte or 20-byte units, and every
+ * 16 for the stored value. Node memory comes from Allocate in 44-byte or 20-byte units, and every
  * release hands mob the pointer with its byte size. Node holders keep their node at offset 4:
  * release methods clear it so the matching cleanup methods skip it afterwards.
  */
@@ -821,14 +821,14 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Counts above 97612893 go to lsa instead of allocating; otherwise the request is count * 44
-    /// bytes, so a count of 3 asks mox for 132.
+    /// Counts above 97612893 go to ThrowBadArrayNewLength instead of allocating; otherwise the request is count * 44
+    /// bytes, so a count of 3 asks Allocate for 132.
     /// </summary>
     internal static unsafe std.bll* xxq(std.bma* b, uint @_Count) {
         if (@_Count > 97612893U)
-            lsa();
+            ThrowBadArrayNewLength();
 
-        return (std.bll*) mox(@_Count * 44U);
+        return (std.bll*) Allocate(@_Count * 44U);
     }
 
     internal static unsafe std.bnc* acnb(std.bmy* b) {
@@ -859,14 +859,14 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Counts above 214748364 go to lsa; otherwise the request is count * 20 bytes, so a count of 2
+    /// Counts above 214748364 go to ThrowBadArrayNewLength; otherwise the request is count * 20 bytes, so a count of 2
     /// asks for 40.
     /// </summary>
     internal static unsafe std.bmj* xxv(std.bmz* b, uint @_Count) {
         if (@_Count > 214748364U)
-            lsa();
+            ThrowBadArrayNewLength();
 
-        return (std.bmj*) mox(@_Count * 20U);
+        return (std.bmj*) Allocate(@_Count * 20U);
     }
 
     internal static unsafe nxSupplementalPriceObserver** xxw(nxSupplementalPriceObserver** @_Val) {

@@ -5,7 +5,7 @@
  * 16. Trees keyed by a string (found through Less, or built with the std.mi comparer) are maps from a
  * string to a pointer, 44-byte nodes with the string at 16 and the pointer at 40 (UiFindEntry, qrr
  * and uxm read it there); the other trees hold one pointer, 20-byte nodes. Node memory goes through
- * mox and mob like the twins EraseNodes, FreeNode, xzc and xzl. Each named helper below is one of
+ * Allocate and mob like the twins EraseNodes, FreeNode, xzc and xzl. Each named helper below is one of
  * these operations on one tree type.
  */
 using System.Runtime.InteropServices;
@@ -17,7 +17,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static int TreeBuyHead(uint nodeSize)
 	{
-		int head = (int)mox(nodeSize);
+		int head = (int)Allocate(nodeSize);
 		*(int*)head = head;
 		*(int*)(head + 4) = head;
 		*(int*)(head + 8) = head;
@@ -86,7 +86,7 @@ internal unsafe partial class Module1
 		{
 			return head;
 		}
-		int copy = (int)mox(nodeSize);
+		int copy = (int)Allocate(nodeSize);
 		*(int*)(copy + 4) = parent;
 		*(byte*)(copy + 12) = *(byte*)(node + 12);
 		*(byte*)(copy + 13) = 0;

@@ -32,7 +32,7 @@ internal unsafe partial class Module1
 		{
 			newCapacity = newSize;
 		}
-		int newVector = (int)mox(newCapacity << 2);
+		int newVector = (int)Allocate(newCapacity << 2);
 		int newWhere = newVector + (where - first);
 		*(int*)newWhere = *(int*)value;
 		memmove((void*)newVector, (void*)first, (uint)(where - first));
