@@ -428,7 +428,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static std.basic_string<sbyte>* acgf(std.basic_string<sbyte>* b, std.basic_string<sbyte>* _Right)
+	internal unsafe static std.basic_string<sbyte>* StringMoveAssign(std.basic_string<sbyte>* b, std.basic_string<sbyte>* _Right)
 	{
 		if ((nint)b != (nint)_Right)
 		{
@@ -554,7 +554,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.hx* mmw(std.fv* b)
+	internal unsafe static std.hx* GetAllocator(std.fv* b)
 	{
 		return (std.hx*)b;
 	}
@@ -607,7 +607,7 @@ internal partial class Module1
 		return _First1;
 	}
 
-	internal unsafe static std.hx* mng(std.ig* b)
+	internal unsafe static std.hx* GetAllocator(std.ig* b)
 	{
 		return (std.hx*)b;
 	}
@@ -635,7 +635,7 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static sbyte* mnl(sbyte* _Ptr)
+	internal unsafe static sbyte* Unfancy(sbyte* _Ptr)
 	{
 		return _Ptr;
 	}
@@ -645,7 +645,7 @@ internal partial class Module1
 		return (uint)(*(int*)_Right) >= (uint)(*(int*)_Left) ? _Left : _Right;
 	}
 
-	internal static uint mnn(uint _Len)
+	internal static uint ConvertSize(uint _Len)
 	{
 		return _Len;
 	}
@@ -673,7 +673,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void mnx(nxAccountNodeDefinition** _First, nxAccountNodeDefinition** _Last, std.hx* _Al)
+	internal unsafe static void DestroyRange(nxAccountNodeDefinition** _First, nxAccountNodeDefinition** _Last, std.hx* _Al)
 	{
 	}
 
@@ -687,7 +687,7 @@ internal partial class Module1
 		*(int*)_Obj = *(int*)_Val;
 	}
 
-	internal unsafe static void moc(sbyte** _Obj)
+	internal unsafe static void DestroyInPlace(sbyte** _Obj)
 	{
 	}
 
@@ -763,7 +763,7 @@ internal partial class Module1
 		return int.MaxValue;
 	}
 
-	internal unsafe static sbyte* mos(std.hr* _Al, uint* _Count)
+	internal unsafe static sbyte* AllocateAtLeast(std.hr* _Al, uint* _Count)
 	{
 		return (sbyte*)Allocate((uint)(*(int*)_Count));
 	}
@@ -795,7 +795,7 @@ internal partial class Module1
 		return @new(_Bytes);
 	}
 
-	internal static uint moy(uint _Count)
+	internal static uint GetSizeOfN(uint _Count)
 	{
 		return _Count;
 	}
@@ -841,9 +841,9 @@ internal partial class Module1
 		return b;
 	}
 
-	internal unsafe static std.mf* mpr(std.mf* b, std.mf* _Right)
+	internal unsafe static std.mf* Assign(std.mf* b, std.mf* _Right)
 	{
-		mpt((std.mg*)b, (std.mg*)_Right);
+		TreeAssign((std.mg*)b, (std.mg*)_Right);
 		return b;
 	}
 
@@ -852,7 +852,7 @@ internal partial class Module1
 		return (uint)(*(int*)b);
 	}
 
-	internal unsafe static std.mg* mpt(std.mg* b, std.mg* _Right)
+	internal unsafe static std.mg* TreeAssign(std.mg* b, std.mg* _Right)
 	{
 		if ((nint)b != (nint)_Right)
 		{
@@ -872,7 +872,7 @@ internal partial class Module1
 		return (std.mh*)b;
 	}
 
-	internal unsafe static std.mi* mpv(std.mg* b)
+	internal unsafe static std.mi* GetKeyCompare(std.mg* b)
 	{
 		return (std.mi*)b;
 	}

@@ -312,18 +312,18 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe nxCompressedOutStream* achl(nxCompressedOutStream* b, nxCompressedOutStream* other) {
+    internal static unsafe nxCompressedOutStream* CompressedOutStreamMoveAssign(nxCompressedOutStream* b, nxCompressedOutStream* other) {
         Assign((BinaryOutStream*)b, (BinaryOutStream*)other);
-        achm((nxCompressedString*)((byte*)b + 16), (nxCompressedString*)((byte*)other + 16));
-        achm((nxCompressedString*)((byte*)b + 68), (nxCompressedString*)((byte*)other + 68));
+        CompressedStringMoveAssign((nxCompressedString*)((byte*)b + 16), (nxCompressedString*)((byte*)other + 16));
+        CompressedStringMoveAssign((nxCompressedString*)((byte*)b + 68), (nxCompressedString*)((byte*)other + 68));
         *((byte*)b + 120) = *((byte*)other + 120);
         return b;
     }
 
-    internal static unsafe nxCompressedString* achm(nxCompressedString* b, nxCompressedString* other) {
-        acgf((std.basic_string<sbyte>*)b, (std.basic_string<sbyte>*)other);
+    internal static unsafe nxCompressedString* CompressedStringMoveAssign(nxCompressedString* b, nxCompressedString* other) {
+        StringMoveAssign((std.basic_string<sbyte>*)b, (std.basic_string<sbyte>*)other);
         *(int*)((byte*)b + 24) = *(int*)((byte*)other + 24);
-        acgf((std.basic_string<sbyte>*)((byte*)b + 28), (std.basic_string<sbyte>*)((byte*)other + 28));
+        StringMoveAssign((std.basic_string<sbyte>*)((byte*)b + 28), (std.basic_string<sbyte>*)((byte*)other + 28));
         return b;
     }
 
@@ -644,7 +644,7 @@ internal partial class Module1 {
         return _Where;
     }
 
-    internal static unsafe std._Container_base0* nwe(std._Iterator_base0* b) {
+    internal static unsafe std._Container_base0* IteratorBase0GetContainer(std._Iterator_base0* b) {
         return null;
     }
 
@@ -690,7 +690,7 @@ internal partial class Module1 {
         *(nxDataObjectCache**)((byte*)b + 4) = parentCache;
     }
 
-    internal static unsafe void oba(nxDataObjectCacheEntry* b, nxDataObjectCacheObserver* cacheObserver, nxDataObjectCacheEntry* cacheEntry) {
+    internal static unsafe void SetObserverCacheEntry(nxDataObjectCacheEntry* b, nxDataObjectCacheObserver* cacheObserver, nxDataObjectCacheEntry* cacheEntry) {
         *(nxDataObjectCacheEntry**)((byte*)cacheObserver + 4) = cacheEntry;
     }
 
