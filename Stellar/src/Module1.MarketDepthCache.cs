@@ -333,7 +333,7 @@ internal partial class Module1
 		return (std.uo*)self;
 	}
 
-	internal unsafe static std.tw* ConstructTwTree(std.tw* self, std.mi* _Parg)
+	internal unsafe static std.tw* ConstructTwTree(std.tw* self, std.less<std.basic_string<sbyte>>* _Parg)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;

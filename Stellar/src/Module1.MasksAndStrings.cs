@@ -470,14 +470,14 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.hr* mml(std.basic_string<sbyte>* b)
+	internal unsafe static std.allocator<sbyte>* mml(std.basic_string<sbyte>* b)
 	{
-		return (std.hr*)b;
+		return (std.allocator<sbyte>*)b;
 	}
 
-	internal unsafe static std.hr* acgh(std.basic_string<sbyte>* b)
+	internal unsafe static std.allocator<sbyte>* acgh(std.basic_string<sbyte>* b)
 	{
-		return (std.hr*)b;
+		return (std.allocator<sbyte>*)b;
 	}
 
 	internal unsafe static void StringTidyDeallocate(std.basic_string<sbyte>* b)
@@ -531,7 +531,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static std.hr* mms(std.hr* b, std.hr* _Al)
+	internal unsafe static std.allocator<sbyte>* mms(std.allocator<sbyte>* b, std.allocator<sbyte>* _Al)
 	{
 		return b;
 	}
@@ -549,7 +549,7 @@ internal partial class Module1
 		return (uint)((nint)ptr - (nint)_First);
 	}
 
-	internal unsafe static std.hr* mmv(std.hr* b, std.hr* source)
+	internal unsafe static std.allocator<sbyte>* mmv(std.allocator<sbyte>* b, std.allocator<sbyte>* source)
 	{
 		return b;
 	}
@@ -569,21 +569,21 @@ internal partial class Module1
 		return (uint)(*(int*)_Left) >= (uint)(*(int*)_Right) ? _Left : _Right;
 	}
 
-	internal unsafe static std.hr* mmz(std.hi* b)
+	internal unsafe static std.allocator<sbyte>* mmz(std.hi* b)
 	{
-		return (std.hr*)b;
+		return (std.allocator<sbyte>*)b;
 	}
 
-	internal unsafe static std.hr* acgi(std.hi* b)
+	internal unsafe static std.allocator<sbyte>* acgi(std.hi* b)
 	{
-		return (std.hr*)b;
+		return (std.allocator<sbyte>*)b;
 	}
 
 	internal unsafe static void mna(std.basic_string<sbyte>* b, std.basic_string<sbyte>* _Right)
 	{
 	}
 
-	internal unsafe static void DeallocateForCapacity(std.hr* _Al, sbyte* _Old_ptr, uint _Capacity)
+	internal unsafe static void DeallocateForCapacity(std.allocator<sbyte>* _Al, sbyte* _Old_ptr, uint _Capacity)
 	{
 		mob((void*)_Old_ptr, _Capacity + 1u);
 	}
@@ -612,7 +612,7 @@ internal partial class Module1
 		return (std.hx*)b;
 	}
 
-	internal unsafe static void AllocatorDeallocate(std.hr* b, sbyte* _Ptr, uint _Count)
+	internal unsafe static void AllocatorDeallocate(std.allocator<sbyte>* b, sbyte* _Ptr, uint _Count)
 	{
 		mob((void*)_Ptr, _Count);
 	}
@@ -655,7 +655,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void mnp(std.hr* _Left, std.hr* _Right)
+	internal unsafe static void mnp(std.allocator<sbyte>* _Left, std.allocator<sbyte>* _Right)
 	{
 	}
 
@@ -664,11 +664,11 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void mnr(std.hr* _Left, std.hr* _Right)
+	internal unsafe static void mnr(std.allocator<sbyte>* _Left, std.allocator<sbyte>* _Right)
 	{
 	}
 
-	internal unsafe static std.hr* mns(std.hr* _Arg)
+	internal unsafe static std.allocator<sbyte>* mns(std.allocator<sbyte>* _Arg)
 	{
 		return _Arg;
 	}
@@ -714,22 +714,22 @@ internal partial class Module1
 		return 2147483647u;
 	}
 
-	internal unsafe static std.hr* mmv(std.hr* b)
+	internal unsafe static std.allocator<sbyte>* mmv(std.allocator<sbyte>* b)
 	{
 		return b;
 	}
 
-	internal unsafe static uint AllocatorMaxSize(std.hr* allocator)
+	internal unsafe static uint AllocatorMaxSize(std.allocator<sbyte>* allocator)
 	{
 		return uint.MaxValue;
 	}
 
-	internal unsafe static std.hr* mol(std.hr* _Arg)
+	internal unsafe static std.allocator<sbyte>* mol(std.allocator<sbyte>* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static sbyte* AllocateForCapacity(std.hr* _Al, uint* _Capacity)
+	internal unsafe static sbyte* AllocateForCapacity(std.allocator<sbyte>* _Al, uint* _Capacity)
 	{
 		*(int*)_Capacity = *(int*)_Capacity + 1;
 		void* ptr = Allocate((uint)(*(int*)_Capacity));
@@ -763,7 +763,7 @@ internal partial class Module1
 		return int.MaxValue;
 	}
 
-	internal unsafe static sbyte* AllocateAtLeast(std.hr* _Al, uint* _Count)
+	internal unsafe static sbyte* AllocateAtLeast(std.allocator<sbyte>* _Al, uint* _Count)
 	{
 		return (sbyte*)Allocate((uint)(*(int*)_Count));
 	}
@@ -779,7 +779,7 @@ internal partial class Module1
 		return _Location;
 	}
 
-	internal unsafe static sbyte* AllocatorAllocate(std.hr* b, uint _Count)
+	internal unsafe static sbyte* AllocatorAllocate(std.allocator<sbyte>* b, uint _Count)
 	{
 		return (sbyte*)Allocate(_Count);
 	}
@@ -872,8 +872,8 @@ internal partial class Module1
 		return (std.mh*)b;
 	}
 
-	internal unsafe static std.mi* GetKeyCompare(std.mg* b)
+	internal unsafe static std.less<std.basic_string<sbyte>>* GetKeyCompare(std.mg* b)
 	{
-		return (std.mi*)b;
+		return (std.less<std.basic_string<sbyte>>*)b;
 	}
 }

@@ -971,7 +971,7 @@ internal partial class Module1
 		return (std.afk*)b;
 	}
 
-	internal unsafe static std.aez* qri(std.aez* b, std.mi* _Parg)
+	internal unsafe static std.aez* qri(std.aez* b, std.less<std.basic_string<sbyte>>* _Parg)
 	{
 		*(int*)b = 0;
 		*(int*)((byte*)b + 4) = 0;

@@ -638,7 +638,7 @@ internal partial class Module1
 	/// <summary>
 	/// _Parg is not read. The tree is zeroed, and then AllocateHead sets its head.
 	/// </summary>
-	internal static unsafe std.ami* rzp(std.ami* b, std.mi* _Parg)
+	internal static unsafe std.ami* rzp(std.ami* b, std.less<std.basic_string<sbyte>>* _Parg)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1136,7 +1136,7 @@ internal partial class Module1
 	/// <summary>
 	/// Zeroes two words and ignores every argument, including _Val1.
 	/// </summary>
-	internal static unsafe std.aok* sdj(std.aok* b, std._One_then_variadic_args_t __unnamed000, std.mi* _Val1, std._Zero_then_variadic_args_t* n)
+	internal static unsafe std.aok* sdj(std.aok* b, std._One_then_variadic_args_t __unnamed000, std.less<std.basic_string<sbyte>>* _Val1, std._Zero_then_variadic_args_t* n)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;
@@ -1331,7 +1331,7 @@ internal partial class Module1
 	/// <summary>
 	/// Zeroes two words and ignores its arguments.
 	/// </summary>
-	internal static unsafe std.aoo* seo(std.aoo* b, std._One_then_variadic_args_t __unnamed000, std.mi* _Val1, std._Zero_then_variadic_args_t* n)
+	internal static unsafe std.aoo* seo(std.aoo* b, std._One_then_variadic_args_t __unnamed000, std.less<std.basic_string<sbyte>>* _Val1, std._Zero_then_variadic_args_t* n)
 	{
 		*(int*)b = 0;
 		*(int*)((nint)b + 4) = 0;

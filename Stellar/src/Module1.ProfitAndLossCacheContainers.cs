@@ -50,7 +50,7 @@ internal unsafe partial class Module1
 	/// Zeroes words 0 and 4 so the count that CheckSize reads from word 4 starts at zero. The
 	/// compare argument is never read here.
 	/// </summary>
-	internal static std.bbo* ConstructTree(std.bbo* tree, std.mi* compare)
+	internal static std.bbo* ConstructTree(std.bbo* tree, std.less<std.basic_string<sbyte>>* compare)
 	{
 		*(int*)tree = 0;
 		*(int*)((byte*)tree + 4) = 0;
@@ -264,7 +264,7 @@ internal unsafe partial class Module1
 		return value;
 	}
 
-	internal static void PropagateAllocator(std.op* left, std.op* right)
+	internal static void PropagateAllocator(std.allocator<std.basic_string<sbyte>>* left, std.allocator<std.basic_string<sbyte>>* right)
 	{
 	}
 
@@ -319,7 +319,7 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// Zeroes both words. Neither compare nor innerTag is read.
 	/// </summary>
-	internal static std.bcw* ConstructComparePair(std.bcw* pair, std._One_then_variadic_args_t tag, std.mi* compare, std._Zero_then_variadic_args_t* innerTag)
+	internal static std.bcw* ConstructComparePair(std.bcw* pair, std._One_then_variadic_args_t tag, std.less<std.basic_string<sbyte>>* compare, std._Zero_then_variadic_args_t* innerTag)
 	{
 		*(int*)pair = 0;
 		*(int*)((byte*)pair + 4) = 0;
@@ -443,7 +443,7 @@ internal unsafe partial class Module1
 		return value;
 	}
 
-	internal static std.bdc* ConstructComparePair(std.bdc* pair, std._One_then_variadic_args_t tag, std.mi* compare, std._Zero_then_variadic_args_t* innerTag)
+	internal static std.bdc* ConstructComparePair(std.bdc* pair, std._One_then_variadic_args_t tag, std.less<std.basic_string<sbyte>>* compare, std._Zero_then_variadic_args_t* innerTag)
 	{
 		*(int*)pair = 0;
 		*(int*)((byte*)pair + 4) = 0;
@@ -502,9 +502,9 @@ internal unsafe partial class Module1
 		return (std.baf*)tree;
 	}
 
-	internal static std.mi* GetKeyCompare(std.bac* tree)
+	internal static std.less<std.basic_string<sbyte>>* GetKeyCompare(std.bac* tree)
 	{
-		return (std.mi*)tree;
+		return (std.less<std.basic_string<sbyte>>*)tree;
 	}
 
 	/// <summary>
@@ -662,9 +662,9 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static std.mi* GetKeyCompare(std.bcw* pair)
+	internal static std.less<std.basic_string<sbyte>>* GetKeyCompare(std.bcw* pair)
 	{
-		return (std.mi*)pair;
+		return (std.less<std.basic_string<sbyte>>*)pair;
 	}
 
 	/// <summary>
@@ -772,7 +772,7 @@ internal unsafe partial class Module1
 		mob((void*)pointer, count * 44u);
 	}
 
-	internal static uint MaxSize(std.op* allocator)
+	internal static uint MaxSize(std.allocator<std.basic_string<sbyte>>* allocator)
 	{
 		return 178956970u;
 	}
@@ -836,7 +836,7 @@ internal unsafe partial class Module1
 		// True only when bound is a real node (byte 13 zero) and Less, given keyValue and the key
 		// stored at offset 16 of bound, returns false. A head node at bound therefore never counts
 		// as a duplicate.
-		return *(sbyte*)((byte*)bound + 13) == 0 && !Less((std.mi*)tree, keyValue, (std.basic_string<sbyte>*)((byte*)bound + 16));
+		return *(sbyte*)((byte*)bound + 13) == 0 && !Less((std.less<std.basic_string<sbyte>>*)tree, keyValue, (std.basic_string<sbyte>*)((byte*)bound + 16));
 	}
 
 	/// <summary>
@@ -972,7 +972,7 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsDuplicateKey(std.bbo* tree, std.bbr* bound, std.basic_string<sbyte>* keyValue)
 	{
-		return *(sbyte*)((byte*)bound + 13) == 0 && !Less((std.mi*)tree, keyValue, (std.basic_string<sbyte>*)((byte*)bound + 16));
+		return *(sbyte*)((byte*)bound + 13) == 0 && !Less((std.less<std.basic_string<sbyte>>*)tree, keyValue, (std.basic_string<sbyte>*)((byte*)bound + 16));
 	}
 
 	internal static std.bbr* Exchange(std.bbr** value, std.bbr** newValue)
@@ -1082,7 +1082,7 @@ internal unsafe partial class Module1
 	/// Reads the element count through the pointer, then applies the same 24-byte limit and sizing
 	/// as the by-value overload.
 	/// </summary>
-	internal static std.basic_string<sbyte>* Allocate(std.op* allocator, uint* count)
+	internal static std.basic_string<sbyte>* Allocate(std.allocator<std.basic_string<sbyte>>* allocator, uint* count)
 	{
 		uint size = *count;
 		if (size > 178956970u)
@@ -1132,7 +1132,7 @@ internal unsafe partial class Module1
 	/// Starts with first and last both at destination, so nothing is tracked until last is
 	/// advanced. The allocator is kept in word 8.
 	/// </summary>
-	internal static std.bec* ConstructStringBackout(std.bec* backout, std.basic_string<sbyte>* destination, std.op* allocator)
+	internal static std.bec* ConstructStringBackout(std.bec* backout, std.basic_string<sbyte>* destination, std.allocator<std.basic_string<sbyte>>* allocator)
 	{
 		*(int*)backout = (int)destination;
 		*(int*)((byte*)backout + 4) = (int)destination;
@@ -1234,9 +1234,9 @@ internal unsafe partial class Module1
 		return value;
 	}
 
-	internal static std.mi* GetKeyCompare(std.bbo* tree)
+	internal static std.less<std.basic_string<sbyte>>* GetKeyCompare(std.bbo* tree)
 	{
-		return (std.mi*)tree;
+		return (std.less<std.basic_string<sbyte>>*)tree;
 	}
 
 	internal static void DeallocateNodes(std.bca* allocator, std.bbr* pointer, uint count)
@@ -1278,7 +1278,7 @@ internal unsafe partial class Module1
 		return allocator;
 	}
 
-	internal static std.basic_string<sbyte>* Allocate(std.op* allocator, uint count)
+	internal static std.basic_string<sbyte>* Allocate(std.allocator<std.basic_string<sbyte>>* allocator, uint count)
 	{
 		if (count > 178956970u)
 		{

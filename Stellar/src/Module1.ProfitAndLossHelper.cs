@@ -452,16 +452,16 @@ internal partial class Module1
     {
         return (std.baq*)map;
     }
-    internal static unsafe std.bac* uxd(std.bac* map, std.mi* _Parg)
+    internal static unsafe std.bac* uxd(std.bac* map, std.less<std.basic_string<sbyte>>* _Parg)
     {
         *(int*)map = 0;
         *(int*)((nint)map + 4) = 0;
         AllocateHead(map);
         return map;
     }
-    internal static unsafe std.op* achh(std.om* _Valty)
+    internal static unsafe std.allocator<std.basic_string<sbyte>>* achh(std.om* _Valty)
     {
-        return (std.op*)_Valty;
+        return (std.allocator<std.basic_string<sbyte>>*)_Valty;
     }
     internal static unsafe std.bah* uxe(std.bah* list)
     {
@@ -641,9 +641,9 @@ internal partial class Module1
     {
         *(int*)map = BuyHead((std.baq*)map);
     }
-    internal static unsafe std.op* achi(std.oq* _Valty)
+    internal static unsafe std.allocator<std.basic_string<sbyte>>* achi(std.oq* _Valty)
     {
-        return (std.op*)_Valty;
+        return (std.allocator<std.basic_string<sbyte>>*)_Valty;
     }
     internal static unsafe std.bax* uzh(std.bar* list)
     {

@@ -77,7 +77,7 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe std.op* nhu(std.op* b) {
+    internal static unsafe std.allocator<std.basic_string<sbyte>>* nhu(std.allocator<std.basic_string<sbyte>>* b) {
         return b;
     }
 
@@ -171,7 +171,7 @@ internal partial class Module1 {
         return _Ptr;
     }
 
-    internal static unsafe std.hr* nia(std.hr* _Arg) {
+    internal static unsafe std.allocator<sbyte>* nia(std.allocator<sbyte>* _Arg) {
         return _Arg;
     }
 

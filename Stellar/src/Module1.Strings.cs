@@ -198,7 +198,7 @@ internal unsafe partial class Module1
 	/// shorter string first.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool Less(std.mi* compare, std.basic_string<sbyte>* _Left, std.basic_string<sbyte>* _Right)
+	internal static bool Less(std.less<std.basic_string<sbyte>>* compare, std.basic_string<sbyte>* _Left, std.basic_string<sbyte>* _Right)
 	{
 		uint leftSize = (uint)(*(int*)((byte*)_Left + 16));
 		uint rightSize = (uint)(*(int*)((byte*)_Right + 16));
@@ -211,7 +211,7 @@ internal unsafe partial class Module1
 	/// handed keeps a GCHandle of a managed TextWriter in its first word. A stream without one takes
 	/// nothing, as a stream whose sentry fails.
 	/// </summary>
-	internal static std.gb* WriteChars(std.gb* _Ostr, sbyte* _Data, uint _Count)
+	internal static std.basic_ostream<sbyte>* WriteChars(std.basic_ostream<sbyte>* _Ostr, sbyte* _Data, uint _Count)
 	{
 		int handle = *(int*)_Ostr;
 		TextWriter writer = handle != 0 ? GCHandle.FromIntPtr((IntPtr)handle).Target as TextWriter : null;

@@ -526,7 +526,7 @@ internal partial class Module1 {
     /// Writes the string by passing its character pointer from StringPointer and the length held at offset
     /// 16 to WriteChars, which returns the stream.
     /// </summary>
-    internal static unsafe std.gb* xvd(std.gb* @_Ostr, std.basic_string<sbyte>* @_Str) {
+    internal static unsafe std.basic_ostream<sbyte>* xvd(std.basic_ostream<sbyte>* @_Ostr, std.basic_string<sbyte>* @_Str) {
         var ptr = StringPointer((std._String_val*) @_Str);
         return WriteChars(@_Ostr, ptr, *(uint*) ((long) @_Str + 16L));
     }
@@ -653,7 +653,7 @@ internal partial class Module1 {
         return @_It;
     }
 
-    internal static unsafe std.boh* xwb(std.boh* b, std._One_then_variadic_args_t @__unnamed000, std.mi* @_Val1,
+    internal static unsafe std.boh* xwb(std.boh* b, std._One_then_variadic_args_t @__unnamed000, std.less<std.basic_string<sbyte>>* @_Val1,
         std._Zero_then_variadic_args_t* n) {
         *(nint*) b = 0;
         *(nint*) ((long) b + (long) 4) = 0;
@@ -774,7 +774,7 @@ internal partial class Module1 {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool xxg(std.gb.sentry* b) {
+    internal static unsafe bool xxg(std.basic_ostream<sbyte>.sentry* b) {
         return *((byte*) b + 4) != 0;
     }
 
@@ -807,8 +807,8 @@ internal partial class Module1 {
         return (std.blm*) b;
     }
 
-    internal static unsafe std.mi* xxo(std.blk* b) {
-        return (std.mi*) b;
+    internal static unsafe std.less<std.basic_string<sbyte>>* xxo(std.blk* b) {
+        return (std.less<std.basic_string<sbyte>>*) b;
     }
 
     /// <summary>
@@ -901,8 +901,8 @@ internal partial class Module1 {
             mob(num, 44U);
     }
 
-    internal static unsafe std.mi* xyd(std.boh* b) {
-        return (std.mi*) b;
+    internal static unsafe std.less<std.basic_string<sbyte>>* xyd(std.boh* b) {
+        return (std.less<std.basic_string<sbyte>>*) b;
     }
 
     /// <summary>
@@ -1010,7 +1010,7 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool xyx(std.blk* b, std.bll* @_Bound, std.basic_string<sbyte>* @_Keyval) {
         int result;
-        if (*((sbyte*) @_Bound + 13) == 0 && !Less((std.mi*) b, @_Keyval, (std.basic_string<sbyte>*) ((long) @_Bound + 16L)))
+        if (*((sbyte*) @_Bound + 13) == 0 && !Less((std.less<std.basic_string<sbyte>>*) b, @_Keyval, (std.basic_string<sbyte>*) ((long) @_Bound + 16L)))
             result = 1;
         else
             result = 0;
@@ -1107,7 +1107,7 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool xzp(std.bmy* b, std.bnb* @_Bound, std.basic_string<sbyte>* @_Keyval) {
         int result;
-        if (*((sbyte*) @_Bound + 13) == 0 && !Less((std.mi*) b, @_Keyval, (std.basic_string<sbyte>*) ((long) @_Bound + 16L)))
+        if (*((sbyte*) @_Bound + 13) == 0 && !Less((std.less<std.basic_string<sbyte>>*) b, @_Keyval, (std.basic_string<sbyte>*) ((long) @_Bound + 16L)))
             result = 1;
         else
             result = 0;

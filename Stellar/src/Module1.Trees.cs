@@ -2,7 +2,7 @@
  * The red-black tree helpers that Module1 calls and no file holds, in the layout the files use: a
  * tree is its head node in word 0 and its count in word 4; a node keeps left at 0, parent at 4,
  * right at 8, its colour at 12 (1 black, as the head is) and its nil flag at 13, and its value from
- * 16. Trees keyed by a string (found through Less, or built with the std.mi comparer) are maps from a
+ * 16. Trees keyed by a string (found through Less, or built with the std.less<std.basic_string<sbyte>> comparer) are maps from a
  * string to a pointer, 44-byte nodes with the string at 16 and the pointer at 40 (UiFindEntry, qrr
  * and uxm read it there); the other trees hold one pointer, 20-byte nodes. Node memory goes through
  * Allocate and mob like the twins EraseNodes, FreeNode, xzc and xzl. Each named helper below is one of
@@ -143,7 +143,7 @@ internal unsafe partial class Module1
 		int node = *(int*)(head + 4);
 		while (*(sbyte*)(node + 13) == 0)
 		{
-			if (Less((std.mi*)tree, (std.basic_string<sbyte>*)(node + 16), keyValue))
+			if (Less((std.less<std.basic_string<sbyte>>*)tree, (std.basic_string<sbyte>*)(node + 16), keyValue))
 			{
 				node = *(int*)(node + 8);
 			}
@@ -153,7 +153,7 @@ internal unsafe partial class Module1
 				node = *(int*)node;
 			}
 		}
-		if (bound == head || Less((std.mi*)tree, keyValue, (std.basic_string<sbyte>*)(bound + 16)))
+		if (bound == head || Less((std.less<std.basic_string<sbyte>>*)tree, keyValue, (std.basic_string<sbyte>*)(bound + 16)))
 		{
 			return head;
 		}

@@ -565,26 +565,25 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct ft { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct fu { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct fv { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct gb
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct basic_ostream<TChar>
 	{
 		private int data;
 		[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct sentry { private int data; }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct hi { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct hq { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct hr { private byte data; }
+	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct allocator<T> { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct hx { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct ig { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct il { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct mf { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct mg { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct mh { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct mi { private byte data; }
+	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct less<T> { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct na { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct nc { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct nf { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct om { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct op { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct oq { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct ot { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct pl { private int data; }
