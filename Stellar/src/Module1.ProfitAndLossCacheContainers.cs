@@ -259,7 +259,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static std.om* Forward(std.om* value)
+	internal static std.vector<std.basic_string<sbyte>>* Forward(std.vector<std.basic_string<sbyte>>* value)
 	{
 		return value;
 	}
@@ -681,7 +681,7 @@ internal unsafe partial class Module1
 	/// example, newCapacity 3 gives 72 bytes and an end of buffer + 72. All three words are
 	/// overwritten without being read.
 	/// </summary>
-	internal static void BuyStrings(std.om* vector, uint newCapacity)
+	internal static void BuyStrings(std.vector<std.basic_string<sbyte>>* vector, uint newCapacity)
 	{
 		if (newCapacity > 178956970u)
 		{
@@ -694,7 +694,7 @@ internal unsafe partial class Module1
 		*(int*)((byte*)vector + 8) = (int)((byte*)buffer + size);
 	}
 
-	internal static uint CalculateGrowth(std.om* vector, uint newSize)
+	internal static uint CalculateGrowth(std.vector<std.basic_string<sbyte>>* vector, uint newSize)
 	{
 		// Capacity in elements is the byte span from first to end divided by the 24-byte stride.
 		uint oldCapacity = (uint)((*(int*)((byte*)vector + 8) - *(int*)vector) / 24);
@@ -722,7 +722,7 @@ internal unsafe partial class Module1
 		return result;
 	}
 
-	internal static uint MaxSize(std.om* vector)
+	internal static uint MaxSize(std.vector<std.basic_string<sbyte>>* vector)
 	{
 		return 178956970u;
 	}
@@ -752,7 +752,7 @@ internal unsafe partial class Module1
 		mob((void*)pointer, count * 44u);
 	}
 
-	internal static uint Capacity(std.om* vector)
+	internal static uint Capacity(std.vector<std.basic_string<sbyte>>* vector)
 	{
 		return (uint)((*(int*)((byte*)vector + 8) - *(int*)vector) / 24);
 	}
@@ -1165,7 +1165,7 @@ internal unsafe partial class Module1
 
 	internal static uint CalculateGrowth(std.ban* vector, uint newSize)
 	{
-		// Same growth rule as the std.om overload, but with 4-byte slots, so capacity is the byte
+		// Same growth rule as the std.vector<std.basic_string<sbyte>> overload, but with 4-byte slots, so capacity is the byte
 		// span shifted right by 2.
 		uint oldCapacity = (uint)(*(int*)((byte*)vector + 8) - *(int*)vector >> 2);
 		uint maxSize = MaxSize(vector);

@@ -289,7 +289,7 @@ internal partial class Module1
     {
         EraseHead((std.baf*)map, (std.baq*)map);
     }
-    internal static unsafe std.om* uup(std.om* vector, std.om* _Right)
+    internal static unsafe std.vector<std.basic_string<sbyte>>* uup(std.vector<std.basic_string<sbyte>>* vector, std.vector<std.basic_string<sbyte>>* _Right)
     {
         int first;
         if (vector != _Right)
@@ -459,7 +459,7 @@ internal partial class Module1
         AllocateHead(map);
         return map;
     }
-    internal static unsafe std.allocator<std.basic_string<sbyte>>* achh(std.om* _Valty)
+    internal static unsafe std.allocator<std.basic_string<sbyte>>* achh(std.vector<std.basic_string<sbyte>>* _Valty)
     {
         return (std.allocator<std.basic_string<sbyte>>*)_Valty;
     }

@@ -583,7 +583,7 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct na { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct nc { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct nf { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct om { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct vector<T> { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct oq { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct ot { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct pl { private int data; }

@@ -3,7 +3,7 @@
  * and end of capacity at 0, 4 and 8. Vectors of pointers grow as the twins CalculateGrowth and
  * ChangeArray show: one and a half times the old capacity or the new size if larger, capped at
  * 1073741823 slots, the old buffer handed to mob with its full capacity in bytes. A string vector
- * (std.om) holds 24-byte strings (BuyStrings, CalculateGrowth(std.om*)).
+ * (std.vector<std.basic_string<sbyte>>) holds 24-byte strings (BuyStrings, CalculateGrowth(std.vector<std.basic_string<sbyte>>*)).
  */
 internal unsafe partial class Module1
 {
@@ -82,7 +82,7 @@ internal unsafe partial class Module1
 	/// are assigned, missing ones built as copies and surplus ones destroyed; a count past the
 	/// capacity destroys everything and buys a new buffer first.
 	/// </summary>
-	internal static void AssignCountedRange(std.om* vector, int first, uint count)
+	internal static void AssignCountedRange(std.vector<std.basic_string<sbyte>>* vector, int first, uint count)
 	{
 		int myFirst = *(int*)vector;
 		uint size = (uint)((*(int*)((byte*)vector + 4) - myFirst) / 24);
