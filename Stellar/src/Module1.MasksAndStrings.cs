@@ -622,7 +622,7 @@ internal partial class Module1
 		*_Left = *_Right;
 	}
 
-	internal unsafe static std.il* mnj(std.il* _Val)
+	internal unsafe static std.il* Forward(std.il* _Val)
 	{
 		return _Val;
 	}
@@ -677,7 +677,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static std._String_val* mnz(std._String_val* _Val)
+	internal unsafe static std._String_val* Forward(std._String_val* _Val)
 	{
 		return _Val;
 	}

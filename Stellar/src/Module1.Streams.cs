@@ -183,51 +183,51 @@ internal partial class Module1 {
         return _Where;
     }
 
-    internal static unsafe nxProductDefinition* njh(std.pl* b) {
+    internal static unsafe nxProductDefinition* njh(std.unique_ptr<nxProductDefinition>* b) {
         return *(nxProductDefinition**)b;
     }
 
-    internal static unsafe nxExtendedProductExchangeDefinition* njj(std.pm* b) {
+    internal static unsafe nxExtendedProductExchangeDefinition* njj(std.unique_ptr<nxExtendedProductExchangeDefinition>* b) {
         return *(nxExtendedProductExchangeDefinition**)b;
     }
 
-    internal static unsafe std.po* njm(std.pn* b) {
-        return (std.po*)b;
+    internal static unsafe std.default_delete<nxProductDefinition>* GetDeleter(std.pn* b) {
+        return (std.default_delete<nxProductDefinition>*)b;
     }
 
-    internal static unsafe nxExtendedProductExchangeDefinition* njk(std.pm* b) {
+    internal static unsafe nxExtendedProductExchangeDefinition* njk(std.unique_ptr<nxExtendedProductExchangeDefinition>* b) {
         return *(nxExtendedProductExchangeDefinition**)b;
     }
 
-    internal static unsafe std.pq* njo(std.pp* b) {
-        return (std.pq*)b;
+    internal static unsafe std.default_delete<nxExtendedProductExchangeDefinition>* GetDeleter(std.pp* b) {
+        return (std.default_delete<nxExtendedProductExchangeDefinition>*)b;
     }
 
-    internal static unsafe std.pm* njq(std.pm* b, nxExtendedProductExchangeDefinition* _Ptr) {
+    internal static unsafe std.unique_ptr<nxExtendedProductExchangeDefinition>* ConstructUniquePtr(std.unique_ptr<nxExtendedProductExchangeDefinition>* b, nxExtendedProductExchangeDefinition* _Ptr) {
         *(nxExtendedProductExchangeDefinition**)b = _Ptr;
         return b;
     }
 
-    internal static unsafe std.pl* njr(std.pl* b, nxProductDefinition* _Ptr) {
+    internal static unsafe std.unique_ptr<nxProductDefinition>* ConstructUniquePtr(std.unique_ptr<nxProductDefinition>* b, nxProductDefinition* _Ptr) {
         *(nxProductDefinition**)b = _Ptr;
         return b;
     }
 
-    internal static unsafe std.pp* njs(std.pp* b, std._Zero_then_variadic_args_t __unnamed000, nxExtendedProductExchangeDefinition** _Args) {
+    internal static unsafe std.pp* ConstructDeleterPair(std.pp* b, std._Zero_then_variadic_args_t __unnamed000, nxExtendedProductExchangeDefinition** _Args) {
         *(nxExtendedProductExchangeDefinition**)b = *(_Args);
         return b;
     }
 
-    internal static unsafe std.pn* njt(std.pn* b, std._Zero_then_variadic_args_t __unnamed000, nxProductDefinition** _Args) {
+    internal static unsafe std.pn* ConstructDeleterPair(std.pn* b, std._Zero_then_variadic_args_t __unnamed000, nxProductDefinition** _Args) {
         *(nxProductDefinition**)b = *(_Args);
         return b;
     }
 
-    internal static unsafe nxExtendedProductExchangeDefinition** nju(nxExtendedProductExchangeDefinition** _Arg) {
+    internal static unsafe nxExtendedProductExchangeDefinition** Forward(nxExtendedProductExchangeDefinition** _Arg) {
         return _Arg;
     }
 
-    internal static unsafe nxProductDefinition** njv(nxProductDefinition** _Arg) {
+    internal static unsafe nxProductDefinition** Forward(nxProductDefinition** _Arg) {
         return _Arg;
     }
 
@@ -636,7 +636,7 @@ internal partial class Module1 {
         return _Val;
     }
 
-    internal static unsafe std.rr* nwc(std.rr* _Val) {
+    internal static unsafe std.rr* Forward(std.rr* _Val) {
         return _Val;
     }
 

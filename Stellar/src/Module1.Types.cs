@@ -586,12 +586,10 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct vector<T> { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct oq { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct ot { private byte data; }
-	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct pl { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct pm { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct unique_ptr<T> { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct pn { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct po { private byte data; }
+	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct default_delete<T> { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct pp { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct pq { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct rn { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct ro { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass, UnsafeValueType] internal struct rp { private int data; }
