@@ -1121,7 +1121,7 @@ internal unsafe partial class Module1
 	/// Moves first up to last, so the tracked range becomes empty and its end is returned. The
 	/// allocator in word 8 is left as it was.
 	/// </summary>
-	internal static std.basic_string<sbyte>* ReleaseStrings(std.bec* backout)
+	internal static std.basic_string<sbyte>* ReleaseStrings(std._Uninitialized_backout_al<std.allocator<std.basic_string<sbyte>>>* backout)
 	{
 		int last = *(int*)((byte*)backout + 4);
 		*(int*)backout = last;
@@ -1132,7 +1132,7 @@ internal unsafe partial class Module1
 	/// Starts with first and last both at destination, so nothing is tracked until last is
 	/// advanced. The allocator is kept in word 8.
 	/// </summary>
-	internal static std.bec* ConstructStringBackout(std.bec* backout, std.basic_string<sbyte>* destination, std.allocator<std.basic_string<sbyte>>* allocator)
+	internal static std._Uninitialized_backout_al<std.allocator<std.basic_string<sbyte>>>* ConstructStringBackout(std._Uninitialized_backout_al<std.allocator<std.basic_string<sbyte>>>* backout, std.basic_string<sbyte>* destination, std.allocator<std.basic_string<sbyte>>* allocator)
 	{
 		*(int*)backout = (int)destination;
 		*(int*)((byte*)backout + 4) = (int)destination;

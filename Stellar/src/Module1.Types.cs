@@ -462,7 +462,7 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct bdp { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct bdz { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct bea { private int data; }
-	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct bec { private int data; }
+	[StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass, UnsafeValueType] internal struct _Uninitialized_backout_al<TAlloc> { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass, UnsafeValueType] internal struct bee { private int data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct bez { private byte data; }
 	[StructLayout(LayoutKind.Sequential, Size = 1), NativeCppClass, UnsafeValueType] internal struct bfa { private byte data; }
