@@ -5,6 +5,9 @@
  * size the code does not show is one byte, like an empty C++ class (allocators, comparers, tags),
  * except the enums and bit masks, which hold a header word and a value word like nxEnum.
  * Each type is distinct, because many overloads differ only by pointer type.
+ * C++ library templates keep their name with their type arguments where C# can spell them:
+ * std.basic_string<sbyte> is std::string in its 24-byte layout, not the two-word std.basic_string
+ * of NativeTypes.cs that the managed side reads.
  */
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
