@@ -566,7 +566,7 @@ internal partial class Module1
 
 	internal unsafe static uint* Max(uint* _Left, uint* _Right)
 	{
-		return (uint)(*(int*)_Left) >= (uint)(*(int*)_Right) ? _Left : _Right;
+		return *_Left >= *_Right ? _Left : _Right;
 	}
 
 	internal unsafe static std.allocator<sbyte>* mmz(std.hi* b)
@@ -642,7 +642,7 @@ internal partial class Module1
 
 	internal unsafe static uint* Min(uint* _Left, uint* _Right)
 	{
-		return (uint)(*(int*)_Right) >= (uint)(*(int*)_Left) ? _Left : _Right;
+		return *_Right >= *_Left ? _Left : _Right;
 	}
 
 	internal static uint ConvertSize(uint _Len)
@@ -731,9 +731,9 @@ internal partial class Module1
 
 	internal unsafe static sbyte* AllocateForCapacity(std.allocator<sbyte>* _Al, uint* _Capacity)
 	{
-		*(int*)_Capacity = *(int*)_Capacity + 1;
-		void* ptr = Allocate((uint)(*(int*)_Capacity));
-		*(int*)_Capacity = *(int*)_Capacity - 1;
+		*_Capacity = *_Capacity + 1;
+		void* ptr = Allocate(*_Capacity);
+		*_Capacity = *_Capacity - 1;
 		return (sbyte*)ptr;
 	}
 
@@ -765,7 +765,7 @@ internal partial class Module1
 
 	internal unsafe static sbyte* AllocateAtLeast(std.allocator<sbyte>* _Al, uint* _Count)
 	{
-		return (sbyte*)Allocate((uint)(*(int*)_Count));
+		return (sbyte*)Allocate(*_Count);
 	}
 
 	internal unsafe static sbyte** mou(sbyte** _Arg)
