@@ -13,235 +13,235 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxOrderTransactionBroadcastBitMask* b, nxOrderTransactionBroadcastBitMask* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)((long)((ulong)other + (ulong)4L));
+        return *(int*)((byte*)b + 4) == *(int*)((byte*)other + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxOrderTransactionBroadcastBitMask* b, uint other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) != (int)other;
+        return *(int*)((byte*)b + 4) != (int)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxOrderTransactionBroadcastBitMask* b, nxOrderTransactionBroadcastBitMask* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)((long)((ulong)other + (ulong)4L));
+        return *(int*)((byte*)b + 4) != *(int*)((byte*)other + 4);
     }
 
     internal static unsafe nxExchangePriceFilterBitMask* Assign(nxExchangePriceFilterBitMask* b, uint other)
     {
-        *(int*)((long)((ulong)b + (ulong)4L)) = (int)other;
+        *(int*)((byte*)b + 4) = (int)other;
         return b;
     }
 
     internal static unsafe nxExchangePriceFilterBitMask* Assign(nxExchangePriceFilterBitMask* b, nxExchangePriceFilterBitMask* other)
     {
-        *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)((long)((ulong)other + (ulong)4L));
+        *(int*)((byte*)b + 4) = *(int*)((byte*)other + 4);
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxExchangePriceFilterBitMask* b, uint other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) == (int)other;
+        return *(int*)((byte*)b + 4) == (int)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxExchangePriceFilterBitMask* b, nxExchangePriceFilterBitMask* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)((long)((ulong)other + (ulong)4L));
+        return *(int*)((byte*)b + 4) == *(int*)((byte*)other + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxExchangePriceFilterBitMask* b, uint other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) != (int)other;
+        return *(int*)((byte*)b + 4) != (int)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxExchangePriceFilterBitMask* b, nxExchangePriceFilterBitMask* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)((long)((ulong)other + (ulong)4L));
+        return *(int*)((byte*)b + 4) != *(int*)((byte*)other + 4);
     }
 
     internal static unsafe nxConditionalOrderFlagsBitMask* Assign(nxConditionalOrderFlagsBitMask* b, uint* other)
     {
-        *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)other;
+        *(int*)((byte*)b + 4) = *(int*)other;
         return b;
     }
 
     internal static unsafe nxConditionalOrderFlagsBitMask* Assign(nxConditionalOrderFlagsBitMask* b, nxConditionalOrderFlagsBitMask* other)
     {
-        *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)((long)((ulong)other + (ulong)4L));
+        *(int*)((byte*)b + 4) = *(int*)((byte*)other + 4);
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxConditionalOrderFlagsBitMask* b, uint* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)other;
+        return *(int*)((byte*)b + 4) == *(int*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxConditionalOrderFlagsBitMask* b, nxConditionalOrderFlagsBitMask* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)((long)((ulong)other + (ulong)4L));
+        return *(int*)((byte*)b + 4) == *(int*)((byte*)other + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxConditionalOrderFlagsBitMask* b, uint* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)other;
+        return *(int*)((byte*)b + 4) != *(int*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxConditionalOrderFlagsBitMask* b, nxConditionalOrderFlagsBitMask* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)((long)((ulong)other + (ulong)4L));
+        return *(int*)((byte*)b + 4) != *(int*)((byte*)other + 4);
     }
 
     internal static unsafe nxStrategyLegFlagsBitMask* Assign(nxStrategyLegFlagsBitMask* b, uint* other)
     {
-        *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)other;
+        *(int*)((byte*)b + 4) = *(int*)other;
         return b;
     }
 
     internal static unsafe nxStrategyLegFlagsBitMask* Assign(nxStrategyLegFlagsBitMask* b, nxStrategyLegFlagsBitMask* other)
     {
-        *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)((long)((ulong)other + (ulong)4L));
+        *(int*)((byte*)b + 4) = *(int*)((byte*)other + 4);
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxStrategyLegFlagsBitMask* b, uint* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)other;
+        return *(int*)((byte*)b + 4) == *(int*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxStrategyLegFlagsBitMask* b, nxStrategyLegFlagsBitMask* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)((long)((ulong)other + (ulong)4L));
+        return *(int*)((byte*)b + 4) == *(int*)((byte*)other + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxStrategyLegFlagsBitMask* b, uint* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)other;
+        return *(int*)((byte*)b + 4) != *(int*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxStrategyLegFlagsBitMask* b, nxStrategyLegFlagsBitMask* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)((long)((ulong)other + (ulong)4L));
+        return *(int*)((byte*)b + 4) != *(int*)((byte*)other + 4);
     }
 
     internal static unsafe nxUserOrderFlagsBitMask* Assign(nxUserOrderFlagsBitMask* b, uint* other)
     {
-        *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)other;
+        *(int*)((byte*)b + 4) = *(int*)other;
         return b;
     }
 
     internal static unsafe nxUserOrderFlagsBitMask* Assign(nxUserOrderFlagsBitMask* b, nxUserOrderFlagsBitMask* other)
     {
-        *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)((long)((ulong)other + (ulong)4L));
+        *(int*)((byte*)b + 4) = *(int*)((byte*)other + 4);
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxUserOrderFlagsBitMask* b, uint* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)other;
+        return *(int*)((byte*)b + 4) == *(int*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxUserOrderFlagsBitMask* b, nxUserOrderFlagsBitMask* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)((long)((ulong)other + (ulong)4L));
+        return *(int*)((byte*)b + 4) == *(int*)((byte*)other + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxUserOrderFlagsBitMask* b, uint* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)other;
+        return *(int*)((byte*)b + 4) != *(int*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxUserOrderFlagsBitMask* b, nxUserOrderFlagsBitMask* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)((long)((ulong)other + (ulong)4L));
+        return *(int*)((byte*)b + 4) != *(int*)((byte*)other + 4);
     }
 
     internal static unsafe nxOrderTransactionFlagsBitMask* Assign(nxOrderTransactionFlagsBitMask* b, uint* other)
     {
-        *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)other;
+        *(int*)((byte*)b + 4) = *(int*)other;
         return b;
     }
 
     internal static unsafe nxOrderTransactionFlagsBitMask* Assign(nxOrderTransactionFlagsBitMask* b, nxOrderTransactionFlagsBitMask* other)
     {
-        *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)((long)((ulong)other + (ulong)4L));
+        *(int*)((byte*)b + 4) = *(int*)((byte*)other + 4);
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxOrderTransactionFlagsBitMask* b, uint* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)other;
+        return *(int*)((byte*)b + 4) == *(int*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxOrderTransactionFlagsBitMask* b, nxOrderTransactionFlagsBitMask* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)((long)((ulong)other + (ulong)4L));
+        return *(int*)((byte*)b + 4) == *(int*)((byte*)other + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxOrderTransactionFlagsBitMask* b, uint* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)other;
+        return *(int*)((byte*)b + 4) != *(int*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxOrderTransactionFlagsBitMask* b, nxOrderTransactionFlagsBitMask* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)((long)((ulong)other + (ulong)4L));
+        return *(int*)((byte*)b + 4) != *(int*)((byte*)other + 4);
     }
 
     internal static unsafe nxOrderFillSummaryFieldBitMask* Assign(nxOrderFillSummaryFieldBitMask* b, uint other)
     {
-        *(int*)((long)((ulong)b + (ulong)4L)) = (int)other;
+        *(int*)((byte*)b + 4) = (int)other;
         return b;
     }
 
     internal static unsafe nxOrderFillSummaryFieldBitMask* Assign(nxOrderFillSummaryFieldBitMask* b, nxOrderFillSummaryFieldBitMask* other)
     {
-        *(int*)((long)((ulong)b + (ulong)4L)) = *(int*)((long)((ulong)other + (ulong)4L));
+        *(int*)((byte*)b + 4) = *(int*)((byte*)other + 4);
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxOrderFillSummaryFieldBitMask* b, uint other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) == (int)other;
+        return *(int*)((byte*)b + 4) == (int)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxOrderFillSummaryFieldBitMask* b, nxOrderFillSummaryFieldBitMask* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) == *(int*)((long)((ulong)other + (ulong)4L));
+        return *(int*)((byte*)b + 4) == *(int*)((byte*)other + 4);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxOrderFillSummaryFieldBitMask* b, uint other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) != (int)other;
+        return *(int*)((byte*)b + 4) != (int)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxOrderFillSummaryFieldBitMask* b, nxOrderFillSummaryFieldBitMask* other)
     {
-        return *(int*)((long)((ulong)b + (ulong)4L)) != *(int*)((long)((ulong)other + (ulong)4L));
+        return *(int*)((byte*)b + 4) != *(int*)((byte*)other + 4);
     }
 
     internal static unsafe basic_string<sbyte>* GetValue(nxStringValue* b)
@@ -251,77 +251,77 @@ internal partial class Module1
 
     internal static unsafe nxValueStatusEnum* GetStatus(nxStringValue* b)
     {
-        return (nxValueStatusEnum*)((long)((ulong)b + (ulong)24L));
+        return (nxValueStatusEnum*)((byte*)b + 24);
     }
 
     internal static unsafe nxStringValue* StringValueAssign(nxStringValue* b, nxStringValue* other)
     {
         StringAssign((basic_string<sbyte>*)b, (basic_string<sbyte>*)other);
-        ValueStatusEnumAssign((nxValueStatusEnum*)((long)((ulong)b + (ulong)24L)), (nxValueStatusEnum*)((long)((ulong)other + (ulong)24L)));
+        ValueStatusEnumAssign((nxValueStatusEnum*)((byte*)b + 24), (nxValueStatusEnum*)((byte*)other + 24));
         return b;
     }
 
     internal static unsafe void BitMaskConstruct(nxBitMask64* b, ulong value)
     {
-        *(long*)((long)((ulong)b + (ulong)8L)) = (long)value;
+        *(long*)((byte*)b + 8) = (long)value;
     }
 
     internal static unsafe ulong GetBits(nxBitMask64* b)
     {
-        return (ulong)(*(long*)((long)((ulong)b + (ulong)8L)));
+        return (ulong)(*(long*)((byte*)b + 8));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsValid(nxBitMask64* b)
     {
-        return ((*(long*)((long)((ulong)b + (ulong)8L))) & -4611686018427387904L) == 0L;
+        return ((*(long*)((byte*)b + 8)) & -4611686018427387904L) == 0L;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsResetBit(nxBitMask64* b)
     {
-        return ((*(long*)((long)((ulong)b + (ulong)8L))) & 4611686018427387904L) != 0L;
+        return ((*(long*)((byte*)b + 8)) & 4611686018427387904L) != 0L;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsInvalid(nxBitMask64* b)
     {
-        return ((*(long*)((long)((ulong)b + (ulong)8L))) & long.MinValue) != 0L;
+        return ((*(long*)((byte*)b + 8)) & long.MinValue) != 0L;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool BitMaskEqual(nxBitMask64* b, ulong* other)
     {
-        return *(long*)((long)((ulong)b + (ulong)8L)) == *(long*)other;
+        return *(long*)((byte*)b + 8) == *(long*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool BitMaskEqual(nxBitMask64* b, nxBitMask64* other)
     {
-        return (*(long*)((long)((ulong)b + (ulong)8L))) == *(long*)((long)((ulong)other + (ulong)8L));
+        return (*(long*)((byte*)b + 8)) == *(long*)((byte*)other + 8);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool BitMaskNotEqual(nxBitMask64* b, ulong* other)
     {
-        return *(long*)((long)((ulong)b + (ulong)8L)) != *(long*)other;
+        return *(long*)((byte*)b + 8) != *(long*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool BitMaskNotEqual(nxBitMask64* b, nxBitMask64* other)
     {
-        return (*(long*)((long)((ulong)b + (ulong)8L))) != *(long*)((long)((ulong)other + (ulong)8L));
+        return (*(long*)((byte*)b + 8)) != *(long*)((byte*)other + 8);
     }
 
     internal static unsafe nxBitMask64* BitMaskAssign(nxBitMask64* b, ulong* other)
     {
-        *(long*)((long)((ulong)b + (ulong)8L)) = *(long*)other;
+        *(long*)((byte*)b + 8) = *(long*)other;
         return b;
     }
 
     internal static unsafe nxBitMask64* BitMaskAssign(nxBitMask64* b, nxBitMask64* other)
     {
-        *(long*)((long)((ulong)b + (ulong)8L)) = *(long*)((long)((ulong)other + (ulong)8L));
+        *(long*)((byte*)b + 8) = *(long*)((byte*)other + 8);
         return b;
     }
 
@@ -329,111 +329,111 @@ internal partial class Module1
     internal static unsafe bool AreAllBitsSet(nxBitMask64* b, ulong* bits)
     {
         ulong num = (ulong)(*(long*)bits);
-        return (((*(long*)((long)((ulong)b + (ulong)8L)))) & (long)num) == (long)num;
+        return (((*(long*)((byte*)b + 8))) & (long)num) == (long)num;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool AreAllBitsSet(nxBitMask64* b, nxBitMask64* bits)
     {
-        ulong num = (ulong)(*(long*)((long)((ulong)bits + (ulong)8L)));
-        return (((*(long*)((long)((ulong)b + (ulong)8L)))) & (long)num) == (long)num;
+        ulong num = (ulong)(*(long*)((byte*)bits + 8));
+        return (((*(long*)((byte*)b + 8))) & (long)num) == (long)num;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool AreAnyBitsSet(nxBitMask64* b, ulong* bits)
     {
-        return ((*(long*)((long)((ulong)b + (ulong)8L))) & *(long*)bits) != 0L;
+        return ((*(long*)((byte*)b + 8)) & *(long*)bits) != 0L;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool AreAnyBitsSet(nxBitMask64* b, nxBitMask64* bits)
     {
-        return ((*(long*)((long)((ulong)bits + (ulong)8L))) & *(long*)((long)((ulong)b + (ulong)8L))) != 0L;
+        return ((*(long*)((byte*)bits + 8)) & *(long*)((byte*)b + 8)) != 0L;
     }
 
     internal static unsafe void SetAsInvalid(nxBitMask64* b)
     {
-        *(long*)((long)((ulong)b + (ulong)8L)) = long.MinValue;
+        *(long*)((byte*)b + 8) = long.MinValue;
     }
 
     internal static unsafe void SetAsResetBit(nxBitMask64* b)
     {
-        *(long*)((long)((ulong)b + (ulong)8L)) = 4611686018427387904L;
+        *(long*)((byte*)b + 8) = 4611686018427387904L;
     }
 
     internal static unsafe void ResetBits(nxBitMask64* b, ulong* bits)
     {
-        *(long*)((long)((ulong)b + (ulong)8L)) = (*(long*)((long)((ulong)b + (ulong)8L))) & ~*(long*)bits;
+        *(long*)((byte*)b + 8) = (*(long*)((byte*)b + 8)) & ~*(long*)bits;
     }
 
     internal static unsafe void ResetBits(nxBitMask64* b, nxBitMask64* bits)
     {
-        *(long*)((long)((ulong)b + (ulong)8L)) = (*(long*)((long)((ulong)b + (ulong)8L))) & ~*(long*)((long)((ulong)bits + (ulong)8L));
+        *(long*)((byte*)b + 8) = (*(long*)((byte*)b + 8)) & ~*(long*)((byte*)bits + 8);
     }
 
     internal static unsafe void Clear(nxBitMask64* b)
     {
-        *(long*)((long)((ulong)b + (ulong)8L)) = 0L;
+        *(long*)((byte*)b + 8) = 0L;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool BitMaskOperatorEqual(nxBitMask64* b, nxBitMask64* other)
     {
-        return *(long*)((long)((ulong)b + (ulong)8L)) == *(long*)((long)((ulong)other + (ulong)8L));
+        return *(long*)((byte*)b + 8) == *(long*)((byte*)other + 8);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool BitMaskOperatorEqual(nxBitMask64* b, ulong* value)
     {
-        return *(long*)((long)((ulong)b + (ulong)8L)) == *(long*)value;
+        return *(long*)((byte*)b + 8) == *(long*)value;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxBitMask64* b, nxBitMask64* other)
     {
-        return *(long*)((long)((ulong)b + (ulong)8L)) != *(long*)((long)((ulong)other + (ulong)8L));
+        return *(long*)((byte*)b + 8) != *(long*)((byte*)other + 8);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxBitMask64* b, ulong* value)
     {
-        return *(long*)((long)((ulong)b + (ulong)8L)) != *(long*)value;
+        return *(long*)((byte*)b + 8) != *(long*)value;
     }
 
     internal static unsafe nxGenericBitMask64* Assign(nxGenericBitMask64* b, ulong* other)
     {
-        *(long*)((long)((ulong)b + (ulong)8L)) = *(long*)other;
+        *(long*)((byte*)b + 8) = *(long*)other;
         return b;
     }
 
     internal static unsafe nxGenericBitMask64* Assign(nxGenericBitMask64* b, nxGenericBitMask64* other)
     {
-        *(long*)((long)((ulong)b + (ulong)8L)) = *(long*)((long)((ulong)other + (ulong)8L));
+        *(long*)((byte*)b + 8) = *(long*)((byte*)other + 8);
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxGenericBitMask64* b, ulong* other)
     {
-        return *(long*)((long)((ulong)b + (ulong)8L)) == *(long*)other;
+        return *(long*)((byte*)b + 8) == *(long*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxGenericBitMask64* b, nxGenericBitMask64* other)
     {
-        return *(long*)((long)((ulong)b + (ulong)8L)) == *(long*)((long)((ulong)other + (ulong)8L));
+        return *(long*)((byte*)b + 8) == *(long*)((byte*)other + 8);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxGenericBitMask64* b, ulong* other)
     {
-        return *(long*)((long)((ulong)b + (ulong)8L)) != *(long*)other;
+        return *(long*)((byte*)b + 8) != *(long*)other;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsNotEqual(nxGenericBitMask64* b, nxGenericBitMask64* other)
     {
-        return *(long*)((long)((ulong)b + (ulong)8L)) != *(long*)((long)((ulong)other + (ulong)8L));
+        return *(long*)((byte*)b + 8) != *(long*)((byte*)other + 8);
     }
 
     internal static unsafe nxAttributeHighlightBitMask* AttributeHighlightBitMaskConstruct(nxAttributeHighlightBitMask* b)
@@ -612,19 +612,19 @@ internal partial class Module1
 
     internal static unsafe nxExtendedAttributeHighlightBitMask* Assign(nxExtendedAttributeHighlightBitMask* b, ulong* other)
     {
-        *(long*)((long)((ulong)b + (ulong)8L)) = *(long*)other;
+        *(long*)((byte*)b + 8) = *(long*)other;
         return b;
     }
 
     internal static unsafe nxExtendedAttributeHighlightBitMask* Assign(nxExtendedAttributeHighlightBitMask* b, nxExtendedAttributeHighlightBitMask* other)
     {
-        *(long*)((long)((ulong)b + (ulong)8L)) = *(long*)((long)((ulong)other + (ulong)8L));
+        *(long*)((byte*)b + 8) = *(long*)((byte*)other + 8);
         return b;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqual(nxExtendedAttributeHighlightBitMask* b, ulong* other)
     {
-        return *(long*)((long)((ulong)b + (ulong)8L)) == *(long*)other;
+        return *(long*)((byte*)b + 8) == *(long*)other;
     }
 }
