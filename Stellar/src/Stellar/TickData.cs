@@ -162,7 +162,6 @@ namespace Stellar
             _volume = new UInt32Wrapper(nxTickData_getVolume(nativeTickData));
             _buyVolume = new UInt32Wrapper(nxTickData_getBuyVolume(nativeTickData));
             _sellVolume = new UInt32Wrapper(nxTickData_getSellVolume(nativeTickData));
-            // The period accessor returns a generic nxEnum pointer, whose integer nxEnum_toInt returns.
             _period = (TickDataPeriodEnum)nxEnum_toInt(nxTickData_getPeriod(nativeTickData));
             _time = new DateTimeWrapper(nxTickData_getTime(nativeTickData));
             _startTime = new DateTimeWrapper(nxTickData_getStartTime(nativeTickData));

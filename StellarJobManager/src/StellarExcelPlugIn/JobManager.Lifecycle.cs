@@ -16,8 +16,7 @@ namespace StellarExcelPlugIn {
         /// forwarded.
         /// </summary>
         public void OnReSubmitError(int jobID, nxJobErrorEnum error) {
-            // The callback field is read once, before the report is built; a null callback here
-            // throws.
+            // A null callback here throws.
             _jobManagerCallback.OnJobStatusUpdate(nxJobStatusUpdate.JobStopped(jobID));
             // Keeps this instance reachable until the report has been delivered, so the finalizer
             // cannot release native resources while the call is still in progress.
